@@ -5,6 +5,10 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using Xunit;
+
+// The forms share one UI thread and one program folder: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace TALRENIA.Tests
 {
