@@ -408,13 +408,13 @@ namespace TALRENIA
                         try
                         {
                             string satstr = gsv_dul[(b - 1) * 4 + 4 + 0];
-                            string gsvsatnum = gsv_dul[(b - 1) * 4 + 4 + 1];
+                            string gsvsatnum = gsv_dul[(b - 1) * 4 + 4 + 3];
                             if (satstr != "" && gsvsatnum != "")
                             {
                                 int _satstr = int.Parse(satstr);
                                 int _gsvsatnum = int.Parse(gsvsatnum);
-                                int _elev = int.Parse(gsv_dul[(b - 1) * 4 + 4 + 2]);
-                                int _azimuth = int.Parse(gsv_dul[(b - 1) * 4 + 4 + 3]);
+                                int _elev = int.Parse(gsv_dul[(b - 1) * 4 + 4 + 1]);
+                                int _azimuth = int.Parse(gsv_dul[(b - 1) * 4 + 4 + 2]);
                                 // The satellite number is the first index, so a number of 200 or
                                 // more throws. The catch then drops only that satellite.
                                 List_NMEA_GSV[_satstr, 0] = _satstr;

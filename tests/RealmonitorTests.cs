@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using static TALRENIA.Tests.TestSupport;
+
+namespace TALRENIA.Tests
+{
+    public class RealmonitorTests
+    {
+        /// <summary>
+        /// Home's リアルタイム観測 button opens the RTK screen after the demo version's notice and
+        /// hides the menu; closing the screen shows the home menu again.
+        /// </summary>
+        [Fact]
+        public void HomeButtonOpensTheScreenAndClosingReturnsHome()
+        {
+            string dir = Site("real");
+            File.WriteAllText(dir + "data_zahyou.txt", "", Sjis);
+            Home home = new Home();
+            home.Show();
+            List<string> shown = Dialogs(() => Control<Button>(home, "BTN_Real").PerformClick());
+            Realmonitor real = Application.OpenForms.OfType<Realmonitor>().FirstOrDefault();
+            bool homeVisible = home.Visible;
+            Home back = null;
+            if (real != null)
+            {
+                Assert.Equal("リアルタイム観測", real.Text);
+                CloseScreen(real);
+                back = Application.OpenForms.OfType<Home>().FirstOrDefault(h => h != home && h.Visible);
+            }
+            home.Dispose();
+            if (back != null) back.Dispose();
+
+            Assert.Equal(new[] { "デモ版のため5分でアプリが終了します" }, shown);
+            Assert.NotNull(real);
+            Assert.False(homeVisible);
+            Assert.NotNull(back);
+        }
+
+        /// <summary>
+        /// A GGA, a GSV cycle and a GSA from the receiver, read by the screen's own receive path on
+        /// the serial reader's thread, reach the sky plot opened from 天空図: the position values,
+        /// the satellite table (handed over when the next cycle starts) and the used satellites
+        /// (handed over at the next cycle's GSA). Its timer then shows them.
+        /// </summary>
+        [Fact]
+        public void ReceivedSentencesReachTheSkyPlot()
+        {
+            string dir = Site("sky");
+            File.WriteAllText(dir + "data_zahyou.txt", "", Sjis);
+            Realmonitor real = null;
+            Dialogs(() => real = new Realmonitor());
+            real.Show();
+            Control<ToolStripMenuItem>(real, "BTN_skyplot").PerformClick();
+            Zahyouhyouji sky = (Zahyouhyouji)Get(real, "Zahyouhyouji_form");
+            // What GNSS_set sets once the receiver has been set up; the connection itself needs the
+            // receiver stand-in of issue 4.
+            Set(real, "jikanhyouji", true);
+            string gga = "$GPGGA,012345.00,3540.8000,N,13946.2000,E,4,12,0.8,40.000,M,36.700,M,1.0,0000*7B\r\n";
+            string gsv = "$GPGSV,2,1,05,05,45,090,40,13,30,200,35,15,60,300,42,18,10,045,30*7E\r\n"
+                       + "$GPGSV,2,2,05,24,75,150,45*4D\r\n";
+            string gsa = "$GPGSA,M,3,05,13,15,24,,,,,,,,,1.5,0.8,1.2*34\r\n";
+            Thread reader = new Thread(() => Call(real, "Datahyouji", gga + gsv + gsa + gga + gsv + gsa));
+            reader.Start();
+            WaitFor(() => !reader.IsAlive, 5000);
+            WaitFor(() => Control<Label>(sky, "LBL_x").Text != "" && !sky.Nmea_RealToZahyou, 3000);
+
+            string[] values = { sky.realgga_hour, sky.realgga_kai, sky.realgga_x, sky.realgga_y, sky.realgga_h, sky.realgga_hdop, sky.realgga_sat };
+            int[] row5 = Enumerable.Range(0, 4).Select(i => sky.List_NMEA_GSV[5, i]).ToArray();
+            int[] listed = Enumerable.Range(0, 200).Where(i => sky.List_NMEA_GSV[i, 0] != 0).ToArray();
+            int[] used = Enumerable.Range(0, 200).Where(i => sky.NMEA_GSA[i]).ToArray();
+            string shownX = Control<Label>(sky, "LBL_x").Text;
+            bool visible = sky.Visible, redrawPending = sky.Nmea_RealToZahyou;
+            string title = sky.Text;
+            sky.Dispose();
+            CloseScreen(real);
+            foreach (Home h in Application.OpenForms.OfType<Home>().ToList()) h.Dispose();
+
+            Assert.True(visible);
+            Assert.Equal("天空図", title);
+            // Zone IX plane coordinates of 35.68N 139.77E (Gauss-Krüger, GRS80): X -35500.534, Y -5732.774.
+            Assert.Equal(new[] { "10:23:45.00", "RTKFix", "-35500.534", "-5732.774", "76.700", "0.8", "12" }, values);
+            Assert.Equal(new[] { 5, 40, 45, 90 }, row5);
+            Assert.Equal(new[] { 5, 13, 15, 18, 24 }, listed);
+            Assert.Equal(new[] { 5, 13, 15, 24 }, used);
+            Assert.Equal("-35500.534", shownX);
+            Assert.False(redrawPending);
+        }
+
+        /// <summary>
+        /// Closes the screen as its close box does (FormClosed opens the home menu), then stops the
+        /// timers the screen starts in its constructor, which closing leaves running.
+        /// </summary>
+        static void CloseScreen(Realmonitor real)
+        {
+            real.Close();
+            foreach (string name in new[] { "Timer_drw", "Timer_antena", "Timer_Demo" })
+            {
+                System.Windows.Forms.Timer timer = (System.Windows.Forms.Timer)Get(real, name);
+                if (timer != null) timer.Stop();
+            }
+            ((System.Timers.Timer)Get(real, "Timer_onsei")).Stop();
+            real.Dispose();
+        }
+    }
+}
