@@ -33,7 +33,7 @@ namespace System.IO.Ports
         [DllImport("libc", SetLastError = true)]
         static extern int write(int fd, byte[] buffer, IntPtr count);
         [DllImport("libc")]
-        static extern int poll(ref PollFd fds, uint nfds, int timeout);
+        static extern int poll(ref PollFd fds, UIntPtr nfds, int timeout);
 
         const int O_RDWR = 2;
         const int O_NOCTTY = 0x100;
@@ -123,7 +123,8 @@ namespace System.IO.Ports
             while (true)
             {
                 PollFd pollFd = new PollFd { fd = handle, events = POLLIN };
-                int ready = poll(ref pollFd, 1, 100);
+                int count = 0;
+                int ready = poll(ref pollFd, (UIntPtr)1, 100);
                 lock (sync)
                 {
                     if (mine != generation || fd != handle)
@@ -134,15 +135,21 @@ namespace System.IO.Ports
                     {
                         continue;
                     }
-                    int count = read(handle, buffer, (IntPtr)buffer.Length);
-                    if (count <= 0)
+                    count = read(handle, buffer, (IntPtr)buffer.Length);
+                    if (count > 0)
                     {
-                        continue;
+                        for (int i = 0; i < count; i++)
+                        {
+                            received.Add(buffer[i]);
+                        }
                     }
-                    for (int i = 0; i < count; i++)
-                    {
-                        received.Add(buffer[i]);
-                    }
+                }
+                if (count <= 0)
+                {
+                    // The other end has gone (poll reports a hang-up at once): wait instead of
+                    // spinning until the port is closed.
+                    Thread.Sleep(100);
+                    continue;
                 }
                 SerialDataReceivedEventHandler handler = DataReceived;
                 // Mono's SerialDataReceivedEventArgs cannot be built outside System.dll; the

@@ -1,0 +1,147 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static TALRENIA.Tests.TestSupport;
+
+namespace TALRENIA.Tests
+{
+    /// <summary>
+    /// The RTK screen's receiver port (受信機ポート, the Com form) and connection (接続), against
+    /// stubs/receiver.py on a pseudo-terminal linked as COM3 beside the tests.
+    /// </summary>
+    public class ReceiverTests
+    {
+        // The stand-in's position, and its plane coordinates in zone IX (GSI's formula).
+        const string Position = "--lat 35.6581 --lon 139.7454 --height 60.0";
+        const double PlaneX = -37928.445, PlaneY = -7961.679;
+
+        static Process StartReceiver()
+        {
+            ProcessStartInfo info = new ProcessStartInfo("python3", "receiver.py COM3 " + Position);
+            info.WorkingDirectory = Root;
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            Process receiver = Process.Start(info);
+            receiver.OutputDataReceived += (s, e) => { };
+            receiver.BeginOutputReadLine();
+            Assert.True(WaitFor(() => Directory.GetFiles(Root, "COM3").Length == 1, 5000));
+            return receiver;
+        }
+
+        static void StopReceiver(Process receiver)
+        {
+            receiver.Kill();
+            receiver.WaitForExit();
+            File.Delete(Root + "COM3");
+        }
+
+        static Realmonitor OpenScreen(string site, string comEntry)
+        {
+            string dir = Site(site);
+            File.WriteAllText(dir + "data_zahyou.txt", "", Sjis);
+            if (comEntry != null) File.WriteAllText(dir + "conf_com.ini", comEntry + "\r\n", Sjis);
+            Realmonitor real = null;
+            Dialogs(() => real = new Realmonitor());
+            real.Show();
+            return real;
+        }
+
+        /// <summary>
+        /// 受信機ポート opens the Com form, which lists the stand-in's port; the entry it saves is
+        /// the one Realmonitor reads when it connects, and the form shows it when opened again.
+        /// </summary>
+        [Fact]
+        public void PortFormSavesTheEntryTheScreenConnectsTo()
+        {
+            Process receiver = StartReceiver();
+            Realmonitor real = OpenScreen("rx_port", null);
+            Com com = null, again = null;
+            try
+            {
+                Control<ToolStripMenuItem>(real, "BTN_port").PerformClick();
+                com = Application.OpenForms.OfType<Com>().First();
+                ComboBox list = Control<ComboBox>(com, "CMB_com");
+                Assert.Equal("COMポート", com.Text);
+                Assert.Equal(new object[] { "Communications Port (COM3)" }, list.Items.Cast<object>());
+                list.SelectedIndex = 0;
+                Control<Button>(com, "BTN_save").PerformClick();
+                Call(real, "ListRead_com");
+                again = new Com();
+
+                Assert.True(com.IsDisposed);
+                Assert.Equal("Communications Port (COM3)", Get(real, "comname"));
+                Assert.Equal("Communications Port (COM3)", Control<ComboBox>(again, "CMB_com").Text);
+            }
+            finally
+            {
+                foreach (Form f in new Form[] { com, again }) if (f != null) { ((Form)Get(f, "Msg_box")).Dispose(); f.Dispose(); }
+                real.Dispose();
+                StopReceiver(receiver);
+            }
+        }
+
+        /// <summary>
+        /// 接続 configures the stand-in through GNSS_set to its end, and its GGA then gives the
+        /// plane X/Y of its position in the site's zone and the solution on the screen.
+        /// </summary>
+        [Fact]
+        public void ConnectConfiguresTheReceiverAndShowsItsPosition()
+        {
+            Process receiver = StartReceiver();
+            Realmonitor real = OpenScreen("rx_connect", "Communications Port (COM3)");
+            try
+            {
+                Control<ComboBox>(real, "CMB_kansoku_houhou").Text = "VRS(自動)";
+                Control<ComboBox>(real, "CMB_sagyou").Text = "単点観測";
+                List<string> shown = Dialogs(() =>
+                {
+                    Control<Button>(real, "BTN_setsuzoku").PerformClick();
+                    WaitFor(() => (bool)Get(real, "kekka") && Control<Label>(real, "LAB_coment").Text.Contains("RTKFix"), 30000);
+                });
+
+                Assert.Empty(shown);
+                Assert.True((bool)Get(real, "kekka"));
+                Assert.Equal(PlaneX, (double)Get(real, "NMEAGGA_x"), 0.005);
+                Assert.Equal(PlaneY, (double)Get(real, "NMEAGGA_y"), 0.005);
+                Assert.Contains("RTKFix 衛星数=8", Control<Label>(real, "LAB_coment").Text);
+            }
+            finally
+            {
+                real.Dispose();
+                StopReceiver(receiver);
+            }
+        }
+
+        /// <summary>A stored entry without "(COMn)" is refused before any port is opened.</summary>
+        [Fact]
+        public void EntryWithoutComNameIsRefused()
+        {
+            Realmonitor real = OpenScreen("rx_bad", "COM3");
+            try
+            {
+                Control<ComboBox>(real, "CMB_kansoku_houhou").Text = "VRS(自動)";
+                Control<ComboBox>(real, "CMB_sagyou").Text = "単点観測";
+                Button connect = Control<Button>(real, "BTN_setsuzoku");
+                bool wasYellow = false;
+                List<string> shown = Dialogs(() =>
+                {
+                    connect.PerformClick();
+                    WaitFor(() => (wasYellow |= connect.BackColor == Color.Yellow) && connect.BackColor != Color.Yellow, 10000);
+                });
+
+                Assert.Equal(new[] { "コムポートが無効です。" }, shown);
+                object port = Get(real, "serialPort1");
+                Assert.False((bool)port.GetType().GetProperty("IsOpen").GetValue(port));
+            }
+            finally
+            {
+                real.Dispose();
+            }
+        }
+    }
+}
