@@ -562,6 +562,14 @@ namespace TALRENIA
                 //印刷中のラベル
                 this.Enabled = false;
 
+                // Mono's printer page places text in points but lines in 1/100 inch, and keeps one
+                // Graphics for every page: both in points, scaled to 1/100 inch, lay out as on Windows.
+                if (Type.GetType("Mono.Runtime") != null && !doc.PrintController.IsPreview)
+                {
+                    ev.Graphics.PageUnit = GraphicsUnit.Point;
+                    ev.Graphics.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
+                }
+
                 //文字位置
                 StringFormat far = new StringFormat();
                 far.Alignment = StringAlignment.Far;
