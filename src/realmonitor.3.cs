@@ -258,9 +258,9 @@ namespace TALRENIA
                 hinshitu = kiroku_hinshitsu.ToString();                
                 A4 = "";
                 // fix is always "" here, so A4 is the quality label followed by the check marker
-                // when set_tenken is "あり". The trailing CRLF ends the header line.
+                // when set_tenken is "する". The trailing CRLF ends the header line.
                 if (fix != "") { A4 = hinshitu + " " + fix; }else{A4 = hinshitu; }
-                if (set_tenken == "あり") { fixC = "点検あり"; } else { fixC = ""; }
+                if (set_tenken == "する") { fixC = "点検あり"; } else { fixC = ""; }
                 A4 += fixC;
                 A4 += "\r\n";
                 //vrsならvrs情報書き込みここから

@@ -1,0 +1,76 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+using static TALRENIA.Tests.TestSupport;
+
+namespace TALRENIA.Tests
+{
+    public class SettingTests
+    {
+        /// <summary>
+        /// A new site made on 現場選択・観測条件設定 becomes the current site, its 45 lines are what
+        /// Realmonitor.SetRead reads into its set_ fields, and reopening the screen shows them.
+        /// </summary>
+        [Fact]
+        public void SavedSiteIsWhatRealmonitorReads()
+        {
+            Site("other");
+            if (Directory.Exists(Root + "work/newsite")) Directory.Delete(Root + "work/newsite", true);
+            Setting setting = new Setting();
+            setting.Show();
+            Control<ComboBox>(setting, "CMB_genba").Text = "newsite";
+            Control<ComboBox>(setting, "CMB_zahyoukei").SelectedIndex = 11;
+            Control<TextBox>(setting, "TBX_epochCount").Text = "7";
+            Control<TextBox>(setting, "TBX_pdop").Text = "2.5";
+            Control<TextBox>(setting, "TBX_NTRIP_Mount").Text = "MNT";
+            Control<CheckBox>(setting, "CBX_GSV").Checked = true;
+            var shown = Dialogs(() => Control<Button>(setting, "BTN_Save").PerformClick());
+            setting.Dispose();
+            File.WriteAllText(Root + "work/newsite/data_zahyou.txt", "", Sjis);
+            Realmonitor real = null;
+            Dialogs(() => real = new Realmonitor());
+            object[] read = { Get(real, "set_zahyoukei"), Get(real, "set_epochCount"), Get(real, "set_pdop"),
+                Get(real, "set_NTRIP_Mount"), Get(real, "bool_CBX_GSV"), Get(real, "bool_CBX_GLL") };
+            Quiet(real, "Timer_drw", "Timer_antena", "Timer_onsei", "Timer_Demo");
+            setting = new Setting();
+            string reopened = Control<ComboBox>(setting, "CMB_genba").Text + " " + Control<ComboBox>(setting, "CMB_zahyoukei").Text
+                + " " + Control<TextBox>(setting, "TBX_epochCount").Text + " " + Control<CheckBox>(setting, "CBX_GSV").Checked;
+            setting.Dispose();
+
+            Assert.Equal(new[] { "保存しました。" }, shown);
+            Assert.Equal("newsite", File.ReadAllText(Root + "config/conf_genba.ini", Sjis).Trim());
+            string[] lines = File.ReadAllLines(Root + "work/newsite/conf_setting.ini", Sjis);
+            Assert.Equal(45, lines.Length);
+            Assert.Equal("reserved", lines[6]);
+            Assert.Equal(new object[] { 12u, 7u, 2.5, "MNT", "1", "0" }, read);
+            Assert.Equal("newsite 12:XII 7 True", reopened);
+        }
+
+        /// <summary>An empty site name saves nothing.</summary>
+        [Fact]
+        public void EmptySiteNameIsNotSaved()
+        {
+            Site("kept");
+            Setting setting = new Setting();
+            setting.Show();
+            Control<ComboBox>(setting, "CMB_genba").Text = "  ";
+            var shown = Dialogs(() => Control<Button>(setting, "BTN_Save").PerformClick());
+            setting.Dispose();
+
+            Assert.Equal(new[] { "現場名を入力してください。" }, shown);
+            Assert.Equal("kept", File.ReadAllText(Root + "config/conf_genba.ini", Sjis).Trim());
+        }
+
+        /// <summary>Disposes a screen's timers, which go on ticking after the form is disposed.</summary>
+        internal static void Quiet(Form form, params string[] timers)
+        {
+            foreach (string name in timers)
+            {
+                IDisposable t = Get(form, name) as IDisposable;
+                if (t != null) t.Dispose();
+            }
+            form.Dispose();
+        }
+    }
+}
