@@ -701,7 +701,7 @@ namespace TALRENIA
                         this.canvas1 = new Bitmap(this.pictureBox1.Width, this.pictureBox1.Height);
                         this.g1 = Graphics.FromImage(this.canvas1);
 
-                        img = Image.FromFile(point_img);
+                        img = Image.FromStream(new MemoryStream(File.ReadAllBytes(point_img)));
 
                         // Map units per image pixel, taken from the image's coordinate span over
                         // its pixel width.

@@ -1,0 +1,111 @@
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+using static TALRENIA.Tests.TestSupport;
+
+namespace TALRENIA.Tests
+{
+    /// <summary>外部出力ポート選択: the ComGaibu form and the RTK screen's output to another device.</summary>
+    public class ComGaibuTests
+    {
+        static Realmonitor OpenScreen(string site, string comEntry)
+        {
+            string dir = Site(site);
+            File.WriteAllText(dir + "data_zahyou.txt", "", Sjis);
+            if (comEntry != null) File.WriteAllText(dir + "conf_com.ini", comEntry + "\r\n", Sjis);
+            Realmonitor real = null;
+            Dialogs(() => real = new Realmonitor());
+            real.Show();
+            return real;
+        }
+
+        /// <summary>
+        /// 外部出力ポート opens ComGaibu; with both outputs checked it saves type 3 and the entries,
+        /// and the RTK screen's ListRead_com_gaibu reads back exactly those.
+        /// </summary>
+        [Fact]
+        public void SavedSettingsAreWhatTheRtkScreenReads()
+        {
+            Realmonitor real = OpenScreen("gaibu_save", null);
+            Control<ToolStripMenuItem>(real, "BTN_port_gaibu").PerformClick();
+            ComGaibu form = Application.OpenForms.OfType<ComGaibu>().First();
+            try
+            {
+                ComboBox list = Control<ComboBox>(form, "CMB_com");
+                list.Items.Add("Communications Port (COM12)");
+                list.SelectedItem = "Communications Port (COM12)";
+                Control<CheckBox>(form, "CHK_serial").Checked = true;
+                Control<CheckBox>(form, "CHK_tcp").Checked = true;
+                Control<TextBox>(form, "TBX_adress").Text = "127.0.0.1";
+                Control<TextBox>(form, "TBX_port").Text = "5017";
+                List<string> shown = Dialogs(() => Control<Button>(form, "BTN_save").PerformClick());
+                real.ListRead_com_gaibu();
+
+                Assert.Equal(new[] { "保存しました。" }, shown);
+                Assert.Equal("3", Get(real, "gaibu_type"));
+                Assert.Equal("Communications Port (COM12)", Get(real, "gaibu_com_name"));
+                Assert.Equal("127.0.0.1", Get(real, "gaibu_tcp_adress"));
+                Assert.Equal("5017", Get(real, "gaibu_tcp_port"));
+            }
+            finally
+            {
+                form.Dispose();
+                real.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// With TCP/IP output to a local listener, 接続 (the screen is usable again once the receiver
+        /// is configured) then 外部出力接続 forwards the receiver stand-in's sentences to the listener.
+        /// </summary>
+        [Fact]
+        public void TcpOutputForwardsTheReceiversStream()
+        {
+            Process receiver = StaticTests.StartReceiver("COM5");
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            Realmonitor real = OpenScreen("gaibu_tcp", "Communications Port (COM5)");
+            File.WriteAllText(Root + "work/gaibu_tcp/conf_com_gaibu_in.ini", "2\r\n\r\n127.0.0.1\r\n" + port + "\r\n", Sjis);
+            TcpClient accepted = null;
+            try
+            {
+                Control<ComboBox>(real, "CMB_kansoku_houhou").Text = "VRS(自動)";
+                Control<ComboBox>(real, "CMB_sagyou").Text = "単点観測";
+                string got = "";
+                List<string> shown = Dialogs(() =>
+                {
+                    Control<Button>(real, "BTN_setsuzoku").PerformClick();
+                    WaitFor(() => (bool)Get(real, "kekka") && real.Enabled, 30000);
+                    Control<Button>(real, "BTN_setsuzoku_gaibu").PerformClick();
+                    if (!WaitFor(() => listener.Pending(), 5000)) return;
+                    accepted = listener.AcceptTcpClient();
+                    NetworkStream stream = accepted.GetStream();
+                    byte[] buffer = new byte[4096];
+                    WaitFor(() =>
+                    {
+                        while (stream.DataAvailable) got += Encoding.ASCII.GetString(buffer, 0, stream.Read(buffer, 0, buffer.Length));
+                        return got.Contains("$GPGGA");
+                    }, 30000);
+                });
+
+                Assert.Empty(shown);
+                Assert.Contains("$GPGGA", got);
+            }
+            finally
+            {
+                Call(real, "Setuzoku_out_gaibu");
+                real.Dispose();
+                if (accepted != null) accepted.Close();
+                listener.Stop();
+                StaticTests.StopReceiver(receiver, "COM5");
+            }
+        }
+    }
+}
