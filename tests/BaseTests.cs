@@ -29,11 +29,10 @@ namespace TALRENIA.Tests
             Control<ComboBox>(form, "CMB_Base_sokuten").SelectedItem = "K1";
             var shown = Dialogs(() => Control<Button>(form, "BTN_Save").PerformClick());
             form.Dispose();
-            Realmonitor real = null;
-            Dialogs(() => real = new Realmonitor());
+            Realmonitor real = Open<Realmonitor>();
             string[] read = new[] { "set_Base_jyushinki", "set_Base_jyushinkiNo", "set_Base_antenna", "set_Base_antennaNo",
                 "set_Base_Antenna_H", "set_Base_antenna_ichi", "set_Base_sokuten" }.Select(f => (string)Get(real, f)).ToArray();
-            SettingTests.Quiet(real, "Timer_drw", "Timer_antena", "Timer_onsei", "Timer_Demo");
+            Discard(real);
 
             Assert.Equal(new[] { "保存しました。" }, shown);
             string[] lines = File.ReadAllLines(dir + "conf_base.ini", Sjis);
@@ -56,22 +55,7 @@ namespace TALRENIA.Tests
             Control<CheckBox>(form, "CBX_ntrip_sever_auto").Checked = true;
             Dialogs(() => Control<Button>(form, "BTN_Save").PerformClick());
             form.Dispose();
-            Form started = null;
-            Timer driver = new Timer { Interval = 200 };
-            driver.Tick += (s, e) =>
-            {
-                started = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Nsever || f is Home);
-                if (started == null || !started.Visible) return;
-                driver.Stop();
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (f is Nsever) SettingTests.Quiet(f, "Timer", "Timer_Demo"); else f.Dispose();
-                }
-                Application.ExitThread();
-            };
-            driver.Start();
-            Dialogs(() => typeof(Home).Assembly.GetType("TALRENIA.Program")
-                .GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null));
+            Form started = RunMain(f => { });
 
             Assert.IsType<Nsever>(started);
             Assert.Equal("NTRIP Sever", started.Text);

@@ -14,17 +14,6 @@ namespace TALRENIA.Tests
     /// <summary>外部出力ポート選択: the ComGaibu form and the RTK screen's output to another device.</summary>
     public class ComGaibuTests
     {
-        static Realmonitor OpenScreen(string site, string comEntry)
-        {
-            string dir = Site(site);
-            File.WriteAllText(dir + "data_zahyou.txt", "", Sjis);
-            if (comEntry != null) File.WriteAllText(dir + "conf_com.ini", comEntry + "\r\n", Sjis);
-            Realmonitor real = null;
-            Dialogs(() => real = new Realmonitor());
-            real.Show();
-            return real;
-        }
-
         /// <summary>
         /// 外部出力ポート opens ComGaibu; with both outputs checked it saves type 3 and the entries,
         /// and the RTK screen's ListRead_com_gaibu reads back exactly those.
@@ -32,7 +21,7 @@ namespace TALRENIA.Tests
         [Fact]
         public void SavedSettingsAreWhatTheRtkScreenReads()
         {
-            Realmonitor real = OpenScreen("gaibu_save", null);
+            Realmonitor real = OpenRealmonitor("gaibu_save", null);
             Control<ToolStripMenuItem>(real, "BTN_port_gaibu").PerformClick();
             ComGaibu form = Application.OpenForms.OfType<ComGaibu>().First();
             try
@@ -56,7 +45,7 @@ namespace TALRENIA.Tests
             finally
             {
                 form.Dispose();
-                real.Dispose();
+                Discard(real);
             }
         }
 
@@ -67,11 +56,11 @@ namespace TALRENIA.Tests
         [Fact]
         public void TcpOutputForwardsTheReceiversStream()
         {
-            Process receiver = StaticTests.StartReceiver("COM5");
+            Process receiver = StartReceiver("COM5");
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            Realmonitor real = OpenScreen("gaibu_tcp", "Communications Port (COM5)");
+            Realmonitor real = OpenRealmonitor("gaibu_tcp", "Communications Port (COM5)");
             File.WriteAllText(Root + "work/gaibu_tcp/conf_com_gaibu_in.ini", "2\r\n\r\n127.0.0.1\r\n" + port + "\r\n", Sjis);
             TcpClient accepted = null;
             try
@@ -101,10 +90,10 @@ namespace TALRENIA.Tests
             finally
             {
                 Call(real, "Setuzoku_out_gaibu");
-                real.Dispose();
+                Discard(real);
                 if (accepted != null) accepted.Close();
                 listener.Stop();
-                StaticTests.StopReceiver(receiver, "COM5");
+                StopReceiver(receiver, "COM5");
             }
         }
     }

@@ -22,7 +22,7 @@ namespace TALRENIA.Tests
         public void PlaneCoordinatesConvertBothWaysInTheZone()
         {
             Site("coord");
-            Realmonitor real = Open();
+            Realmonitor real = Open<Realmonitor>();
             Zahyou zahyou = new Zahyou();
             Data data = new Data();
             foreach (Form f in new Form[] { real, zahyou, data })
@@ -53,7 +53,7 @@ namespace TALRENIA.Tests
         public void DegreesPackAndUnpack()
         {
             Site("coord");
-            Realmonitor real = Open();
+            Realmonitor real = Open<Realmonitor>();
             Zahyou zahyou = new Zahyou();
             Data data = new Data();
             foreach (Form f in new Form[] { real, zahyou })
@@ -84,7 +84,7 @@ namespace TALRENIA.Tests
             WriteGrid(grid);
             try
             {
-                Realmonitor real = Open();
+                Realmonitor real = Open<Realmonitor>();
                 double inside = (double)Call(real, "GeoidZ", 36 + 0.25 / 60, 139.5 + 0.2 * 0.025);
                 double outside = (double)Call(real, "GeoidZ", 36 + 0.25 / 60, 139.5 + 5.5 * 0.025);
                 string loaded = (string)Call(real, "Geoid");
@@ -102,7 +102,7 @@ namespace TALRENIA.Tests
         public void NumbersCountUpAndDown()
         {
             Site("coord");
-            Realmonitor real = Open();
+            Realmonitor real = Open<Realmonitor>();
             string[] counted =
             {
                 (string)Call(real, "Strcountupdw", "P009", 1), (string)Call(real, "Strcountupdw", "A99", 1),
@@ -123,7 +123,7 @@ namespace TALRENIA.Tests
         public void GuidanceGivesOffsetsAndDirections()
         {
             Site("coord");
-            Realmonitor real = Open();
+            Realmonitor real = Open<Realmonitor>();
             const string gga = "$GNGGA,012345.00,3606.0000,N,13954.0000,E,4,12,0.8,10.000,M,40.000,M,1.0,0000*5F";
             Call(real, "NMEAgga", gga);
             double x = (double)Get(real, "NMEAGGA_x"), y = (double)Get(real, "NMEAGGA_y"), height = (double)Get(real, "NMEAGGA_h");
@@ -175,28 +175,6 @@ namespace TALRENIA.Tests
                 text.Append(" " + string.Join(" ", row) + "\r\n");
             }
             File.WriteAllText(path, text.ToString(), Sjis);
-        }
-
-        /// <summary>The RTK screen, past its demo notice, without showing it.</summary>
-        internal static Realmonitor Open()
-        {
-            Realmonitor real = null;
-            Dialogs(() => real = new Realmonitor());
-            return real;
-        }
-
-        /// <summary>Stops the RTK screen's timers and disposes it with the forms it made.</summary>
-        internal static void Discard(Realmonitor real)
-        {
-            foreach (string name in new[] { "Timer_drw", "Timer_antena", "Timer_Demo" })
-            {
-                Timer timer = (Timer)Get(real, name);
-                if (timer != null) timer.Stop();
-            }
-            ((System.Timers.Timer)Get(real, "Timer_onsei")).Stop();
-            ((Form)Get(real, "Zahyouhyouji_form")).Dispose();
-            ((Form)Get(real, "Real_set_form")).Dispose();
-            real.Dispose();
         }
     }
 }

@@ -19,25 +19,16 @@ namespace TALRENIA.Tests
         {
             string dir = Site("home");
             File.WriteAllText(dir + "conf_home_ntrip_sever_auto.ini", "0\r\n", Sjis);
-            Form home = null, zahyou = null;
+            Form zahyou = null;
             bool homeVisibleAfter = true;
-            Timer driver = new Timer { Interval = 200 };
-            driver.Tick += (s, e) =>
+            Form home = RunMain(started =>
             {
-                home = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Home);
-                if (home == null || !home.Visible) return;
-                driver.Stop();
-                Dialogs(() => Control<Button>(home, "BTN_zahyou_syogen").PerformClick());
+                Control<Button>(started, "BTN_zahyou_syogen").PerformClick();
                 zahyou = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Zahyou);
-                homeVisibleAfter = home.Visible;
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
-                Application.ExitThread();
-            };
-            driver.Start();
-            typeof(Home).Assembly.GetType("TALRENIA.Program")
-                .GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+                homeVisibleAfter = started.Visible;
+            });
 
-            Assert.NotNull(home);
+            Assert.IsType<Home>(home);
             Assert.Equal("ホーム", home.Text);
             Assert.NotNull(zahyou);
             Assert.False(homeVisibleAfter);

@@ -54,7 +54,7 @@ namespace TALRENIA.Tests
             }
             finally
             {
-                if (real != null) real.Dispose();
+                if (real != null) Discard(real);
                 form.Dispose();
             }
         }

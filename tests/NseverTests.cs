@@ -134,8 +134,7 @@ namespace TALRENIA.Tests
         /// <summary>Opens the screen as the home menu does; its demo notice is closed.</summary>
         static Nsever Open()
         {
-            Nsever form = null;
-            Dialogs(() => form = new Nsever());
+            Nsever form = Open<Nsever>();
             form.Show();
             return form;
         }
@@ -152,15 +151,10 @@ namespace TALRENIA.Tests
             Control<TextBox>(form, "TBX_port").Text = inputPort.ToString();
         }
 
-        /// <summary>Stops the screen's timers, then disposes it, its wait box and any menu it opened.</summary>
+        /// <summary>Disposes the screen with its timers and wait box, and any menu it opened.</summary>
         static void Close(Nsever form)
         {
-            foreach (string name in new[] { "Timer", "Timer_tcp_in", "Timer_Demo" })
-            {
-                ((System.Windows.Forms.Timer)Get(form, name))?.Dispose();
-            }
-            ((Form)Get(form, "Msg_box")).Dispose();
-            form.Dispose();
+            Discard(form);
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is Home).ToList()) f.Dispose();
         }
 

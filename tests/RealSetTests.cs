@@ -22,14 +22,13 @@ namespace TALRENIA.Tests
             File.WriteAllText(dir + "conf_com.ini", "Communications Port (COM3)\r\n", Sjis);
             File.WriteAllText(dir + "conf_com_gaibu_in.ini", "3\r\nCommunications Port (COM5)\r\n127.0.0.1\r\n5000\r\n", Sjis);
             File.WriteAllText(dir + "data_zahyou.txt", Point + "\r\n", Sjis);
-            Realmonitor real = null;
-            Dialogs(() => real = new Realmonitor());
+            Realmonitor real = Open<Realmonitor>();
             Control<ToolStripMenuItem>(real, "BTN_settei").PerformClick();
             Real_set set = Application.OpenForms.OfType<Real_set>().FirstOrDefault(f => f.Visible);
             string text = set == null ? null : Control<TextBox>(set, "textBox1").Text;
             string title = set == null ? null : set.Text;
             if (set != null) set.Dispose();
-            CoordinateTests.Discard(real);
+            Discard(real);
 
             Assert.Equal("設定確認", title);
             Assert.Equal(string.Join("\r\n",

@@ -29,7 +29,8 @@ namespace TALRENIA.Tests
             if (real != null)
             {
                 Assert.Equal("リアルタイム観測", real.Text);
-                CloseScreen(real);
+                real.Close();
+                Discard(real);
                 back = Application.OpenForms.OfType<Home>().FirstOrDefault(h => h != home && h.Visible);
             }
             home.Dispose();
@@ -52,8 +53,7 @@ namespace TALRENIA.Tests
         {
             string dir = Site("sky");
             File.WriteAllText(dir + "data_zahyou.txt", "", Sjis);
-            Realmonitor real = null;
-            Dialogs(() => real = new Realmonitor());
+            Realmonitor real = Open<Realmonitor>();
             real.Show();
             Control<ToolStripMenuItem>(real, "BTN_skyplot").PerformClick();
             Zahyouhyouji sky = (Zahyouhyouji)Get(real, "Zahyouhyouji_form");
@@ -77,7 +77,8 @@ namespace TALRENIA.Tests
             bool visible = sky.Visible, redrawPending = sky.Nmea_RealToZahyou;
             string title = sky.Text;
             sky.Dispose();
-            CloseScreen(real);
+            real.Close();
+            Discard(real);
             foreach (Home h in Application.OpenForms.OfType<Home>().ToList()) h.Dispose();
 
             Assert.True(visible);
@@ -89,22 +90,6 @@ namespace TALRENIA.Tests
             Assert.Equal(new[] { 5, 13, 15, 24 }, used);
             Assert.Equal("-35500.534", shownX);
             Assert.False(redrawPending);
-        }
-
-        /// <summary>
-        /// Closes the screen as its close box does (FormClosed opens the home menu), then stops the
-        /// timers the screen starts in its constructor, which closing leaves running.
-        /// </summary>
-        static void CloseScreen(Realmonitor real)
-        {
-            real.Close();
-            foreach (string name in new[] { "Timer_drw", "Timer_antena", "Timer_Demo" })
-            {
-                System.Windows.Forms.Timer timer = (System.Windows.Forms.Timer)Get(real, name);
-                if (timer != null) timer.Stop();
-            }
-            ((System.Timers.Timer)Get(real, "Timer_onsei")).Stop();
-            real.Dispose();
         }
     }
 }

@@ -20,37 +20,6 @@ namespace TALRENIA.Tests
         const string Position = "--lat 35.6581 --lon 139.7454 --height 60.0";
         const double PlaneX = -37928.445, PlaneY = -7961.679;
 
-        static Process StartReceiver()
-        {
-            ProcessStartInfo info = new ProcessStartInfo("python3", "receiver.py COM3 " + Position);
-            info.WorkingDirectory = Root;
-            info.UseShellExecute = false;
-            info.RedirectStandardOutput = true;
-            Process receiver = Process.Start(info);
-            receiver.OutputDataReceived += (s, e) => { };
-            receiver.BeginOutputReadLine();
-            Assert.True(WaitFor(() => Directory.GetFiles(Root, "COM3").Length == 1, 5000));
-            return receiver;
-        }
-
-        static void StopReceiver(Process receiver)
-        {
-            receiver.Kill();
-            receiver.WaitForExit();
-            File.Delete(Root + "COM3");
-        }
-
-        static Realmonitor OpenScreen(string site, string comEntry)
-        {
-            string dir = Site(site);
-            File.WriteAllText(dir + "data_zahyou.txt", "", Sjis);
-            if (comEntry != null) File.WriteAllText(dir + "conf_com.ini", comEntry + "\r\n", Sjis);
-            Realmonitor real = null;
-            Dialogs(() => real = new Realmonitor());
-            real.Show();
-            return real;
-        }
-
         /// <summary>
         /// 受信機ポート opens the Com form, which lists the stand-in's port; the entry it saves is
         /// the one Realmonitor reads when it connects, and the form shows it when opened again.
@@ -58,8 +27,8 @@ namespace TALRENIA.Tests
         [Fact]
         public void PortFormSavesTheEntryTheScreenConnectsTo()
         {
-            Process receiver = StartReceiver();
-            Realmonitor real = OpenScreen("rx_port", null);
+            Process receiver = StartReceiver("COM3", Position);
+            Realmonitor real = OpenRealmonitor("rx_port", null);
             Com com = null, again = null;
             try
             {
@@ -80,8 +49,8 @@ namespace TALRENIA.Tests
             finally
             {
                 foreach (Form f in new Form[] { com, again }) if (f != null) { ((Form)Get(f, "Msg_box")).Dispose(); f.Dispose(); }
-                real.Dispose();
-                StopReceiver(receiver);
+                Discard(real);
+                StopReceiver(receiver, "COM3");
             }
         }
 
@@ -92,8 +61,8 @@ namespace TALRENIA.Tests
         [Fact]
         public void ConnectConfiguresTheReceiverAndShowsItsPosition()
         {
-            Process receiver = StartReceiver();
-            Realmonitor real = OpenScreen("rx_connect", "Communications Port (COM3)");
+            Process receiver = StartReceiver("COM3", Position);
+            Realmonitor real = OpenRealmonitor("rx_connect", "Communications Port (COM3)");
             try
             {
                 Control<ComboBox>(real, "CMB_kansoku_houhou").Text = "VRS(自動)";
@@ -112,8 +81,8 @@ namespace TALRENIA.Tests
             }
             finally
             {
-                real.Dispose();
-                StopReceiver(receiver);
+                Discard(real);
+                StopReceiver(receiver, "COM3");
             }
         }
 
@@ -121,7 +90,7 @@ namespace TALRENIA.Tests
         [Fact]
         public void EntryWithoutComNameIsRefused()
         {
-            Realmonitor real = OpenScreen("rx_bad", "COM3");
+            Realmonitor real = OpenRealmonitor("rx_bad", "COM3");
             try
             {
                 Control<ComboBox>(real, "CMB_kansoku_houhou").Text = "VRS(自動)";
@@ -140,7 +109,7 @@ namespace TALRENIA.Tests
             }
             finally
             {
-                real.Dispose();
+                Discard(real);
             }
         }
     }

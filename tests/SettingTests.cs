@@ -28,11 +28,10 @@ namespace TALRENIA.Tests
             var shown = Dialogs(() => Control<Button>(setting, "BTN_Save").PerformClick());
             setting.Dispose();
             File.WriteAllText(Root + "work/newsite/data_zahyou.txt", "", Sjis);
-            Realmonitor real = null;
-            Dialogs(() => real = new Realmonitor());
+            Realmonitor real = Open<Realmonitor>();
             object[] read = { Get(real, "set_zahyoukei"), Get(real, "set_epochCount"), Get(real, "set_pdop"),
                 Get(real, "set_NTRIP_Mount"), Get(real, "bool_CBX_GSV"), Get(real, "bool_CBX_GLL") };
-            Quiet(real, "Timer_drw", "Timer_antena", "Timer_onsei", "Timer_Demo");
+            Discard(real);
             setting = new Setting();
             string reopened = Control<ComboBox>(setting, "CMB_genba").Text + " " + Control<ComboBox>(setting, "CMB_zahyoukei").Text
                 + " " + Control<TextBox>(setting, "TBX_epochCount").Text + " " + Control<CheckBox>(setting, "CBX_GSV").Checked;
@@ -60,17 +59,6 @@ namespace TALRENIA.Tests
 
             Assert.Equal(new[] { "現場名を入力してください。" }, shown);
             Assert.Equal("kept", File.ReadAllText(Root + "config/conf_genba.ini", Sjis).Trim());
-        }
-
-        /// <summary>Disposes a screen's timers, which go on ticking after the form is disposed.</summary>
-        internal static void Quiet(Form form, params string[] timers)
-        {
-            foreach (string name in timers)
-            {
-                IDisposable t = Get(form, name) as IDisposable;
-                if (t != null) t.Dispose();
-            }
-            form.Dispose();
         }
     }
 }

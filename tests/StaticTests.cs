@@ -14,27 +14,6 @@ namespace TALRENIA.Tests
     /// </summary>
     public class StaticTests
     {
-        /// <summary>Starts stubs/receiver.py with its port link in the tests' folder (shared with ComGaibuTests).</summary>
-        internal static Process StartReceiver(string port)
-        {
-            ProcessStartInfo info = new ProcessStartInfo("python3", "receiver.py " + port);
-            info.WorkingDirectory = Root;
-            info.UseShellExecute = false;
-            info.RedirectStandardOutput = true;
-            Process receiver = Process.Start(info);
-            receiver.OutputDataReceived += (s, e) => { };
-            receiver.BeginOutputReadLine();
-            Assert.True(WaitFor(() => File.Exists(Root + port), 5000));
-            return receiver;
-        }
-
-        internal static void StopReceiver(Process receiver, string port)
-        {
-            receiver.Kill();
-            receiver.WaitForExit();
-            File.Delete(Root + port);
-        }
-
         /// <summary>
         /// Home's スタティック button opens the form; 開始 records the stand-in's sentences, 停止
         /// closes the port, 観測データ表示 → Static lists the file with its size, and closing the form

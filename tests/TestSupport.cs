@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -124,6 +126,90 @@ namespace TALRENIA.Tests
         {
             FieldInfo f = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
             return f != null ? (string)f.GetValue(box) : box.Text;
+        }
+
+        /// <summary>Builds a screen as its button does, closing the demo notice it shows.</summary>
+        public static T Open<T>() where T : Form, new()
+        {
+            T form = null;
+            Dialogs(() => form = new T());
+            return form;
+        }
+
+        /// <summary>The RTK screen, shown, of a fresh site with no points and the given receiver port entry.</summary>
+        public static Realmonitor OpenRealmonitor(string site, string comEntry)
+        {
+            string dir = Site(site);
+            File.WriteAllText(dir + "data_zahyou.txt", "", Sjis);
+            if (comEntry != null) File.WriteAllText(dir + "conf_com.ini", comEntry + "\r\n", Sjis);
+            Realmonitor real = Open<Realmonitor>();
+            real.Show();
+            return real;
+        }
+
+        /// <summary>
+        /// Disposes a screen with the timers and forms it holds: its timers go on ticking after
+        /// the form itself is disposed.
+        /// </summary>
+        public static void Discard(Form form)
+        {
+            foreach (FieldInfo f in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+            {
+                object value = f.GetValue(form);
+                if (value is System.Windows.Forms.Timer || value is System.Timers.Timer || value is Form)
+                {
+                    ((IDisposable)value).Dispose();
+                }
+            }
+            form.Dispose();
+        }
+
+        /// <summary>
+        /// Runs Program.Main as the program starts; once its first screen is shown, the action runs
+        /// on it (message boxes closed), then every form is disposed and the start ends.
+        /// </summary>
+        public static Form RunMain(Action<Form> whenShown)
+        {
+            Form started = null;
+            System.Windows.Forms.Timer driver = new System.Windows.Forms.Timer { Interval = 200 };
+            driver.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Visible && (f is Home || f is Nsever)) started = f;
+                }
+                if (started == null) return;
+                driver.Stop();
+                Dialogs(() => whenShown(started));
+                foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>())) Discard(f);
+                Application.ExitThread();
+            };
+            driver.Start();
+            Dialogs(() => typeof(Home).Assembly.GetType("TALRENIA.Program")
+                .GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null));
+            driver.Dispose();
+            return started;
+        }
+
+        /// <summary>Starts stubs/receiver.py with its port link in the program's folder.</summary>
+        public static Process StartReceiver(string port, string arguments = "")
+        {
+            ProcessStartInfo info = new ProcessStartInfo("python3", "receiver.py " + port + " " + arguments);
+            info.WorkingDirectory = Root;
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            Process receiver = Process.Start(info);
+            receiver.OutputDataReceived += (s, e) => { };
+            receiver.BeginOutputReadLine();
+            Assert.True(WaitFor(() => File.Exists(Root + port), 5000));
+            return receiver;
+        }
+
+        public static void StopReceiver(Process receiver, string port)
+        {
+            receiver.Kill();
+            receiver.WaitForExit();
+            File.Delete(Root + port);
         }
 
         /// <summary>Lets queued UI work (BeginInvoke, timers) run for the given time.</summary>

@@ -94,13 +94,6 @@ namespace TALRENIA.Tests
             Assert.False(File.Exists(dir + "data_zahyou.txt"));
         }
 
-        /// <summary>Disposes the screen and the notice box it shows after each change.</summary>
-        static void Discard(Zahyou z)
-        {
-            ((Form)Get(z, "Msg_box")).Dispose();
-            z.Dispose();
-        }
-
         /// <summary>Chooses the input mode, types a point and presses the button.</summary>
         static void Enter(Zahyou z, string mode, string name, string x, string y, string h, string button)
         {
