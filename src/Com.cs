@@ -25,7 +25,11 @@ namespace TALRENIA
             Msg_box_label1 = (Label)Msg_box.Controls["label1"];
 
             Genbaread();
-            Comp();
+            Msg_box_label1.Text = "ポートを検索しています。";
+            Msg_box.Show();
+            Msg_box_label1.Update();
+            Comp(CMB_com);
+            Msg_box.Hide();
             ListRead_com();
 
             //ウィンドウサイズ固定
@@ -55,12 +59,10 @@ namespace TALRENIA
         /// <summary>
         /// Lists ports as Nsever.Comp does: the WMI Win32_SerialPort captions first, then each
         /// SerialPort.GetPortNames name not already in one of them, as "Serial Port (NAME)".
+        /// ComGaibu lists its ports the same way.
         /// </summary>
-        private void Comp()
+        internal static void Comp(ComboBox CMB_com)
         {
-            Msg_box_label1.Text = "ポートを検索しています。";
-            Msg_box.Show();
-            Msg_box_label1.Update();
             string text = "";
             CMB_com.Items.Clear();
             foreach (ManagementBaseObject managementBaseObject in new ManagementClass("Win32_SerialPort").GetInstances())
@@ -76,7 +78,6 @@ namespace TALRENIA
                     CMB_com.Items.Add("Serial Port (" + name + ")");
                 }
             }
-            Msg_box.Hide();
         }
 
         //----現在のポート読込----

@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.IO.Ports;
-using System.Management;
 using System.Text;
 using System.Windows.Forms;
 
@@ -20,33 +18,10 @@ namespace TALRENIA
         public ComGaibu()
         {
             InitializeComponent();
-            Comp();
+            Com.Comp(CMB_com);
             SetRead();
             this.MaximumSize = this.Size;
             this.MinimumSize = this.Size;
-        }
-
-        /// <summary>
-        /// Lists ports as Nsever.Comp does: the WMI Win32_SerialPort captions first, then each
-        /// SerialPort.GetPortNames name not already in one of them as "Serial Port (NAME)".
-        /// </summary>
-        private void Comp()
-        {
-            string text = "";
-            CMB_com.Items.Clear();
-            foreach (ManagementBaseObject managementBaseObject in new ManagementClass("Win32_SerialPort").GetInstances())
-            {
-                ManagementObject managementObject = (ManagementObject)managementBaseObject;
-                CMB_com.Items.Add(managementObject.GetPropertyValue("Caption"));
-                text += managementObject.GetPropertyValue("Caption");
-            }
-            foreach (string text2 in SerialPort.GetPortNames())
-            {
-                if (text.IndexOf("(" + text2 + ")") == -1)
-                {
-                    CMB_com.Items.Add("Serial Port (" + text2 + ")");
-                }
-            }
         }
 
         /// <summary>
