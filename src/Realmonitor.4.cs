@@ -861,7 +861,7 @@ namespace TALRENIA
             string timstmp = dt2.ToString("SCR_UTC_yyyyMMdd_HHmmss") + "_" + CMB_sessyon.Text + "_" + CMB_NO.Text + "_" + CMB_meisyou.Text;
             Bitmap img = new Bitmap(this.Width, this.Height);//System.Drawing.Imageクラスのインスタンスを作成
             this.DrawToBitmap(img, new Rectangle(0, 0, this.Width, this.Height));//描画先とするImageオブジェクトを作成する
-            img.Save(ScrenCaputerImagePass + "\\" + timstmp + ".jpg");
+            using (FileStream file = File.Create(ScrenCaputerImagePass + "\\" + timstmp + ".jpg")) { img.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg); }
             img.Dispose();
             Msg_box_label1.Update();
             Msg_box.Hide();

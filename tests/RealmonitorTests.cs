@@ -42,6 +42,20 @@ namespace TALRENIA.Tests
             Assert.NotNull(back);
         }
 
+        /// <summary>画面保存 writes a JPEG of the screen into the site's SCS folder.</summary>
+        [Fact]
+        public void CaptureIsSavedIntoTheSiteScsFolder()
+        {
+            Realmonitor real = OpenRealmonitor("capture", null);
+            Control<Button>(real, "BTN_cap").PerformClick();
+            Discard(real);
+
+            string[] saved = Directory.GetFiles(Root + "work/capture/SCS", "SCR_UTC_*.jpg");
+            Assert.Single(saved);
+            byte[] head = File.ReadAllBytes(saved[0]).Take(2).ToArray();
+            Assert.Equal(new byte[] { 0xFF, 0xD8 }, head);
+        }
+
         /// <summary>
         /// A GGA, a GSV cycle and a GSA from the receiver, read by the screen's own receive path on
         /// the serial reader's thread, reach the sky plot opened from 天空図: the position values,
