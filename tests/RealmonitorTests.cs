@@ -71,8 +71,8 @@ namespace TALRENIA.Tests
             real.Show();
             Control<ToolStripMenuItem>(real, "BTN_skyplot").PerformClick();
             Zahyouhyouji sky = (Zahyouhyouji)Get(real, "Zahyouhyouji_form");
-            // What GNSS_set sets once the receiver has been set up; the connection itself needs the
-            // receiver stand-in of issue 4.
+            // What GNSS_set sets once the receiver has been set up; ReceiverTests connects to the
+            // receiver stand-in itself.
             Set(real, "jikanhyouji", true);
             string gga = "$GPGGA,012345.00,3540.8000,N,13946.2000,E,4,12,0.8,40.000,M,36.700,M,1.0,0000*7B\r\n";
             string gsv = "$GPGSV,2,1,05,05,45,090,40,13,30,200,35,15,60,300,42,18,10,045,30*7E\r\n"

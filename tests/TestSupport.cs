@@ -24,7 +24,7 @@ namespace TALRENIA.Tests
         public static readonly Encoding Sjis = Encoding.GetEncoding("shift_jis");
         public static readonly string Root = AppDomain.CurrentDomain.BaseDirectory;
 
-        /// <summary>The observation settings of a new site, 45 lines as shared/formats.md lists them.</summary>
+        /// <summary>The observation settings of a new site, 45 lines at the positions Realmonitor.SetRead reads.</summary>
         public static string[] SettingLines()
         {
             string[] lines = new string[45];
