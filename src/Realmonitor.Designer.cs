@@ -568,7 +568,7 @@ namespace TALRENIA
             // 
             // BTN_setsuzoku_gaibu
             // 
-            this.BTN_setsuzoku_gaibu.BackColor = System.Drawing.SystemColors.ActiveCaption;
+            this.BTN_setsuzoku_gaibu.BackColor = System.Drawing.SystemColors.Control;
             this.BTN_setsuzoku_gaibu.Font = new System.Drawing.Font("MS UI Gothic", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.BTN_setsuzoku_gaibu.Location = new System.Drawing.Point(10, 606);
             this.BTN_setsuzoku_gaibu.Name = "BTN_setsuzoku_gaibu";

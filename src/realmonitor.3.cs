@@ -706,7 +706,7 @@ namespace TALRENIA
                         CMB_NO.Text = Strcountupdw(CMB_NO.Text, 1);
                         CMB_meisyou.Text = Strcountupdw(CMB_meisyou.Text, 1);
                     }
-                    else
+                    else if (CMB_countupdw.Text == "カウントダウン")
                     {
                         CMB_NO.Text = Strcountupdw(CMB_NO.Text, -1);
                         CMB_meisyou.Text = Strcountupdw(CMB_meisyou.Text, -1);

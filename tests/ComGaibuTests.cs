@@ -50,6 +50,42 @@ namespace TALRENIA.Tests
         }
 
         /// <summary>
+        /// With TCP/IP output to a port where nothing listens, 外部出力接続 retries, then says so and
+        /// enables the screen again.
+        /// </summary>
+        [Fact]
+        public void FailedTcpOutputSaysSoAndEnablesTheScreen()
+        {
+            TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
+            closed.Start();
+            int port = ((IPEndPoint)closed.LocalEndpoint).Port;
+            closed.Stop();
+            Process receiver = StartReceiver("COM5");
+            Realmonitor real = OpenRealmonitor("gaibu_fail", "Communications Port (COM5)");
+            File.WriteAllText(Root + "work/gaibu_fail/conf_com_gaibu_in.ini", "2\r\n\r\n127.0.0.1\r\n" + port + "\r\n", Sjis);
+            try
+            {
+                bool disabled = false;
+                List<string> shown = Dialogs(() =>
+                {
+                    Connect(real);
+                    Control<Button>(real, "BTN_setsuzoku_gaibu").PerformClick();
+                    disabled = !real.Enabled;
+                    WaitFor(() => real.Enabled, 20000);
+                });
+
+                Assert.True(disabled);
+                Assert.Equal(new[] { "外部接続(TCP/IP)できません。\r\n(Address・Port を確認し、受信側のポートが解放されているか確認してください)" }, shown);
+                Assert.True(real.Enabled);
+            }
+            finally
+            {
+                Discard(real);
+                StopReceiver(receiver, "COM5");
+            }
+        }
+
+        /// <summary>
         /// With TCP/IP output to a local listener, 接続 (the screen is usable again once the receiver
         /// is configured) then 外部出力接続 forwards the receiver stand-in's sentences to the listener.
         /// </summary>
@@ -65,13 +101,10 @@ namespace TALRENIA.Tests
             TcpClient accepted = null;
             try
             {
-                Control<ComboBox>(real, "CMB_kansoku_houhou").Text = "VRS(自動)";
-                Control<ComboBox>(real, "CMB_sagyou").Text = "単点観測";
                 string got = "";
                 List<string> shown = Dialogs(() =>
                 {
-                    Control<Button>(real, "BTN_setsuzoku").PerformClick();
-                    WaitFor(() => (bool)Get(real, "kekka") && real.Enabled, 30000);
+                    Connect(real);
                     Control<Button>(real, "BTN_setsuzoku_gaibu").PerformClick();
                     if (!WaitFor(() => listener.Pending(), 5000)) return;
                     accepted = listener.AcceptTcpClient();

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -54,6 +56,44 @@ namespace TALRENIA.Tests
             Assert.Single(saved);
             byte[] head = File.ReadAllBytes(saved[0]).Take(2).ToArray();
             Assert.Equal(new byte[] { 0xFF, 0xD8 }, head);
+        }
+
+        /// <summary>
+        /// 記録 on the receiver stand-in's RTKFix, answered はい: 「カウントアップなし」 leaves No and
+        /// 名称 as they are, 「カウントダウン」 takes one off each.
+        /// </summary>
+        [Fact]
+        public void RecordCountsOnlyAsChosen()
+        {
+            Process receiver = StartReceiver("COM3");
+            Realmonitor real = OpenRealmonitor("rec_count", "Communications Port (COM3)");
+            try
+            {
+                Control<ComboBox>(real, "CMB_NO").Text = "5";
+                Control<ComboBox>(real, "CMB_meisyou").Text = "P5";
+                Button rec = Control<Button>(real, "BTN_rec");
+                List<string> kept = new List<string>();
+                List<string> shown = Dialogs(() =>
+                {
+                    Connect(real);
+                    WaitFor(() => rec.Enabled, 5000);
+                    foreach (string count in new[] { "カウントアップなし", "カウントダウン" })
+                    {
+                        Control<ComboBox>(real, "CMB_countupdw").Text = count;
+                        rec.PerformClick();
+                        WaitFor(() => rec.BackColor != Color.Yellow, 15000);
+                        kept.Add(Control<ComboBox>(real, "CMB_NO").Text + " " + Control<ComboBox>(real, "CMB_meisyou").Text);
+                    }
+                }, DialogResult.Yes);
+
+                Assert.Equal(2, shown.Count(t => t == "デモ版の為記録されません。"));
+                Assert.Equal(new[] { "5 P5", "4 P4" }, kept);
+            }
+            finally
+            {
+                Discard(real);
+                StopReceiver(receiver, "COM3");
+            }
         }
 
         /// <summary>

@@ -90,10 +90,10 @@ namespace TALRENIA.Tests
         }
 
         /// <summary>
-        /// Runs the action on this thread; every message box it shows meanwhile is closed, and
-        /// their texts are returned in order.
+        /// Runs the action on this thread; every message box it shows meanwhile is closed (with
+        /// the given answer, if any), and their texts are returned in order.
         /// </summary>
-        public static List<string> Dialogs(Action action)
+        public static List<string> Dialogs(Action action, DialogResult answer = DialogResult.None)
         {
             List<string> texts = new List<string>();
             System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer();
@@ -103,6 +103,7 @@ namespace TALRENIA.Tests
                 foreach (Form f in OpenMessageBoxes())
                 {
                     texts.Add(MessageText(f));
+                    if (answer != DialogResult.None) f.DialogResult = answer;
                     f.Close();
                 }
             };
@@ -145,6 +146,18 @@ namespace TALRENIA.Tests
             Realmonitor real = Open<Realmonitor>();
             real.Show();
             return real;
+        }
+
+        /// <summary>
+        /// 接続 for 単点観測 in VRS(自動), as the RTK screen's user does; returns once the receiver
+        /// is set up and the screen is usable again. Message boxes are the caller's to close.
+        /// </summary>
+        public static void Connect(Realmonitor real)
+        {
+            Control<ComboBox>(real, "CMB_kansoku_houhou").Text = "VRS(自動)";
+            Control<ComboBox>(real, "CMB_sagyou").Text = "単点観測";
+            Control<Button>(real, "BTN_setsuzoku").PerformClick();
+            WaitFor(() => (bool)Get(real, "kekka") && real.Enabled, 30000);
         }
 
         /// <summary>
