@@ -65,12 +65,10 @@ namespace TALRENIA.Tests
             Realmonitor real = OpenRealmonitor("rx_connect", "Communications Port (COM3)");
             try
             {
-                Control<ComboBox>(real, "CMB_kansoku_houhou").Text = "VRS(自動)";
-                Control<ComboBox>(real, "CMB_sagyou").Text = "単点観測";
                 List<string> shown = Dialogs(() =>
                 {
-                    Control<Button>(real, "BTN_setsuzoku").PerformClick();
-                    WaitFor(() => (bool)Get(real, "kekka") && Control<Label>(real, "LAB_coment").Text.Contains("RTKFix"), 30000);
+                    Connect(real);
+                    WaitFor(() => Control<Label>(real, "LAB_coment").Text.Contains("RTKFix"), 30000);
                 });
 
                 Assert.Empty(shown);
