@@ -194,6 +194,7 @@ namespace TALRENIA
             }
             catch
             {
+                file_Reader?.Close();
             }
 
             textBox1.Text = ret;
@@ -210,9 +211,10 @@ namespace TALRENIA
                 {
                     FileInfo fs = new FileInfo(element.FullName);
                     long filesize = fs.Length;
-                    // The reader is opened only to be closed later. Only the size and write time
-                    // are listed.
+                    // The reader is opened only to be closed again at once. Only the size and
+                    // write time are listed.
                     file_Reader = new StreamReader(element.FullName);
+                    file_Reader.Close();
                     stResult = String.Empty;
 
                     ret += "ファイル名=" + element.Name;
@@ -231,9 +233,9 @@ namespace TALRENIA
 
             }
             // If the folder has no files, file_Reader still refers to an earlier reader or is
-            // null, and this Close can throw outside the try.
-            file_Reader.Close();
-            file_Reader.Dispose();
+            // null when no settings file was read.
+            file_Reader?.Close();
+            file_Reader?.Dispose();
 
             textBox1.Text = ret;
         }
@@ -250,6 +252,7 @@ namespace TALRENIA
                     long filesize = fs.Length;
 
                     file_Reader = new StreamReader(element.FullName);
+                    file_Reader.Close();
                     stResult = String.Empty;
 
                     ret += "ファイル名=" + element.Name;
@@ -267,8 +270,8 @@ namespace TALRENIA
             {
 
             }
-            file_Reader.Close();
-            file_Reader.Dispose();
+            file_Reader?.Close();
+            file_Reader?.Dispose();
 
             textBox1.Text = ret;
         }
@@ -449,7 +452,7 @@ namespace TALRENIA
             double V22 = -1.0 / 6.0 * N * Math.Pow(Math.Cos(radlat), 3) * (-1.0 + Math.Pow(I4, 2) - I2) * Math.Pow(lO, 3);
             double V23 = -1.0 / 120.0 * N * Math.Pow(Math.Cos(radlat), 5) * (-5.0 + 18.0 * Math.Pow(I4, 2) - Math.Pow(I4, 4) - 14.0 * I2 +
                       58.0 * Math.Pow(I4, 2) * I2) * Math.Pow(lO, 5);
-            double V24 = -1.0 / 5040.0 * N * Math.Pow(Math.Cos(radlat), 7) * (-61.0 + 479.0 * Math.Pow(I4, 2) - 179.0 * Math.Pow(I4, 4) *
+            double V24 = -1.0 / 5040.0 * N * Math.Pow(Math.Cos(radlat), 7) * (-61.0 + 479.0 * Math.Pow(I4, 2) - 179.0 * Math.Pow(I4, 4) +
                       Math.Pow(I4, 6)) * Math.Pow(lO, 7);
             double vmxy = Math.Round(((V21 + V22 + V23 + V24) * 10000) * MNO);
             vmxy = vmxy / 10000;
@@ -557,6 +560,7 @@ namespace TALRENIA
 
         private void doc_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs ev)
         {
+            StreamReader reader = null;
             try
             {
                 //印刷中のラベル
@@ -663,7 +667,7 @@ namespace TALRENIA
 
                 // The file list is read again for every page, so files added or removed while
                 // printing change which file each page index points to.
-                StreamReader reader = new StreamReader(file_list[count_print].FullName, enc);
+                reader = new StreamReader(file_list[count_print].FullName, enc);
 
                 // Read
                 int countr = 0;
@@ -1203,9 +1207,10 @@ namespace TALRENIA
             }
             catch
             {
-                // On any parse or index failure, another page is requested without advancing
-                // count_print, so the same file is attempted again on the next page.
-                ev.HasMorePages = true;
+                // On any parse or index failure the file's page is left blank and count_print
+                // moves on to the next file, as HasMorePages above says.
+                reader?.Close();
+                count_print++;
             }
             // Re-enabled after every page, including failed ones. The form is disabled at the
             // start of each page.
@@ -1299,7 +1304,11 @@ namespace TALRENIA
 
             // Written with append set to false, so each run replaces tvoall.csv. The file sits in
             // the RTK folder but ends in .csv, so the *.tvo scan never reads it back in.
-            await TxtSave(txt_csv, storageFolder + "work\\" + genbamei + "\\RTK\\tvoall.csv",false);
+            if (!await TxtSave(txt_csv, storageFolder + "work\\" + genbamei + "\\RTK\\tvoall.csv",false))
+            {
+                MessageBox.Show("tvoall.csv に出力できません。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             try
             {
                 System.Diagnostics.Process.Start(storageFolder + "work\\" + genbamei + "\\RTK");
@@ -1310,11 +1319,10 @@ namespace TALRENIA
             }
         }
 
-        private async Task TxtSave(string txt, string fname, bool uwagaki)
+        private async Task<bool> TxtSave(string txt, string fname, bool uwagaki)
         {
             // Up to five attempts 200 ms apart, for when the file is held open elsewhere such as
-            // in a spreadsheet. If all five fail, nothing is written and no error reaches the
-            // caller.
+            // in a spreadsheet. If all five fail, nothing is written and it returns false.
             for (int da = 1; da <= 5; da++)
             {
                 try
@@ -1329,8 +1337,9 @@ namespace TALRENIA
                     continue;
                 }
                 // Reached only after a write that did not throw, ending the retry loop.
-                break;
+                return true;
             }
+            return false;
         }
 
         /// <summary>

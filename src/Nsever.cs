@@ -209,6 +209,8 @@ namespace TALRENIA
 		}
 		private void Nsever_FormClosed(object sender, FormClosedEventArgs e)
 		{
+			this.Timer.Enabled = false;
+			this.Setuzoku_out();
 			Home home = new Home();
 			home.Show();
 			this.Msg_box.Hide();
@@ -423,13 +425,18 @@ namespace TALRENIA
 			this.TCP();
 		}
 		/// <summary>
-		/// Closes the serial port and the caster socket, unlocks all inputs and resets the button
-		/// colour. The message box hides after 2 seconds.
+		/// Closes the serial port, the TCP input with its polling timer and the caster socket,
+		/// unlocks all inputs and resets the button colour. The message box hides after 2 seconds.
 		/// </summary>
 		private async void Setuzoku_out()
 		{
 			this.serialPort1.Close();
 			this.serialPort1.Dispose();
+			if (this.Timer_tcp_in != null)
+			{
+				this.Timer_tcp_in.Enabled = false;
+				this.sckt_In.Close();
+			}
 			if (this.sckt_caster != null && this.sckt_caster.Connected)
 			{
 				try
@@ -487,19 +494,20 @@ namespace TALRENIA
 			stIP = stIP.Replace(" ", "");
 			stIP = stIP.Replace("　", "");
 			stIP = stIP.Replace("   ", "");
-			// Anything other than digits and dots is treated as a host name. The last resolved
-			// address is used.
-			if (Regex.IsMatch(stIP, "[^0-9.]"))
-			{
-				foreach (IPAddress ipaddress in Dns.GetHostEntry(stIP).AddressList)
-				{
-					stIP = ipaddress.ToString();
-				}
-			}
 			try
 			{
+				// Anything other than digits and dots is treated as a host name. The last resolved
+				// address is used; a name that does not resolve fails like a refused connection.
+				if (Regex.IsMatch(stIP, "[^0-9.]"))
+				{
+					foreach (IPAddress ipaddress in Dns.GetHostEntry(stIP).AddressList)
+					{
+						stIP = ipaddress.ToString();
+					}
+				}
 				Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 				socket.Blocking = true;
+				socket.ReceiveTimeout = 5000;
 				this.sckt_caster = socket;
 				IPAddress address = IPAddress.Parse(stIP);
 				string text = this.TBX_NTRIP_Port.Text;
@@ -511,6 +519,7 @@ namespace TALRENIA
 			}
 			catch
 			{
+				this.sckt_caster?.Close();
 				// While disconnected (ActiveCaption), it makes 3 attempts 5 s apart, then reports
 				// an error. While connected, it retries every second with no limit.
 				this.try_count++;
@@ -552,11 +561,18 @@ namespace TALRENIA
 			this.sckt_caster.Send(bytes);
 			byte[] array = new byte[256];
 			// The reply is read 100 ms later into 256 bytes. It must contain "ICY 200 OK"
-			// somewhere in that buffer.
+			// somewhere in that buffer; no reply within 5 s counts as a refusal.
 			Thread.Sleep(100);
-			this.sckt_caster.Receive(array);
+			try
+			{
+				this.sckt_caster.Receive(array);
+			}
+			catch
+			{
+			}
 			if (this.enc.GetString(array, 0, array.Length).IndexOf("ICY 200 OK") < 0)
 			{
+				this.sckt_caster.Close();
 				MessageBox.Show("NTRIP Casterに接続できません。\r\nユーザ名・パスワードを確認してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				base.Enabled = true;
 				return;
@@ -676,15 +692,15 @@ namespace TALRENIA
 		private async void TCP_DataIn()
 		{
 			string stIP = this.TBX_adress.Text;
-			if (Regex.IsMatch(stIP, "[^0-9.]"))
-			{
-				foreach (IPAddress ipaddress in Dns.GetHostEntry(stIP).AddressList)
-				{
-					stIP = ipaddress.ToString();
-				}
-			}
 			try
 			{
+				if (Regex.IsMatch(stIP, "[^0-9.]"))
+				{
+					foreach (IPAddress ipaddress in Dns.GetHostEntry(stIP).AddressList)
+					{
+						stIP = ipaddress.ToString();
+					}
+				}
 				Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 				socket.Blocking = true;
 				this.sckt_In = socket;
@@ -732,7 +748,15 @@ namespace TALRENIA
 					// caster.
 					byte[] array = new byte[available];
 					this.sckt_In.Receive(array);
-					this.sckt_caster.Send(array);
+					try
+					{
+						this.sckt_caster.Send(array);
+					}
+					catch
+					{
+						// A send failure sets the shown counter to 9999, as for the serial input.
+						this.send_count = 9999U;
+					}
 				}
 			}
 			catch

@@ -23,6 +23,11 @@ namespace TALRENIA
             System.Threading.Mutex myMutex = null;
 
             myMutex = new System.Threading.Mutex(false, "MYSOFTWARE_001");
+            if (!myMutex.WaitOne(0, false))
+            {
+                MessageBox.Show("このアプリケーションは複数起動できません。");
+                return;
+            }
             string process_windowtitle = "";
 
             //開いているウィンドウのタイトル一覧を取得
@@ -123,6 +128,7 @@ namespace TALRENIA
             {
                 Application.Run(new Nsever());
             }
+            myMutex.ReleaseMutex();
         }
 
        

@@ -89,6 +89,31 @@ namespace TALRENIA.Tests
         }
 
         /// <summary>
+        /// A record whose first line is cut short prints as a blank page and the job goes on to
+        /// its last record; with no current site, choosing Static shows an empty list.
+        /// </summary>
+        [Fact]
+        public void ShortRecordAndMissingSiteKeepTheScreenWorking()
+        {
+            string dir = Site("data");
+            Directory.CreateDirectory(dir + "RTK");
+            Tvo(dir, "1", "P001", "36.1", "139.9");
+            File.WriteAllText(dir + "RTK/00002A.tvo", "Version 8.0,2,P002\r\n", Sjis);
+            Data data = new Data();
+            int pages = Pages(data, true), printed = (int)Get(data, "count_print");
+            data.Dispose();
+
+            File.Delete(Root + "config/conf_genba.ini");
+            data = new Data();
+            Control<ComboBox>(data, "CMB_select").SelectedIndex = 1;
+            string stat = Control<TextBox>(data, "textBox1").Text;
+            data.Dispose();
+
+            Assert.Equal(new[] { 2, 2 }, new[] { pages, printed });
+            Assert.Equal("", stat);
+        }
+
+        /// <summary>
         /// Prints the form's document as its print job does (記簿 or 手簿 chosen as its buttons
         /// choose), each page onto a bitmap, until a page says there are no more; returns the pages.
         /// Mono's PrintDocument.Print and PreviewPrintController need an installed printer.

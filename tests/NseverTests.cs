@@ -88,6 +88,88 @@ namespace TALRENIA.Tests
             }
         }
 
+        /// <summary>
+        /// The caster stand-in goes away while the TCP input is forwarded: the counter shows 9999,
+        /// as for a failed serial input, instead of counting on.
+        /// </summary>
+        [Fact]
+        public void LostCasterShowsTheFailedCount()
+        {
+            Site("nsever");
+            TcpListener input = new TcpListener(IPAddress.Loopback, 0);
+            input.Start();
+            Nsever form = Open();
+            try
+            {
+                using (Caster caster = new Caster())
+                {
+                    Fill(form, caster.Port, "spass", ((IPEndPoint)input.LocalEndpoint).Port);
+                    Assert.Empty(Dialogs(() => Control<Button>(form, "BTN_setsuzoku").PerformClick()));
+                }
+                Label count = (Label)((Msgbox)Get(form, "Msg_box")).Controls["label1"];
+                using (TcpClient source = input.AcceptTcpClient())
+                {
+                    for (int i = 0; i < 5; i++)
+                    {
+                        source.GetStream().Write(new byte[100], 0, 100);
+                        Pump(300);
+                    }
+                    Pump(1200);
+                }
+                Assert.Equal("送信中 9999", count.Text);
+            }
+            finally
+            {
+                Close(form);
+                input.Stop();
+            }
+        }
+
+        /// <summary>
+        /// A caster name that does not resolve, a caster that accepts but never answers, and an
+        /// input name that does not resolve each end in the screen's error, enabled again.
+        /// </summary>
+        [Fact]
+        public void UnreachableCasterOrInputSaysSo()
+        {
+            Site("nsever");
+            TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
+            silent.Start();
+            silent.AcceptTcpClientAsync().ContinueWith(t => { Thread.Sleep(20000); t.Result.Close(); });
+            using (Caster caster = new Caster())
+            {
+                Nsever form = Open();
+                try
+                {
+                    Button connect = Control<Button>(form, "BTN_setsuzoku");
+                    Fill(form, caster.Port, "spass", 1);
+                    Control<TextBox>(form, "TBX_NTRIP_URL").Text = "caster.invalid";
+                    List<string> noHost = Dialogs(() => { connect.PerformClick(); WaitFor(() => form.Enabled, 15000); });
+
+                    Control<TextBox>(form, "TBX_NTRIP_URL").Text = "127.0.0.1";
+                    Control<TextBox>(form, "TBX_NTRIP_Port").Text = ((IPEndPoint)silent.LocalEndpoint).Port.ToString();
+                    DateTime start = DateTime.Now;
+                    List<string> noReply = Dialogs(() => connect.PerformClick());
+                    double waited = (DateTime.Now - start).TotalSeconds;
+
+                    Control<TextBox>(form, "TBX_NTRIP_Port").Text = caster.Port.ToString();
+                    Control<TextBox>(form, "TBX_adress").Text = "input.invalid";
+                    List<string> noInput = Dialogs(() => { connect.PerformClick(); WaitFor(() => Control<TextBox>(form, "TBX_adress").Enabled, 20000); });
+
+                    Assert.Equal(new[] { "NTRIP Casterに接続できません。\r\n(Address・Port を確認してください)" }, noHost);
+                    Assert.Equal(new[] { "NTRIP Casterに接続できません。\r\nユーザ名・パスワードを確認してください。" }, noReply);
+                    Assert.InRange(waited, 4, 12);
+                    Assert.Single(noInput, t => t.StartsWith("入力データ（TCP/IP）が取得できません。"));
+                    Assert.True(form.Enabled);
+                }
+                finally
+                {
+                    Close(form);
+                    silent.Stop();
+                }
+            }
+        }
+
         /// <summary>設定保存 writes conf_ntrip_sever.ini, and the screen opened again shows it.</summary>
         [Fact]
         public void SaveWritesTheSettingsThatReopeningLoads()
