@@ -277,7 +277,7 @@ namespace TALRENIA
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "Zahyou";
             this.Text = "座標入力";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Zahyou_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Zahyou_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
 

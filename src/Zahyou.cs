@@ -149,8 +149,16 @@ namespace TALRENIA
 
             // Only the first line is used. It must start with the zone number followed by ':'. For
             // example, "9:..." gives zone 9 and "10:..." gives zone 10.
-            file_Reader = new StreamReader(storageFolder + @"work\" + genbamei + @"\conf_setting.ini",
-            System.Text.Encoding.GetEncoding("shift_jis"));
+            try
+            {
+                file_Reader = new StreamReader(storageFolder + @"work\" + genbamei + @"\conf_setting.ini",
+                System.Text.Encoding.GetEncoding("shift_jis"));
+            }
+            catch
+            {
+                MessageBox.Show("設定ファイルを読み込めません。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             stResult = String.Empty;
 
             int i = 0;
@@ -675,9 +683,9 @@ namespace TALRENIA
                 {
                     zahyoulist[i, 1] = "";
                     
-                    // The list item removed is the selected one, not looked up by name, so the
-                    // name box and the list selection must refer to the same point.
-                    LBX.Items.RemoveAt(LBX.SelectedIndex);
+                    // The list item is looked up by name, so a name typed without picking it
+                    // in the list is removed too.
+                    LBX.Items.Remove(bikou);
                     if (i_x > 0)
                     {
                         LBX.SelectedIndex = i_x - 1;
@@ -884,7 +892,11 @@ namespace TALRENIA
             }
 
             //座標書き込み
-            await TxtSave(preview, storageFolder + @"work\" + genbamei + @"\data_zahyou.txt", false);
+            if (!await TxtSave(preview, storageFolder + @"work\" + genbamei + @"\data_zahyou.txt", false))
+            {
+                MessageBox.Show("座標を保存できません。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             //メッセージボックス
             Msg_box_label1.Text = "座標を保存しました。";
@@ -901,10 +913,9 @@ namespace TALRENIA
         }
 
         /// <summary>
-        /// Tries the write up to 5 times, 200 ms apart. If all 5 attempts fail, it returns with no
-        /// error.
+        /// Tries the write up to 5 times, 200 ms apart. If all 5 attempts fail, it returns false.
         /// </summary>
-        async Task TxtSave(string txt, string fname, Boolean uwagaki)
+        async Task<bool> TxtSave(string txt, string fname, Boolean uwagaki)
         {
             for (int i = 1; i <= 5; i++)
             {
@@ -912,10 +923,11 @@ namespace TALRENIA
                 try
                 {
                     //上書き保存なら上書に、上書きでないなら、追記
-                    StreamWriter file_Writer = new StreamWriter(fname, uwagaki, System.Text.Encoding.GetEncoding("shift_jis"));
-                    file_Writer.Write(txt);
-                    file_Writer.Close();
-                    break;
+                    using (StreamWriter file_Writer = new StreamWriter(fname, uwagaki, System.Text.Encoding.GetEncoding("shift_jis")))
+                    {
+                        file_Writer.Write(txt);
+                    }
+                    return true;
                 }
                 catch
                 {
@@ -924,6 +936,7 @@ namespace TALRENIA
                 await Task.Delay(200);
 
             }
+            return false;
 
         }
         private void LBX_SelectedIndexChanged(object sender, EventArgs e)
@@ -1043,7 +1056,7 @@ namespace TALRENIA
         private double DDmmssTodd(double nyuuryoku)
         {
             double d = Math.Floor(nyuuryoku / 10000);
-            double m = Math.Floor((nyuuryoku / 10000 - d) * 100);
+            double m = Math.Floor((nyuuryoku - d * 10000) / 100);
             double s = nyuuryoku - d * 10000 - m * 100;
 
             double syuturyoku = d + m / 60 + s / 60 / 60;
@@ -1264,7 +1277,7 @@ namespace TALRENIA
             double u1 = v * Math.Cos(radian_y) * l;
             double u2 = -1d / 6d * v * Math.Pow(Math.Cos(radian_y), 3) * (-1 + Math.Pow(tp, 2) - n2p) * Math.Pow(l, 3);
             double u3 = -1d / 120d * v * Math.Pow(Math.Cos(radian_y), 5) * (-5 + 18 * Math.Pow(tp, 2) - Math.Pow(tp, 4) - 14 * n2p + 58 * Math.Pow(tp, 2) * n2p) * Math.Pow(l, 5);
-            double u4 = -1 / 5040d * v * Math.Pow(Math.Cos(radian_y), 7) * (-61 + 479 * Math.Pow(tp, 2) - 179 * Math.Pow(tp, 4) * Math.Pow(tp, 6)) * Math.Pow(l, 7);
+            double u4 = -1 / 5040d * v * Math.Pow(Math.Cos(radian_y), 7) * (-61 + 479 * Math.Pow(tp, 2) - 179 * Math.Pow(tp, 4) + Math.Pow(tp, 6)) * Math.Pow(l, 7);
             
             
 
@@ -1430,12 +1443,18 @@ namespace TALRENIA
 
         
 
-        private void Zahyou_FormClosed(object sender, FormClosedEventArgs e)
+        private void Zahyou_FormClosing(object sender, FormClosingEventArgs e)
         {
             //閉じるときに変更されていたら＞確認ダイアログ
             if (henkou_save_kakunin == true)
             {
-                if (MessageBox.Show("変更が保存されていません。保存しますか？", "確　認　!", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                DialogResult kotae = MessageBox.Show("変更が保存されていません。保存しますか？", "確　認　!", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
+                if (kotae == DialogResult.Cancel)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+                if (kotae == DialogResult.Yes)
                 {
                     // SaveSet is async void and is not awaited, so the Home form opens without
                     // waiting for the save to finish.

@@ -58,7 +58,7 @@ namespace TALRENIA.Tests
         /// <summary>
         /// What the screen refuses: a non-numeric entry, a name already used, and in a CSV import a
         /// line out of order and a name already used. Closing it with unsaved points asks first
-        /// (not answering Yes saves nothing), then shows the home menu.
+        /// (No saves nothing), then shows the home menu.
         /// </summary>
         [Fact]
         public void BadEntriesAndDuplicateNamesAreRefused()
@@ -75,7 +75,7 @@ namespace TALRENIA.Tests
                 PickFile(dir + "in.csv", () => Control<Button>(z, "BTN_CSV").PerformClick());
                 Pump(800);
                 z.Close();
-            });
+            }, DialogResult.No);
             string[] listed = Control<ListBox>(z, "LBX").Items.Cast<string>().ToArray();
             Home back = Application.OpenForms.OfType<Home>().FirstOrDefault(h => h.Visible);
             if (back != null) back.Dispose();
@@ -92,6 +92,79 @@ namespace TALRENIA.Tests
             Assert.Equal(new[] { "P1", "Q2" }, listed);
             Assert.NotNull(back);
             Assert.False(File.Exists(dir + "data_zahyou.txt"));
+        }
+
+        /// <summary>
+        /// A point typed as dddmmss.ss with whole minutes (35°30′00″) keeps them: shown again as
+        /// dd.ddd it is 35.5. A point typed by name but not picked in the list can be deleted.
+        /// </summary>
+        [Fact]
+        public void DmsPointsConvertAndTypedNamesDelete()
+        {
+            Site("zahyou");
+            Zahyou z = new Zahyou();
+            z.Show();
+            List<string> shown = Dialogs(() =>
+            {
+                Enter(z, "緯度経度(dddmmss.ss)+標高", "D1", "353000", "1393000", "1", "BTN_Tsuika");
+                Enter(z, "平面直角座標系", "P1", "0", "0", "1", "BTN_Tsuika");
+                Control<TextBox>(z, "TBX_name").Text = "P1";
+                Control<Button>(z, "BTN_Del").PerformClick();
+                Pump(800);
+                Control<ComboBox>(z, "CMB_nyuuryoku").Text = "緯度経度(dd.ddd)+標高";
+                Control<ListBox>(z, "LBX").SelectedItem = "D1";
+            });
+            string lat = Control<TextBox>(z, "TBX_X").Text;
+            string[] listed = Control<ListBox>(z, "LBX").Items.Cast<string>().ToArray();
+            Set(z, "henkou_save_kakunin", false);
+            Discard(z);
+
+            Assert.Empty(shown);
+            Assert.Equal("35.50000000", lat);
+            Assert.Equal(new[] { "D1" }, listed);
+        }
+
+        /// <summary>A site without its settings file: the screen says so and still opens.</summary>
+        [Fact]
+        public void MissingSettingsFileIsReported()
+        {
+            File.Delete(Site("zahyou") + "conf_setting.ini");
+            Zahyou z = null;
+            List<string> shown = Dialogs(() => z = new Zahyou());
+            z.Show();
+            Discard(z);
+
+            Assert.Equal(new[] { "設定ファイルを読み込めません。", "座標系を取得できません。" }, shown);
+        }
+
+        /// <summary>
+        /// 保存 that cannot write the point list says so and keeps the points unsaved; closing then
+        /// asks, and Cancel keeps the screen open with its points.
+        /// </summary>
+        [Fact]
+        public void FailedSaveAndCancelledCloseKeepThePoints()
+        {
+            string dir = Site("zahyou");
+            Directory.CreateDirectory(dir + "data_zahyou.txt");
+            Zahyou z = new Zahyou();
+            z.Show();
+            List<string> shown = Dialogs(() =>
+            {
+                Enter(z, "平面直角座標系", "P1", "0", "0", "1", "BTN_Tsuika");
+                Control<Button>(z, "BTN_Save").PerformClick();
+                Pump(2000);
+                z.Close();
+                Pump(300);
+            }, DialogResult.Cancel);
+            bool open = z.Visible && !z.IsDisposed;
+            bool home = Application.OpenForms.OfType<Home>().Any();
+            foreach (Home h in Application.OpenForms.OfType<Home>().ToArray()) h.Dispose();
+            Set(z, "henkou_save_kakunin", false);
+            Discard(z);
+
+            Assert.Equal(new[] { "座標を保存できません。", "変更が保存されていません。保存しますか？" }, shown);
+            Assert.True(open);
+            Assert.False(home);
         }
 
         /// <summary>Chooses the input mode, types a point and presses the button.</summary>
