@@ -178,33 +178,34 @@ namespace TALRENIA
         {
             //接続先の指定
             bool bool_ip = !System.Text.RegularExpressions.Regex.IsMatch(set_NTRIP_URL, @"[^0-9\.]");
-            // A host name is resolved through DNS. The loop keeps only the last address in the
-            // list, and that address must be IPv4 because the socket below is InterNetwork.
             socket = null;
-            //簡易IPチェック
-            if (!bool_ip)
-            { //全アドレスチェック
-                System.Net.IPAddress[] address = System.Net.Dns.GetHostEntry(set_NTRIP_URL).AddressList;
-                for (int i = 0; i < address.Length; i++)
-                { set_NTRIP_URL = address[i].ToString(); }
-
-            }
 
             //通信接続
             int abort1 = 0;
             try
             {
-                // Any failure here (parse, port number or connect) is caught and leads to a retry
-                // after 5 s.
+                // Any failure here (host lookup, parse, port number or connect) is caught and
+                // leads to a retry after 5 s.
                 socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 socket.Blocking = true;
                 sckt = socket;
+                // A host name is resolved through DNS. The loop keeps only the last address in the
+                // list, and that address must be IPv4 because the socket is InterNetwork.
+                //簡易IPチェック
+                if (!bool_ip)
+                { //全アドレスチェック
+                    System.Net.IPAddress[] address = System.Net.Dns.GetHostEntry(set_NTRIP_URL).AddressList;
+                    for (int i = 0; i < address.Length; i++)
+                    { set_NTRIP_URL = address[i].ToString(); }
+
+                }
                 IPAddress ipadd = IPAddress.Parse(set_NTRIP_URL);
                 sckt.Connect(new IPEndPoint(ipadd, int.Parse(set_NTRIP_Port)));
             }
             catch { abort1 = 1; }
 
-            // Retries by recursion every 5 s with no upper limit until the connect succeeds.
+            // Retries by recursion every 5 s with no upper limit until the connect succeeds, unless
+            // a disconnect during the wait has turned the button from yellow.
             if (abort1 == 1 && (sckt.Connected || sckt != null))
             {
                 LAB_coment.Text = "TCP失敗1 インターネット接続確認";
@@ -212,7 +213,7 @@ namespace TALRENIA
                 socket.Close();
                 socket.Dispose();
                 sckt = null;
-                TCP();
+                if (BTN_NTRIP.BackColor == Color.Yellow) { TCP(); }
                 return;
             }
 
@@ -233,12 +234,12 @@ namespace TALRENIA
             //受信　200ＯＫ確認
             byte[] buffer = new byte[256];
             // The 100 ms pause gives the reply time to arrive, because only one Receive call is
-            // made.
+            // made. A caster that sends nothing within 5 s leaves the buffer empty.
             System.Threading.Thread.Sleep(100);
-            sckt.Receive(buffer);
+            if (sckt.Poll(5000000, SelectMode.SelectRead)) { sckt.Receive(buffer); }
 
             // Only the first 256 bytes of the reply are searched for the acceptance line. Any
-            // other answer reconnects after 5 s.
+            // other answer reconnects after 5 s, unless a disconnect came during the wait.
             if (System.Text.Encoding.GetEncoding("shift_jis").GetString(buffer, 0, buffer.Length).IndexOf("ICY 200 OK") >= 0)
             { LAB_coment.Text = "TCP接続成功"; }
             else
@@ -251,7 +252,7 @@ namespace TALRENIA
                     socket.Close();
                     socket.Dispose();
                     sckt = null;
-                    TCP();
+                    if (BTN_NTRIP.BackColor == Color.Yellow) { TCP(); }
                 }
                 return;
             }
@@ -353,12 +354,13 @@ namespace TALRENIA
                 else { net_setuzoku_count++; }
 
                 // More than 100 empty polls at 100 ms, about 10 s of silence, stops this timer and
-                // reconnects.
+                // the GGA timer and reconnects; the reconnect starts new ones.
                 if (net_setuzoku_count > 100)
                 {
                     if ((sckt.Connected || sckt != null) && Timer.Enabled)
                     {
                         Timer.Enabled = false;
+                        try { Timer_ntripgga.Enabled = false; } catch { }
                         net_setuzoku_count = 0;
                         LAB_coment.Text = "TCP失敗3";
                         socket.Close(); socket.Dispose();
@@ -418,6 +420,10 @@ namespace TALRENIA
 
         private void Rec_read()
         {
+            if (genbamei == "")
+            {
+                return;
+            }
             DirectoryInfo di = new DirectoryInfo(storageFolder + @"work\" + genbamei + @"\RTK");
             FileInfo[] RecList = di.GetFiles("*.tvo", System.IO.SearchOption.TopDirectoryOnly);
             int flt_i = 0;
@@ -503,13 +509,13 @@ namespace TALRENIA
                     if (double.Parse(zahyoulist[i, 3]) < Y_min) { Y_min = double.Parse(zahyoulist[i, 3]); }
                     else if (double.Parse(zahyoulist[i, 3]) > Y_max) { Y_max = double.Parse(zahyoulist[i, 3]); }
                 }
-                if (zahyoulist_rec[i, 2] != null && zahyoulist_rec[i, 3] != null)
+                if (zahyoulist_rec[i, 1] != null && zahyoulist_rec[i, 2] != null)
                 {
-                    if (double.Parse(zahyoulist[i, 2]) < X_min) { X_min = double.Parse(zahyoulist[i, 2]); }
-                    else if (double.Parse(zahyoulist[i, 2]) > X_max) { X_max = double.Parse(zahyoulist[i, 2]); }
+                    if (double.Parse(zahyoulist_rec[i, 1]) < X_min) { X_min = double.Parse(zahyoulist_rec[i, 1]); }
+                    else if (double.Parse(zahyoulist_rec[i, 1]) > X_max) { X_max = double.Parse(zahyoulist_rec[i, 1]); }
 
-                    if (double.Parse(zahyoulist[i, 3]) < Y_min) { Y_min = double.Parse(zahyoulist[i, 3]); }
-                    else if (double.Parse(zahyoulist[i, 3]) > Y_max) { Y_max = double.Parse(zahyoulist[i, 3]); }
+                    if (double.Parse(zahyoulist_rec[i, 2]) < Y_min) { Y_min = double.Parse(zahyoulist_rec[i, 2]); }
+                    else if (double.Parse(zahyoulist_rec[i, 2]) > Y_max) { Y_max = double.Parse(zahyoulist_rec[i, 2]); }
                 }
 
             }
@@ -754,22 +760,24 @@ namespace TALRENIA
         private void Drw_txt(String text, float x, float y, float size, System.Drawing.Brush brushcor)
         {
             // フォント
-            Font drawFont = new Font("MS UI Gothic", size, System.Drawing.FontStyle.Bold);
-            g2.DrawString(text, drawFont, brushcor, (float)x + 5, (float)y - 10);
+            using (Font drawFont = new Font("MS UI Gothic", size, System.Drawing.FontStyle.Bold))
+            { g2.DrawString(text, drawFont, brushcor, (float)x + 5, (float)y - 10); }
         }
         private void Drw_txt2(String text, float x, float y, float size, System.Drawing.Brush brushcor)
         {
             // フォント
-            Font drawFont = new Font("MS UI Gothic", size, System.Drawing.FontStyle.Italic);
-            g2.DrawString(text, drawFont, brushcor, (float)x + 5, (float)y - 10);
+            using (Font drawFont = new Font("MS UI Gothic", size, System.Drawing.FontStyle.Italic))
+            { g2.DrawString(text, drawFont, brushcor, (float)x + 5, (float)y - 10); }
         }
         private void Drw_line(float x1, float y1, float x2, float y2, Pen cor)
         {
             g2.DrawLine(cor, (float)x1, (float)y1, (float)x2, (float)y2);
+            cor.Dispose();
         }
         private void Drw_line2(float x1, float y1, float x1_l, float y1_l, Pen cor)
         {
             g2.DrawLine(cor, (float)x1, (float)y1, (float)x1 + x1_l, (float)y1 + y1_l);
+            cor.Dispose();
         }
 
         /// <summary>
@@ -778,6 +786,7 @@ namespace TALRENIA
         private void Drw_arc(float x, float y, float r, Pen cor)
         {
             g2.DrawArc(cor, (float)x - (float)r, (float)y - (float)r, (float)r * 2, (float)r * 2, 0, 360);
+            cor.Dispose();
         }
 
         private void CMB_yudou_kiten_SelectedIndexChanged(object sender, EventArgs e)

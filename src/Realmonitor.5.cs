@@ -557,7 +557,7 @@ namespace TALRENIA
 					int num = 0;
 					uint num4 = 0u;
 					uint num5 = 0u;
-					StreamReader streamReader = new StreamReader(storageFolder + "config\\" + fileInfo.Name, Encoding.GetEncoding("shift_jis"));
+					StreamReader streamReader = new StreamReader(fileInfo.FullName, Encoding.GetEncoding("shift_jis"));
 					string text = string.Empty;
 					while (streamReader.Peek() >= 0)
 					{
@@ -579,7 +579,7 @@ namespace TALRENIA
 								geoid_keido_retsu = double.Parse(array[7]);
 								// The grid is reallocated for each file tried, so values from an
 								// earlier rejected file never remain.
-								gmesh = new uint[1801, 1200];
+								gmesh = new uint[1801, 1201];
 							}
 							// Each data line holds up to 28 fixed-width fields, 8 characters each,
 							// at 9-character steps starting at column 1. A short line throws from
@@ -815,7 +815,7 @@ namespace TALRENIA
 			{
 				TBX_Antenna_H.Text = (double.Parse(TBX_Antenna_H.Text) + 0.001).ToString();
 			}
-			else if (TBX_Antenna_H.Text.Substring(0, 1) == "N")
+			else if (TBX_Antenna_H.Text.StartsWith("N"))
 			{
 				TBX_Antenna_H.Text = "0.000";
 			}
@@ -847,7 +847,7 @@ namespace TALRENIA
 			{
 				TBX_Antenna_H.Text = (double.Parse(TBX_Antenna_H.Text) - 0.001).ToString();
 			}
-			else if (TBX_Antenna_H.Text.Substring(0, 1) == "N")
+			else if (TBX_Antenna_H.Text.StartsWith("N"))
 			{
 				TBX_Antenna_H.Text = "0.000";
 			}

@@ -714,6 +714,10 @@ namespace TALRENIA
         /// </summary>
         private void Map_read()
         {
+            if (genbamei == "")
+            {
+                return;
+            }
             CMB_map.Items.Clear();
             // The blank first entry lets the user choose no map.
             CMB_map.Items.Add("");
@@ -991,8 +995,8 @@ namespace TALRENIA
                 // Speak blocks until the phrase ends, often longer than the 1-second tick.
                 // Clearing the flag first stops overlapping ticks from starting a second phrase.
                 onsei_bool = false;
-                // When neither guidance mode is active, nothing is spoken and the flag stays false
-                // until a guidance mode is chosen.
+                // When neither guidance mode is active, nothing is spoken and the flag is set back,
+                // so a later tick speaks once a guidance mode is chosen.
                 if (yuudou_kitenn | yuudou_houkou)
                 {
 
@@ -1021,6 +1025,7 @@ namespace TALRENIA
 
                     }
                 }
+                else { onsei_bool = true; }
             }
 
             catch

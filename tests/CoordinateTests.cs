@@ -72,16 +72,20 @@ namespace TALRENIA.Tests
         }
 
         /// <summary>
-        /// The RTK screen loads the geoid grid of config/*.asc when it opens, and interpolates
-        /// between the four heights around a point; where all four are missing (999.0000) it gives
-        /// 5000, its mark for outside the grid.
+        /// The RTK screen loads the geoid grid of config/*.asc (or of a folder under it) when it
+        /// opens, rows of 1201 heights each, and interpolates between the four heights around a
+        /// point; where all four are missing (999.0000) it gives 5000, its mark for outside the grid.
         /// </summary>
-        [Fact]
-        public void GeoidGridIsLoadedAndInterpolated()
+        [Theory]
+        [InlineData("config/h6test.asc", false)]
+        [InlineData("config/h6test.asc", true)]
+        [InlineData("config/geoid/h6test.asc", false)]
+        public void GeoidGridIsLoadedAndInterpolated(string file, bool lastColumn)
         {
             Site("coord");
-            string grid = Root + "config/h6test.asc";
-            WriteGrid(grid);
+            string grid = Root + file;
+            Directory.CreateDirectory(Path.GetDirectoryName(grid));
+            WriteGrid(grid, lastColumn);
             try
             {
                 Realmonitor real = Open<Realmonitor>();
@@ -161,13 +165,17 @@ namespace TALRENIA.Tests
             return new[] { "LAB_yuudou1", "LAB_yuudou2", "LAB_yuudou3" }.Select(n => Control<Label>(real, n).Text).ToArray();
         }
 
-        /// <summary>A geoid grid as Geoid() reads it: a header, then 28 fixed-width heights a line.</summary>
-        static void WriteGrid(string path)
+        /// <summary>
+        /// A geoid grid as Geoid() reads it: a header, then 28 fixed-width heights a line; the
+        /// first row's last height (column 1200) is given or missing.
+        /// </summary>
+        static void WriteGrid(string path, bool lastColumn)
         {
             StringBuilder text = new StringBuilder("  36.00000 139.50000 0.016667 0.025000 1801 1201 1 test\r\n");
             string[] values = new string[2 * 1201];
             for (int i = 0; i < values.Length; i++) values[i] = "999.0000";
             values[0] = " 40.0000"; values[1] = " 40.2000"; values[1201] = " 40.4000"; values[1202] = " 40.6000";
+            if (lastColumn) values[1200] = " 41.0000";
             int lines = 1;
             for (int i = 0; lines <= 10001; i += 28, lines++)
             {

@@ -4,6 +4,8 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -144,6 +146,143 @@ namespace TALRENIA.Tests
             Assert.Equal(new[] { 5, 13, 15, 24 }, used);
             Assert.Equal("-35500.534", shownX);
             Assert.False(redrawPending);
+        }
+
+        /// <summary>With no site chosen yet (config/conf_genba.ini empty) the RTK screen still opens.</summary>
+        [Fact]
+        public void ScreenOpensWithoutASite()
+        {
+            Directory.CreateDirectory(Root + "config");
+            File.WriteAllText(Root + "config/conf_genba.ini", "", Sjis);
+            Realmonitor real = Open<Realmonitor>();
+            real.Show();
+            bool visible = real.Visible;
+            Discard(real);
+
+            Assert.True(visible);
+        }
+
+        /// <summary>
+        /// ▲ or ▼ pressed beside an emptied antenna height box starts it again from 0.000.
+        /// </summary>
+        [Theory]
+        [InlineData("BTN_UP")]
+        [InlineData("BTN_Down")]
+        public void AntennaHeightStepFromAnEmptyBoxStartsAtZero(string name)
+        {
+            Realmonitor real = OpenRealmonitor("antenna", null);
+            TextBox height = Control<TextBox>(real, "TBX_Antenna_H");
+            Button step = Control<Button>(real, name);
+            MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+            height.Text = "";
+            Call(step, "OnMouseDown", press);
+            string shown = height.Text;
+            Call(step, "OnMouseUp", press);
+            Pump(300);
+            Discard(real);
+
+            Assert.Equal("0.000", shown);
+        }
+
+        /// <summary>
+        /// 音声 checked while connected for 単点観測 says nothing; choosing 点誘導 with the task's ▼
+        /// button then starts the guidance voice.
+        /// </summary>
+        [Fact]
+        public void VoiceStartsWhenGuidanceIsChosenLater()
+        {
+            Process receiver = StartReceiver("COM3");
+            Realmonitor real = OpenRealmonitor("voice", "Communications Port (COM3)");
+            TextWriter console = Console.Out;
+            StringWriter spoken = new StringWriter();
+            try
+            {
+                Dialogs(() =>
+                {
+                    Connect(real);
+                    Console.SetOut(TextWriter.Synchronized(spoken));
+                    Control<CheckBox>(real, "CBX_onsei").Checked = true;
+                    Pump(2500);
+                    Control<Button>(real, "BTN_CMB_sagyou").PerformClick();
+                    WaitFor(() => spoken.ToString().Contains("[spoken]"), 5000);
+                });
+
+                Assert.Equal("点誘導", Control<ComboBox>(real, "CMB_sagyou").Text);
+                Assert.Contains("[spoken]", spoken.ToString());
+            }
+            finally
+            {
+                Console.SetOut(console);
+                Discard(real);
+                StopReceiver(receiver, "COM3");
+            }
+        }
+
+        /// <summary>
+        /// NTRIP接続 to a caster host name that does not resolve: reported and retried as a failed
+        /// connection.
+        /// </summary>
+        [Fact]
+        public void UnresolvableCasterIsRetriedAsAFailedConnection()
+        {
+            string shown = null;
+            WithNtrip("caster.invalid", 2101, (real, ntrip) =>
+            {
+                ntrip.PerformClick();
+                shown = Control<Label>(real, "LAB_coment").Text;
+                ntrip.PerformClick();
+            });
+
+            Assert.Equal("TCP失敗1 インターネット接続確認", shown);
+        }
+
+        /// <summary>
+        /// NTRIP接続 pressed again to disconnect while a refused connection waits to retry: no
+        /// retry reaches the caster afterwards.
+        /// </summary>
+        [Fact]
+        public void DisconnectDuringTheRetryWaitStopsTheRetry()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            TcpListener caster = new TcpListener(IPAddress.Loopback, port);
+            bool reached = false;
+            WithNtrip("127.0.0.1", port, (real, ntrip) =>
+            {
+                ntrip.PerformClick();
+                ntrip.PerformClick();
+                caster.Start();
+                new Thread(() => { try { caster.AcceptTcpClient().Close(); reached = true; } catch { } }) { IsBackground = true }.Start();
+                Pump(7000);
+            });
+            caster.Stop();
+
+            Assert.False(reached);
+        }
+
+        /// <summary>The screen connected to the receiver stand-in, with the given caster in its settings.</summary>
+        static void WithNtrip(string caster, int port, Action<Realmonitor, Button> act)
+        {
+            string[] settings = SettingLines();
+            settings[28] = caster;
+            settings[29] = port.ToString();
+            Process receiver = StartReceiver("COM3");
+            Realmonitor real = OpenRealmonitor("ntrip", "Communications Port (COM3)", settings);
+            try
+            {
+                Dialogs(() =>
+                {
+                    Connect(real);
+                    act(real, Control<Button>(real, "BTN_NTRIP"));
+                });
+            }
+            finally
+            {
+                Discard(real);
+                StopReceiver(receiver, "COM3");
+            }
         }
     }
 }
