@@ -434,21 +434,18 @@ namespace TALRENIA
 
             if (sckt != null)
             {
-                // The socket is only closed, and the NTRIP timers stopped, when it still reports
-                // Connected. Otherwise it is left as it is.
-                if (sckt.Connected)
+                // The socket is closed, and the NTRIP timers stopped, also when the caster has
+                // already dropped the session and the socket no longer reports Connected.
+                try
                 {
-                    try
-                    {
-                        sckt.Close();
-                        sckt = null;
-                        Timer.Enabled = false;
-                        Timer_ntripgga.Enabled = false;
+                    sckt.Close();
+                    sckt = null;
+                    Timer.Enabled = false;
+                    Timer_ntripgga.Enabled = false;
 
-                    }
-                    catch
-                    {
-                    }
+                }
+                catch
+                {
                 }
             }
             bool_RecBTN = false;
@@ -863,7 +860,9 @@ namespace TALRENIA
                 p.Read(data, 0, data.Length);
 
                 string sjis = Encoding.GetEncoding("shift_jis").GetString(data);
-                Datahyouji(sjis);
+                // A sentence that fails to parse is skipped; the chunk is still collected and
+                // forwarded below.
+                try { Datahyouji(sjis); } catch { }
 
 
                 // Text is collected only while a command or the licence check is waiting for a
@@ -956,9 +955,10 @@ namespace TALRENIA
                     }
                     // A REFSTATION message spans two lines. The first line starts the buffer, and
                     // the line that follows is appended before the whole text is split on spaces.
-                    // Fields 11 to 13 are then read as the base-to-rover X, Y and Z. If a field is
-                    // missing or not a number, the exception reaches the handler's catch, and the
-                    // rest of that chunk is dropped.
+                    // Fields 11 to 13 are then read as the base-to-rover X, Y and Z. The buffer is
+                    // emptied before they are read, so a message with a missing or non-numeric
+                    // field, whose exception ends the rest of that chunk's parsing, does not keep
+                    // later messages out.
                     if (nmeatxt.IndexOf("REFSTATION") >= 1 && REFSTATION_str == "")
                     {
                         REFSTATION_str += nmeatxt;
@@ -969,12 +969,11 @@ namespace TALRENIA
                         REFSTATION_str += nmeatxt;
                         bool_REFSTATION = false;
                         string[] refstr = REFSTATION_str.Split(' ');
+                        REFSTATION_str = "";
 
                         FromeBaseToRover_X = double.Parse(refstr[11]);
                         FromeBaseToRover_Y = double.Parse(refstr[12]);
                         FromeBaseToRover_Z = double.Parse(refstr[13]);
-                        
-                        REFSTATION_str = "";
                     }
                     // The sentence is cleared after it is dispatched, so the characters outside a
                     // sentence that follow do not parse it again.

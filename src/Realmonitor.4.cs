@@ -126,7 +126,7 @@ namespace TALRENIA
             // stops both timers.
             if (BTN_NTRIP.BackColor == Color.Yellow)
             {
-                if (sckt != null && sckt.Connected)
+                if (sckt != null)
                 { sckt.Close(); sckt = null; }
                 try { Timer.Enabled = false; Timer_ntripgga.Enabled = false; } catch { }
                 this.Enabled = true;
@@ -178,15 +178,15 @@ namespace TALRENIA
         {
             //接続先の指定
             bool bool_ip = !System.Text.RegularExpressions.Regex.IsMatch(set_NTRIP_URL, @"[^0-9\.]");
-            // A host name is resolved through DNS. The loop keeps only the last address in the
-            // list, and that address must be IPv4 because the socket below is InterNetwork.
+            // A host name is resolved through DNS. The loop keeps the last IPv4 address in the
+            // list, because the socket below is InterNetwork.
             socket = null;
             //簡易IPチェック
             if (!bool_ip)
             { //全アドレスチェック
                 System.Net.IPAddress[] address = System.Net.Dns.GetHostEntry(set_NTRIP_URL).AddressList;
                 for (int i = 0; i < address.Length; i++)
-                { set_NTRIP_URL = address[i].ToString(); }
+                { if (address[i].AddressFamily == AddressFamily.InterNetwork) { set_NTRIP_URL = address[i].ToString(); } }
 
             }
 

@@ -116,7 +116,7 @@ namespace TALRENIA
                     Response_LAB_yuudou4("点検中");
                     serialPort1.WriteLine("rtkcommand reset\r\n");
                 }
-                else if (tenken_syokika == false && tenken1 == true && tenken2 == false && NMEA_status != "Fix" && set_tenken == "する")
+                else if (tenken_syokika == false && tenken1 == true && tenken2 == false && NMEA_status != "RTKFix" && set_tenken == "する")
                 {//FIXでなくなったりしたように初期以外になったらスキップ可能
                     tenken_syokika = true;
                 }

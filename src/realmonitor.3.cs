@@ -57,13 +57,13 @@ namespace TALRENIA
             }
             //ここまで----------------------------------------------------------
 
-            if (rec_kaisuu >= set_epochCount)
+            if (rec_kaisuu > set_epochCount)
             {               
                 //ここでrec_list[,]を処理。
                 rec_bool =false;
                 rec_kaisuu = 1;//リセット
                                 //ここから品質判定
-                for (int i = 1; i < set_epochCount - 1; i++)
+                for (int i = 1; i < set_epochCount; i++)
                 {
                     // Timing check on consecutive stored epochs. A gap of more than 2000 in
                     // ToUnixTime units between neighbours aborts the session without saving
@@ -721,6 +721,15 @@ namespace TALRENIA
                 // Runs on every completed recording, whether or not the data was saved.
                 SaveSet();
             }
+            else if (rec_bool && keikajikan < 99999999)
+            {
+                // The time limit ran out before every epoch arrived. A check in NMEAgga that ends
+                // the recording sets keikajikan to 99999999 and says so itself.
+                rec_bool = false;
+                Response_LAB_yuudou4("");
+                BTN_rec.BackColor = SystemColors.ActiveCaption;
+                MessageBox.Show("時間内に全エポックを受信できなかったため終了します。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void BTN_setsuzoku_gaibu_Click(object sender, EventArgs e)
@@ -877,18 +886,19 @@ namespace TALRENIA
         {
             bool_tcp_out = false;
             string hostStr = gaibu_tcp_adress;
-            // Any character other than a digit or a dot is treated as a host name. Only the last
-            // address returned by DNS is kept. The socket below is IPv4 only.
-            if (Regex.IsMatch(hostStr, "[^0-9.]")) // ホスト名であるか判定
-            { // ホスト名→IPアドレスに変換
-                foreach (IPAddress ip in Dns.GetHostEntry(hostStr).AddressList)
-                {
-                    hostStr = ip.ToString();
-                }
-            }
-
             try
             {
+                // Any character other than a digit or a dot is treated as a host name. Only the
+                // last IPv4 address returned by DNS is kept, as the socket below is IPv4 only. A
+                // name that cannot be resolved fails like a refused connect.
+                if (Regex.IsMatch(hostStr, "[^0-9.]")) // ホスト名であるか判定
+                { // ホスト名→IPアドレスに変換
+                    foreach (IPAddress ip in Dns.GetHostEntry(hostStr).AddressList)
+                    {
+                        if (ip.AddressFamily == AddressFamily.InterNetwork) { hostStr = ip.ToString(); }
+                    }
+                }
+
                 Socket m_sckt = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 m_sckt.Blocking = true;
                 sckt_gaibu = m_sckt;
@@ -901,6 +911,8 @@ namespace TALRENIA
             }
             catch
             {
+                // The failed attempt's socket is closed before the next attempt makes a new one.
+                if (sckt_gaibu != null) { sckt_gaibu.Close(); }
                 try_count++;
                 // A button colour of ActiveCaption means the user cancelled, so the retries stop
                 // silently.

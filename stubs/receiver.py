@@ -14,13 +14,14 @@ CommandGo, Datahyouji, NMEAgga, NMEAgsv and NMEAgsa expect the receiver to:
 - every second, or at the interval a "LOG COMn GPGGA ONTIME n" sets, it sends $GPGGA, $GPGSV
   and $GPGSA for --lat/--lon/--height with fix quality --quality; after "rtkcommand reset" the
   quality is 5 (RTKFloat) for a few epochs; "unlogall" stops the sentences until LOG commands
-  start them again.
+  start them again; with --cut-gsv each epoch ends with "$GPGSV,2", a GSV sentence cut short as
+  when bytes are lost on the line.
 
 It prints each command it receives and counts the other bytes written to it (the NTRIP
 corrections Realmonitor relays). Only Python 3's standard library is used.
 
     python3 receiver.py [COM3] [--lat 35.6581 --lon 139.7454 --height 60.0] [--quality 4]
-                        [--base 35.6812 139.7671 40.0] [--serial 999900000000000001]
+                        [--base 35.6812 139.7671 40.0] [--serial 999900000000000001] [--cut-gsv]
 """
 import argparse
 import datetime
@@ -130,6 +131,8 @@ class Receiver:
                 if self.due[name] <= now:
                     self.due[name] = now + interval
                 text += build()
+        if text and self.args.cut_gsv:
+            text += "$GPGSV,2\r\n"
         return text
 
     # ---- replies ---------------------------------------------------------------------
@@ -232,6 +235,7 @@ def main():
     parser.add_argument("--base", type=float, nargs=3, default=[35.6812, 139.7671, 40.0],
                         metavar=("LAT", "LON", "H"), help="base position for REFSTATION")
     parser.add_argument("--serial", default="999900000000000001", help="its own serial number")
+    parser.add_argument("--cut-gsv", action="store_true", help="end each epoch with a GSV cut short")
     args = parser.parse_args()
 
     master, slave = pty.openpty()

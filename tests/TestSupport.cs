@@ -137,10 +137,10 @@ namespace TALRENIA.Tests
             return form;
         }
 
-        /// <summary>The RTK screen, shown, of a fresh site with no points and the given receiver port entry.</summary>
-        public static Realmonitor OpenRealmonitor(string site, string comEntry)
+        /// <summary>The RTK screen, shown, of a fresh site with no points, the given receiver port entry and settings.</summary>
+        public static Realmonitor OpenRealmonitor(string site, string comEntry, string[] settings = null)
         {
-            string dir = Site(site);
+            string dir = Site(site, settings);
             File.WriteAllText(dir + "data_zahyou.txt", "", Sjis);
             if (comEntry != null) File.WriteAllText(dir + "conf_com.ini", comEntry + "\r\n", Sjis);
             Realmonitor real = Open<Realmonitor>();
