@@ -126,7 +126,7 @@ namespace TALRENIA
             // stops both timers.
             if (BTN_NTRIP.BackColor == Color.Yellow)
             {
-                if (sckt != null && sckt.Connected)
+                if (sckt != null)
                 { sckt.Close(); sckt = null; }
                 try { Timer.Enabled = false; Timer_ntripgga.Enabled = false; } catch { }
                 this.Enabled = true;
@@ -189,14 +189,14 @@ namespace TALRENIA
                 socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 socket.Blocking = true;
                 sckt = socket;
-                // A host name is resolved through DNS. The loop keeps only the last address in the
-                // list, and that address must be IPv4 because the socket is InterNetwork.
+                // A host name is resolved through DNS. The loop keeps the last IPv4 address in the
+                // list, because the socket is InterNetwork.
                 //簡易IPチェック
                 if (!bool_ip)
                 { //全アドレスチェック
                     System.Net.IPAddress[] address = System.Net.Dns.GetHostEntry(set_NTRIP_URL).AddressList;
                     for (int i = 0; i < address.Length; i++)
-                    { set_NTRIP_URL = address[i].ToString(); }
+                    { if (address[i].AddressFamily == AddressFamily.InterNetwork) { set_NTRIP_URL = address[i].ToString(); } }
 
                 }
                 IPAddress ipadd = IPAddress.Parse(set_NTRIP_URL);
