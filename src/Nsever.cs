@@ -497,12 +497,15 @@ namespace TALRENIA
 			try
 			{
 				// Anything other than digits and dots is treated as a host name. The last resolved
-				// address is used; a name that does not resolve fails like a refused connection.
+				// IPv4 address is used; a name that does not resolve fails like a refused connection.
 				if (Regex.IsMatch(stIP, "[^0-9.]"))
 				{
 					foreach (IPAddress ipaddress in Dns.GetHostEntry(stIP).AddressList)
 					{
-						stIP = ipaddress.ToString();
+						if (ipaddress.AddressFamily == AddressFamily.InterNetwork)
+						{
+							stIP = ipaddress.ToString();
+						}
 					}
 				}
 				Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
@@ -698,7 +701,10 @@ namespace TALRENIA
 				{
 					foreach (IPAddress ipaddress in Dns.GetHostEntry(stIP).AddressList)
 					{
-						stIP = ipaddress.ToString();
+						if (ipaddress.AddressFamily == AddressFamily.InterNetwork)
+						{
+							stIP = ipaddress.ToString();
+						}
 					}
 				}
 				Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);

@@ -135,7 +135,7 @@ namespace TALRENIA.Tests
             Site("nsever");
             TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
             silent.Start();
-            silent.AcceptTcpClientAsync().ContinueWith(t => { Thread.Sleep(20000); t.Result.Close(); });
+            new Thread(() => { try { using (silent.AcceptTcpClient()) Thread.Sleep(20000); } catch (SocketException) { } }) { IsBackground = true }.Start();
             using (Caster caster = new Caster())
             {
                 Nsever form = Open();

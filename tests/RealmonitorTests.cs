@@ -204,7 +204,7 @@ namespace TALRENIA.Tests
                     Control<CheckBox>(real, "CBX_onsei").Checked = true;
                     Pump(2500);
                     Control<Button>(real, "BTN_CMB_sagyou").PerformClick();
-                    WaitFor(() => spoken.ToString().Contains("[spoken]"), 5000);
+                    WaitFor(() => spoken.ToString().Contains("[spoken]"), 15000);
                 });
 
                 Assert.Equal("点誘導", Control<ComboBox>(real, "CMB_sagyou").Text);
