@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -36,7 +35,7 @@ namespace TALRENIA
         /// </summary>
         private void SetRead()
         {
-            string text = "";
+            string ret = "";
             try
             {
                 file_Reader = new StreamReader(storageFolder + "\\config\\conf_genba.ini", Encoding.GetEncoding("shift_jis"));
@@ -55,7 +54,7 @@ namespace TALRENIA
             }
             // The site name line is added even when it is empty, but the text box is only filled
             // inside the check below, so with no site name the box stays blank.
-            text = text + "現場名・・・・　" + genbamei + "\r\n";
+            ret = ret + "現場名・・・・　" + genbamei + "\r\n";
             // storageFolder normally ends in a separator, which is why "work\\" is joined to it
             // directly while the config path above adds its own backslash.
             if (!(genbamei == ""))
@@ -64,7 +63,7 @@ namespace TALRENIA
                 {
                     file_Reader = new StreamReader(storageFolder + "work\\" + genbamei + "\\conf_setting.ini", Encoding.GetEncoding("shift_jis"));
                     stResult = string.Empty;
-                    int num = 0;
+                    int countr = 0;
                     // In conf_setting.ini a setting is identified only by its zero-based line
                     // position. Lines with no branch here (6, 7, 9, 16 to 19 and so on) are read
                     // and skipped, so inserting a line into that file shifts every label after it.
@@ -72,119 +71,119 @@ namespace TALRENIA
                     {
                         try
                         {
-                            string text2 = file_Reader.ReadLine();
-                            if (num == 0)
+                            string txt = file_Reader.ReadLine();
+                            if (countr == 0)
                             {
-                                text = text + "座標系・・・・ " + text2 + "\r\n";
+                                ret = ret + "座標系・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 1)
+                            else if (countr == 1)
                             {
-                                text = text + "受信機・・・・ " + text2 + "\r\n";
+                                ret = ret + "受信機・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 2)
+                            else if (countr == 2)
                             {
-                                text = text + "受信機No・・・・ " + text2 + "\r\n";
+                                ret = ret + "受信機No・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 3)
+                            else if (countr == 3)
                             {
-                                text = text + "アンテナ・・・・ " + text2 + "\r\n";
+                                ret = ret + "アンテナ・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 4)
+                            else if (countr == 4)
                             {
-                                text = text + "アンテナNo・・・・ " + text2 + "\r\n";
+                                ret = ret + "アンテナNo・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 5)
+                            else if (countr == 5)
                             {
-                                text = text + "デュアルアンテナモード・・・・ " + text2 + "\r\n";
+                                ret = ret + "デュアルアンテナモード・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 8)
+                            else if (countr == 8)
                             {
-                                text = text + "ジオイド・・・・ " + text2 + "\r\n";
+                                ret = ret + "ジオイド・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 10)
+                            else if (countr == 10)
                             {
-                                text = text + "仰角・・・・ " + text2 + "\r\n";
+                                ret = ret + "仰角・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 11)
+                            else if (countr == 11)
                             {
-                                text = text + "エポック（秒）・・・・ " + text2 + "\r\n";
+                                ret = ret + "エポック（秒）・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 12)
+                            else if (countr == 12)
                             {
-                                text = text + "エポック（回）・・・・ " + text2 + "\r\n";
+                                ret = ret + "エポック（回）・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 13)
+                            else if (countr == 13)
                             {
-                                text = text + "最小衛星数・・・・ " + text2 + "\r\n";
+                                ret = ret + "最小衛星数・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 14)
+                            else if (countr == 14)
                             {
-                                text = text + "DOP・・・・ " + text2 + "\r\n";
+                                ret = ret + "DOP・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 15)
+                            else if (countr == 15)
                             {
-                                text = text + "記録する解の種類・・・・ " + text2 + "\r\n";
+                                ret = ret + "記録する解の種類・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 20)
+                            else if (countr == 20)
                             {
-                                text = text + "点検・・・・ " + text2 + "\r\n";
+                                ret = ret + "点検・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 21)
+                            else if (countr == 21)
                             {
-                                text = text + "許容差XY（cm）・・・・ " + text2 + "\r\n";
+                                ret = ret + "許容差XY（cm）・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 22)
+                            else if (countr == 22)
                             {
-                                text = text + "許容差H（cm）・・・・ " + text2 + "\r\n";
+                                ret = ret + "許容差H（cm）・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 28)
+                            else if (countr == 28)
                             {
-                                text = text + "NTRIP アドレス・・・・ " + text2 + "\r\n";
+                                ret = ret + "NTRIP アドレス・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 29)
+                            else if (countr == 29)
                             {
-                                text = text + "NTRIP ポート・・・・ " + text2 + "\r\n";
+                                ret = ret + "NTRIP ポート・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 30)
+                            else if (countr == 30)
                             {
-                                text = text + "NTRIP マウント・・・・ " + text2 + "\r\n";
+                                ret = ret + "NTRIP マウント・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 31)
+                            else if (countr == 31)
                             {
-                                text = text + "NTRIP ユーザ名・・・・ " + text2 + "\r\n";
+                                ret = ret + "NTRIP ユーザ名・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 32)
+                            else if (countr == 32)
                             {
-                                text = text + "NTRIP パスワード・・・・ " + text2 + "\r\n";
+                                ret = ret + "NTRIP パスワード・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 37)
+                            else if (countr == 37)
                             {
-                                text = text + "NMEA　GLL・・・・ " + text2 + "\r\n";
+                                ret = ret + "NMEA　GLL・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 38)
+                            else if (countr == 38)
                             {
-                                text = text + "NMEA　VTG・・・・ " + text2 + "\r\n";
+                                ret = ret + "NMEA　VTG・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 39)
+                            else if (countr == 39)
                             {
-                                text += "NMEA　GGA ・・・・ 1\r\n";
-                                text += "NMEA　GSA ・・・・ 1\r\n";
+                                ret += "NMEA　GGA ・・・・ 1\r\n";
+                                ret += "NMEA　GSA ・・・・ 1\r\n";
                             }
-                            else if (num == 40)
+                            else if (countr == 40)
                             {
-                                text += "NMEA　GSV ・・・・ 1\r\n";
+                                ret += "NMEA　GSV ・・・・ 1\r\n";
                             }
-                            else if (num == 41)
+                            else if (countr == 41)
                             {
-                                text = text + "NMEA　RMC・・・・ " + text2 + "\r\n";
+                                ret = ret + "NMEA　RMC・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 42)
+                            else if (countr == 42)
                             {
-                                text = text + "NMEA　ZDA・・・・ " + text2 + "\r\n";
+                                ret = ret + "NMEA　ZDA・・・・ " + txt + "\r\n";
                             }
                             // The counter advances for every line read, shown or not, to keep the
                             // line positions lined up with the labels.
-                            num++;
+                            countr++;
                         }
                         catch
                         {
@@ -200,8 +199,8 @@ namespace TALRENIA
                         stResult = string.Empty;
                         while (file_Reader.Peek() >= 0)
                         {
-                            string text2 = file_Reader.ReadLine();
-                            text = text + "受信機接続ポート・・・・ " + text2 + "\r\n";
+                            string txt = file_Reader.ReadLine();
+                            ret = ret + "受信機接続ポート・・・・ " + txt + "\r\n";
                         }
                     }
                     catch
@@ -215,53 +214,53 @@ namespace TALRENIA
                     
                     // The counter is reset so the positions in conf_com_gaibu_in.ini also start at
                     // zero.
-                    num = 0;
+                    countr = 0;
                     try
                     {
                         file_Reader = new StreamReader(storageFolder + "work\\" + genbamei + "\\conf_com_gaibu_in.ini", Encoding.GetEncoding("shift_jis"));
                         stResult = string.Empty;
                         while (file_Reader.Peek() >= 0)
                         {
-                            string text2 = file_Reader.ReadLine();
-                            if (num == 0)
+                            string txt = file_Reader.ReadLine();
+                            if (countr == 0)
                             {
                                 // The first line is a code from 0 to 3 holding two switches: bit 0
                                 // is serial output and bit 1 is TCP/IP output, so 3 means both are
                                 // on. Any other value adds no lines.
-                                if (text2 == "0")
+                                if (txt == "0")
                                 {
-                                    text += "外部出力ポート(シリアル)・・・・ false\r\n";
-                                    text += "外部出力ポート(TCP/IP)・・・・ false\r\n";
+                                    ret += "外部出力ポート(シリアル)・・・・ false\r\n";
+                                    ret += "外部出力ポート(TCP/IP)・・・・ false\r\n";
                                 }
-                                else if (text2 == "1")
+                                else if (txt == "1")
                                 {
-                                    text += "外部出力ポート(シリアル)・・・・ true\r\n";
-                                    text += "外部出力ポート(TCP/IP)・・・・ false\r\n";
+                                    ret += "外部出力ポート(シリアル)・・・・ true\r\n";
+                                    ret += "外部出力ポート(TCP/IP)・・・・ false\r\n";
                                 }
-                                else if (text2 == "2")
+                                else if (txt == "2")
                                 {
-                                    text += "外部出力ポート(シリアル)・・・・ false\r\n";
-                                    text += "外部出力ポート(TCP/IP)・・・・ true\r\n";
+                                    ret += "外部出力ポート(シリアル)・・・・ false\r\n";
+                                    ret += "外部出力ポート(TCP/IP)・・・・ true\r\n";
                                 }
-                                else if (text2 == "3")
+                                else if (txt == "3")
                                 {
-                                    text += "外部出力ポート(シリアル)・・・・ true\r\n";
-                                    text += "外部出力ポート(TCP/IP)・・・・ true\r\n";
+                                    ret += "外部出力ポート(シリアル)・・・・ true\r\n";
+                                    ret += "外部出力ポート(TCP/IP)・・・・ true\r\n";
                                 }
                             }
-                            else if (num == 1)
+                            else if (countr == 1)
                             {
-                                text = text + "外部出力ポート・・・・ " + text2 + "\r\n";
+                                ret = ret + "外部出力ポート・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 2)
+                            else if (countr == 2)
                             {
-                                text = text + "アドレス(TCP/IP)・・・・ " + text2 + "\r\n";
+                                ret = ret + "アドレス(TCP/IP)・・・・ " + txt + "\r\n";
                             }
-                            else if (num == 3)
+                            else if (countr == 3)
                             {
-                                text = text + "ポート(TCP/IP)・・・・ " + text2 + "\r\n";
+                                ret = ret + "ポート(TCP/IP)・・・・ " + txt + "\r\n";
                             }
-                            num++;
+                            countr++;
                         }
                     }
                     catch
@@ -279,7 +278,7 @@ namespace TALRENIA
                         {
                             try
                             {
-                                text = text + file_Reader.ReadLine() + "\r\n";
+                                ret = ret + file_Reader.ReadLine() + "\r\n";
                             }
                             catch
                             {
@@ -297,7 +296,7 @@ namespace TALRENIA
                 }
                 // The listing is only shown if a site name was found, even when the later files
                 // failed partway through.
-                textBox1.Text = text;
+                textBox1.Text = ret;
             }
         }
 
