@@ -1,10 +1,5 @@
 using System;
-using System.Drawing;
-using System.Text;
 using System.Windows.Forms;
-using System.Speech;
-using System.Speech.Synthesis;
-using System.Management;
 using System.Threading.Tasks;
 using System.IO; 
 
@@ -273,7 +268,7 @@ namespace TALRENIA
             while (file_Reader.Peek() >= 0)
             {
                 string HEAD = "";
-                string X = "";
+                string name = "";
                 double x1 = 0;
                 double y1 = 0;
                 string h1 = "";
@@ -293,9 +288,8 @@ namespace TALRENIA
                         // "A01", so the line is skipped.
                         if (HEAD == "A01")
                         {
-                            X = S1[1];
                             // The point name is field 2. Field 3 is X and field 4 is Y.
-                            X = S1[2];
+                            name = S1[2];
                             x1 = double.Parse(S1[3]);
                             y1 = double.Parse(S1[4]);
                             h1 = "0.000";
@@ -332,7 +326,7 @@ namespace TALRENIA
                     {
                         string[] S1 = stResult.Split(',');
                         HEAD = "A01";
-                        X = S1[0];
+                        name = S1[0];
                         x1 = double.Parse(S1[1]);
                         y1= double.Parse(S1[2]);
                         h1 = "0";
@@ -370,7 +364,7 @@ namespace TALRENIA
                     {
                         string[] S1 = stResult.Split(',');
                         HEAD = "A01";
-                        X = S1[0];
+                        name = S1[0];
                         lat = double.Parse(S1[1]);
                         lon = double.Parse(S1[2]);
                         lat_dms = DDTo("dDDmmss.ss", lat);
@@ -408,7 +402,7 @@ namespace TALRENIA
 
                         string[] S1 = stResult.Split(',');
                         HEAD = "A01";
-                        X = S1[0];
+                        name = S1[0];
                         lat_dms = double.Parse(S1[1]);
                         lon_dms = double.Parse(S1[2]);
                         lat = DDmmssTodd(lat_dms);
@@ -440,12 +434,12 @@ namespace TALRENIA
                 if (HEAD == "A01")
                 {
                     //配列に追加
-                    if (Zahyoutsuika(X, HEAD, x1.ToString("#0.0000"), y1.ToString("#0.0000"), h1, lat.ToString("#0.00000000"), lon.ToString("#0.00000000"), lat_dms.ToString("#0.00000"), lon_dms.ToString("#0.00000")) != "seikou")
+                    if (Zahyoutsuika(name, HEAD, x1.ToString("#0.0000"), y1.ToString("#0.0000"), h1, lat.ToString("#0.00000000"), lon.ToString("#0.00000000"), lat_dms.ToString("#0.00000"), lon_dms.ToString("#0.00000")) != "seikou")
                     {
                         // Names that could not be added, because they are duplicates or the table
                         // is full, are gathered into a single message shown after the file is
                         // closed.
-                        msg = msg + X + "\r\n";
+                        msg = msg + name + "\r\n";
 
                     }
 
@@ -1089,85 +1083,85 @@ namespace TALRENIA
         {
 
 
-            double tmp = 0;
+            double genten_lat = 0;
             double genten_lon = 0;
 
             switch (zkei)
             {
                 case 1:
-                    tmp = 33;
+                    genten_lat = 33;
                     genten_lon = 129 + 30.0d / 60.0d;
                     break;
                 case 2:
-                    tmp = 33;
+                    genten_lat = 33;
                     genten_lon = 131 + 0.0d / 60.0d;
                     break;
                 case 3:
-                    tmp = 36;
+                    genten_lat = 36;
                     genten_lon = 132 + 10.0d / 60.0d;
                     break;
                 case 4:
-                    tmp = 33;
+                    genten_lat = 33;
                     genten_lon = 133 + 30.0d / 60.0d;
                     break;
                 case 5:
-                    tmp = 36;
+                    genten_lat = 36;
                     genten_lon = 134 + 20.0d / 60.0d;
                     break;
                 case 6:
-                    tmp = 36;
+                    genten_lat = 36;
                     genten_lon = 136 + 0.0d / 60.0d;
                     break;
                 case 7:
-                    tmp = 36;
+                    genten_lat = 36;
                     genten_lon = 137 + 10.0d / 60.0d;
                     break;
                 case 8:
-                    tmp = 36;
+                    genten_lat = 36;
                     genten_lon = 138 + 30.0d / 60.0d;
                     break;
                 case 9:
-                    tmp = 36;
+                    genten_lat = 36;
                     genten_lon = 139 + 50.0d / 60.0d;
                     break;
                 case 10:
-                    tmp = 40;
+                    genten_lat = 40;
                     genten_lon = 140 + 50.0d / 60.0d;
                     break;
                 case 11:
-                    tmp = 44;
+                    genten_lat = 44;
                     genten_lon = 140 + 15.0d / 60.0d;
                     break;
                 case 12:
-                    tmp = 44;
+                    genten_lat = 44;
                     genten_lon = 142 + 15.0d / 60.0d;
                     break;
                 case 13:
-                    tmp = 44;
+                    genten_lat = 44;
                     genten_lon = 144 + 15.0d / 60.0d;
                     break;
                 case 14:
-                    tmp = 26;
+                    genten_lat = 26;
                     genten_lon = 142 + 0.0d / 60.0d;
                     break;
                 case 15:
-                    tmp = 26;
+                    genten_lat = 26;
                     genten_lon = 127 + 30.0d / 60.0d;
                     break;
                 case 16:
-                    tmp = 26;
+                    genten_lat = 26;
                     genten_lon = 124 + 0.0d / 60.0d;
                     break;
                 case 17:
-                    tmp = 26;
+                    genten_lat = 26;
                     genten_lon = 131 + 0.0d / 60.0d;
                     break;
                 case 18:
-                    tmp = 20;
+                    genten_lat = 20;
                     genten_lon = 136 + 0.0d / 60.0d;
                     break;
                 case 19:
-                    tmp = 26;
+                    genten_lat = 26;
                     genten_lon = 154 + 0.0d / 60.0d;
                     break;
 
@@ -1180,7 +1174,7 @@ namespace TALRENIA
             }
             else if (syurui == "lat" | syurui == "LAT" | syurui == "Lat")
             {
-                syuturyoku = tmp;
+                syuturyoku = genten_lat;
 
             }
 
@@ -1198,7 +1192,7 @@ namespace TALRENIA
             //http://vldb.gsi.go.jp/sokuchi/surveycalc/getaxis/index.html
             //上記を参考
             
-            double tmp = Genten(zkei, "lat");
+            double genten_lat = Genten(zkei, "lat");
             double genten_lon = Genten(zkei, "lon");
 
             //楕円体パラメータ
@@ -1212,7 +1206,7 @@ namespace TALRENIA
             double e = Math.Sqrt((Math.Pow(a, 2) - Math.Pow(b, 2)) / (Math.Pow(a, 2)));
             double e1 = Math.Sqrt((Math.Pow(a, 2) - Math.Pow(b, 2)) / (Math.Pow(b, 2)));
 
-            double radian_genten_1 = tmp * PAI / 180.0;
+            double radian_genten_1 = genten_lat * PAI / 180.0;
             double radian_genten_2 = genten_lon * PAI / 180.0;
             double radian_y = lat * PAI / 180.0;
             double radian_x = lon * PAI / 180.0;
@@ -1306,7 +1300,7 @@ namespace TALRENIA
         /// </summary>
         private double XYBL(string latlon, double Y, double X, uint zkei)
         {
-            double tmp = Genten(zkei, "lat");
+            double genten_lat = Genten(zkei, "lat");
             double genten_lon = Genten(zkei, "lon");
 
 
@@ -1322,7 +1316,7 @@ namespace TALRENIA
             double F = 0.9999; //原点で測った座標系の間の縮尺係数
 
 
-            double radian_genten_1 = tmp * PAI / 180.0;
+            double radian_genten_1 = genten_lat * PAI / 180.0;
             double radian_genten_2 = genten_lon * PAI / 180.0;
             
 
