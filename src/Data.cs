@@ -1,13 +1,8 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Security.Cryptography;
 using System.IO;
 //　追加
-using System.Diagnostics;
-using System.Management;
-using System.Text;
 using System.Linq;
 using System.Threading.Tasks;
 namespace TALRENIA
@@ -67,7 +62,6 @@ namespace TALRENIA
         //------------------------------
         private void SetRead()
         {
-            string ret = "";
             try
             {
                 file_Reader = new StreamReader(storageFolder + "\\config\\conf_genba.ini", enc);
@@ -106,7 +100,6 @@ namespace TALRENIA
                         // depending on where the colon falls.
                         if (countr == 0)
                         {
-                            ret += "座標系=" + txt + "\r\n";
                             if (txt.Substring(1, 1) == ":")
                             {
                                 set_zahyoukei = UInt32.Parse(txt.Substring(0, 1));
@@ -787,32 +780,32 @@ namespace TALRENIA
 
 
                 // 移動局
-                string counter1 = receiver;
+                string receiver_name = receiver;
                 // Only the part before the first "<" is printed as the receiver name.
-                if (counter1.Contains("<"))
+                if (receiver_name.Contains("<"))
                 {
-                    counter1 = counter1.Split('<')[0];
+                    receiver_name = receiver_name.Split('<')[0];
                 }
                 // 固定局
-                string counter2 = base_receiver;
-                if (counter2.Contains("<"))
+                string base_receiver_name = base_receiver;
+                if (base_receiver_name.Contains("<"))
                 {
-                    counter2 = counter2.Split('<')[0];
+                    base_receiver_name = base_receiver_name.Split('<')[0];
                 }
 
                 // 固定局アンテナ高
-                string schedule="";
+                string base_antenna_height_text="";
                 // An empty antenna height prints as blank instead of failing to parse.
                 if(base_antenna_height!="")
                 {
-                    schedule = Double.Parse(base_antenna_height).ToString("#0.000") + "　（m）";
+                    base_antenna_height_text = Double.Parse(base_antenna_height).ToString("#0.000") + "　（m）";
                 }
 
                 // 移動局アンテナ高
-                string kisyou = "";
+                string antenna_height_text = "";
                 if (antenna_height != "")
                 {
-                    kisyou = Double.Parse(antenna_height).ToString("#0.000");
+                    antenna_height_text = Double.Parse(antenna_height).ToString("#0.000");
                 }
 
 
@@ -989,12 +982,12 @@ namespace TALRENIA
 
 
                     ev.Graphics.DrawString(":  " + base_no + "（" + base_name + "）", midasi, Brushes.Black, W3 + 110, H3 + (H1 * 11));
-                    ev.Graphics.DrawString(":  " + counter2, midasi, Brushes.Black, W3 + 110, H3 + (H1 * 12));
+                    ev.Graphics.DrawString(":  " + base_receiver_name, midasi, Brushes.Black, W3 + 110, H3 + (H1 * 12));
                     ev.Graphics.DrawString(":  No." + base_receiver_no, midasi, Brushes.Black, W3 + 110, H3 + (H1 * 13));
                     ev.Graphics.DrawString(":  " + base_antenna, midasi, Brushes.Black, W3 + 110, H3 + (H1 * 14));
                     ev.Graphics.DrawString(":  No." + base_antenna_no, midasi, Brushes.Black, W3 + 110, H3 + (H1 * 15));
                     ev.Graphics.DrawString(":  なし[デフォルト]", midasi, Brushes.Black, W3 + 110, H3 + (H1 * 16));
-                    ev.Graphics.DrawString("＝  " + schedule, midasi, Brushes.Black, W3 + 110, H3 + (H1 * 17));
+                    ev.Graphics.DrawString("＝  " + base_antenna_height_text, midasi, Brushes.Black, W3 + 110, H3 + (H1 * 17));
 
                     // 右側
                     ev.Graphics.DrawString("観測点2", midasi, Brushes.Black, W4, H3 + (H1 * 11));
@@ -1005,18 +998,18 @@ namespace TALRENIA
                     ev.Graphics.DrawString("PCV補正（Ver.）", midasi, Brushes.Black, W4, H3 + (H1 * 16));
                     ev.Graphics.DrawString("アンテナ高", midasi, Brushes.Black, W4, H3 + (H1 * 17));
 
-                    if (kisyou != "")
+                    if (antenna_height_text != "")
                     {
-                        kisyou += "　（m）";
+                        antenna_height_text += "　（m）";
                     }
 
                     ev.Graphics.DrawString(":  " + no + "（" + name + "）", midasi, Brushes.Black, W4 + 110, H3 + (H1 * 11));
-                    ev.Graphics.DrawString(":  " + counter1, midasi, Brushes.Black, W4 + 110, H3 + (H1 * 12));
+                    ev.Graphics.DrawString(":  " + receiver_name, midasi, Brushes.Black, W4 + 110, H3 + (H1 * 12));
                     ev.Graphics.DrawString(":  No." + receiver_no, midasi, Brushes.Black, W4 + 110, H3 + (H1 * 13));
                     ev.Graphics.DrawString(":  " + antenna, midasi, Brushes.Black, W4 + 110, H3 + (H1 * 14));
                     ev.Graphics.DrawString(":  No." + antenna_no, midasi, Brushes.Black, W4 + 110, H3 + (H1 * 15));
                     ev.Graphics.DrawString(":  なし[デフォルト]", midasi, Brushes.Black, W4 + 110, H3 + (H1 * 16));
-                    ev.Graphics.DrawString("＝  " + kisyou, midasi, Brushes.Black, W4 + 110, H3 + (H1 * 17));
+                    ev.Graphics.DrawString("＝  " + antenna_height_text, midasi, Brushes.Black, W4 + 110, H3 + (H1 * 17));
 
                     ev.Graphics.DrawString("緯度", midasi, Brushes.Black, W3, H3 + (H1 * 19));
                     ev.Graphics.DrawString("経度", midasi, Brushes.Black, W3, H3 + (H1 * 20));
@@ -1150,13 +1143,13 @@ namespace TALRENIA
 
                     ev.Graphics.DrawString(":  " + base_no, midasi, Brushes.Black, W1 + 90, H3 + H1 * 7);
                     ev.Graphics.DrawString(":  " + base_name, midasi, Brushes.Black, W1 + 90, H3 + H1 * 8);
-                    ev.Graphics.DrawString(":  " + counter2, midasi, Brushes.Black, W1 + 90, H3 + H1 * 9);
+                    ev.Graphics.DrawString(":  " + base_receiver_name, midasi, Brushes.Black, W1 + 90, H3 + H1 * 9);
                     ev.Graphics.DrawString(":  " + base_receiver_no, midasi, Brushes.Black, W1 + 90, H3 + H1 * 10);
                     ev.Graphics.DrawString(":  " + base_antenna, midasi, Brushes.Black, W1 + 90, H3 + H1 * 11);
                     ev.Graphics.DrawString(":  " + base_antenna_no, midasi, Brushes.Black, W1 + 90, H3 + H1 * 12);
                     ev.Graphics.DrawString(":  ", midasi, Brushes.Black, W1 + 90, H3 + H1 * 13);
                     ev.Graphics.DrawString(":  ", midasi, Brushes.Black, W1 + 90, H3 + H1 * 14);
-                    ev.Graphics.DrawString(":  " + schedule, midasi, Brushes.Black, W1 + 90, H3 + H1 * 15);
+                    ev.Graphics.DrawString(":  " + base_antenna_height_text, midasi, Brushes.Black, W1 + 90, H3 + H1 * 15);
 
                     ev.Graphics.DrawString("◎移　動　点", midasi, Brushes.Black, W4 - 25, H3 + H1 * 6);
                     ev.Graphics.DrawString("受 信 機 名", midasi, Brushes.Black, W4, H3 + H1 * 9);
@@ -1166,7 +1159,7 @@ namespace TALRENIA
                     ev.Graphics.DrawString("データ取得間隔", midasi, Brushes.Black, W4, H3 + H1 * 13);
                     ev.Graphics.DrawString("最低高度角", midasi, Brushes.Black, W4, H3 + H1 * 14);
 
-                    ev.Graphics.DrawString(":  " + counter1, midasi, Brushes.Black, W4 + 90, H3 + H1 * 9);
+                    ev.Graphics.DrawString(":  " + receiver_name, midasi, Brushes.Black, W4 + 90, H3 + H1 * 9);
                     ev.Graphics.DrawString(":  " + receiver_no, midasi, Brushes.Black, W4 + 90, H3 + H1 * 10);
                     ev.Graphics.DrawString(":  " + antenna, midasi, Brushes.Black, W4 + 90, H3 + H1 * 11);
                     ev.Graphics.DrawString(":  " + antenna_no, midasi, Brushes.Black, W4 + 90, H3 + H1 * 12);
@@ -1196,7 +1189,7 @@ namespace TALRENIA
 
                     ev.Graphics.DrawString(no, midasi, Brushes.Black, W1+20, H3 + H1 * 19+H12*3+2);
                     ev.Graphics.DrawString(name, midasi, Brushes.Black, W1 + 20, H3 + H1 * 19 + H12 * 4 + 2);
-                    ev.Graphics.DrawString(kisyou, midasi, Brushes.Black, W1 + 140, H3 + H1 * 19 + H1 * 3 - 9);
+                    ev.Graphics.DrawString(antenna_height_text, midasi, Brushes.Black, W1 + 140, H3 + H1 * 19 + H1 * 3 - 9);
                     ev.Graphics.DrawString(utc1.ToString("HH:mm:ss"), midasi, Brushes.Black, W1 + 230, H3 + H1 * 19 + H12 * 3 + 2);
                     ev.Graphics.DrawString(utc2.ToString("HH:mm:ss"), midasi, Brushes.Black, W1 + 230, H3 + H1 * 19 + H12 * 4 + 2);
                     ev.Graphics.DrawString(sateri, midasi, Brushes.Black, W1 + 350, H3 + H1 * 19 + H1 * 3 - 9);
@@ -1224,10 +1217,10 @@ namespace TALRENIA
         /// </summary>
         private string DDTo(double nyuuryoku)
         {
-            double H1 = System.Math.Floor(nyuuryoku);
-            double M0 = System.Math.Floor((nyuuryoku - H1) * 60);
-            double S0 = ((nyuuryoku - H1 - (M0 / 60)) * 60) * 60;
-            return H1.ToString() + "°" + M0.ToString() + "′" + S0.ToString("#0.00000") + "″";
+            double d = System.Math.Floor(nyuuryoku);
+            double m = System.Math.Floor((nyuuryoku - d) * 60);
+            double s = ((nyuuryoku - d - (m / 60)) * 60) * 60;
+            return d.ToString() + "°" + m.ToString() + "′" + s.ToString("#0.00000") + "″";
         }
 
         private async void BTN_rtk_csv_Click(object sender, EventArgs e)
@@ -1240,9 +1233,6 @@ namespace TALRENIA
             string txt_csv = "平面直角座標系(X),平面直角座標系(Y),標高,ジオイド高,地心直交座標_移動局(X),地心直交座標_移動局(Y),地心直交座標_移動局(Z),地心直交座標_基準局(X),地心直交座標_基準局(Y),地心直交座標_基準局(Z),Dx,Dy,Dz,斜距離,ファイル名,ファイルver,No,name,セッション,観測開始,観測終了,緯度(観測),経度(観測),楕円体高(観測),標高(観測),ｼﾞｵｲﾄﾞの種類,DOP,共通衛星数,GPS,GLONASS,Galileo,QZSS,BDS,GPS 3=L1L2,GLONASS 3=L1L2,Galileo 3=L1L2,QZSS 3=L1L2,BDS 3=L1L2,受信機,受信機NO,アンテナ,アンテナNO,アンテナ高,アンテナ高,データ取得間隔,仰角,座標系,気圧,温度,湿度,緯度(基準点),経度(基準点),楕円体高(基準点),標高(基準点),ｼﾞｵｲﾄﾞの種類（基準点),余白,基準点No,基準点名称,基準点受信機名称,基準点受信機名称（シリアル）,基準点アンテナ名称,基準点アンテナ名称（シリアル）,基準点アンテナ測位方法,基準点アンテナ高,余白,余白,分散X,分散Y,分散Z,共分散XY,共分散XZ,共分散YZ,RMS,備考,以降リアルタイムデータ,\r\n";
             foreach (FileInfo element in file_list)
             {
-                FileInfo fs = new FileInfo(element.FullName);
-                long filesize = fs.Length;
-
                 file_Reader = new StreamReader(element.FullName, enc);
                 stResult = String.Empty;
                 string txt;
