@@ -1,10 +1,7 @@
 using System;
-using System.ComponentModel;
-using System.Drawing;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using System.Diagnostics;
 
 namespace TALRENIA
 {
@@ -64,8 +61,8 @@ namespace TALRENIA
             Msg_box.Show();
             Msg_box_label1.Update();
 
-            Zahyou Froms = new Zahyou();
-            Froms.Show();
+            Zahyou frm_zahyou = new Zahyou();
+            frm_zahyou.Show();
             this.Hide();
             Msg_box.Hide();
         }
@@ -77,8 +74,8 @@ namespace TALRENIA
             Msg_box.Show();
             Msg_box_label1.Update();
 
-            Realmonitor Froms = new Realmonitor();
-            Froms.Show();
+            Realmonitor frm_real = new Realmonitor();
+            frm_real.Show();
             this.Hide();
             Msg_box.Hide();
         }
@@ -90,8 +87,8 @@ namespace TALRENIA
             Msg_box.Show();
             Msg_box_label1.Update();
 
-            Data Froms = new Data();
-            Froms.Show();
+            Data frm_data = new Data();
+            frm_data.Show();
             this.Hide();
             Msg_box.Hide();
         }
@@ -103,8 +100,8 @@ namespace TALRENIA
             Msg_box.Show();
             Msg_box_label1.Update();
 
-            Base Froms = new Base();
-            Froms.Show();
+            Base frm_base = new Base();
+            frm_base.Show();
             this.Hide();
             Msg_box.Hide();
         }
@@ -116,8 +113,8 @@ namespace TALRENIA
             Msg_box.Show();
             Msg_box_label1.Update();
 
-            Static Froms = new Static();
-            Froms.Show();
+            Static frm_static = new Static();
+            frm_static.Show();
             this.Hide();
             Msg_box.Hide();
         }
@@ -129,8 +126,8 @@ namespace TALRENIA
             Msg_box.Show();
             Msg_box_label1.Update();
 
-            Nsever Froms = new Nsever();
-            Froms.Show();
+            Nsever frm_nsever = new Nsever();
+            frm_nsever.Show();
             this.Hide();
             Msg_box.Hide();
         }
@@ -149,8 +146,8 @@ namespace TALRENIA
             Msg_box.Show();
             Msg_box_label1.Update();
 
-            License Froms = new License();
-            Froms.Show();
+            License frm_license = new License();
+            frm_license.Show();
             this.Hide();
             Msg_box.Hide();
         }
@@ -162,8 +159,8 @@ namespace TALRENIA
             Msg_box.Show();
             Msg_box_label1.Update();
 
-            Mapxy Froms = new Mapxy();
-            Froms.Show();
+            Mapxy frm_mapxy = new Mapxy();
+            frm_mapxy.Show();
             this.Hide();
             Msg_box.Hide();
         }

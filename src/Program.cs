@@ -4,11 +4,7 @@ namespace TALRENIA
     using System.Text;
     using System.Windows.Forms;
     using System.IO;
-    using System.Threading;
     using System.Diagnostics;
-    using System.Security.Cryptography;
-    using Microsoft.Win32;
-    using System.Runtime.Remoting.Messaging;
 
     static class Program
     {
@@ -28,15 +24,12 @@ namespace TALRENIA
                 MessageBox.Show("このアプリケーションは複数起動できません。");
                 return;
             }
-            string process_windowtitle = "";
 
-            //開いているウィンドウのタイトル一覧を取得
+            //開いているウィンドウのタイトルを確認
             foreach (Process p in Process.GetProcesses())
             {
                 if (p.MainWindowHandle != System.IntPtr.Zero)
                 {
-                    process_windowtitle = process_windowtitle + p.MainWindowTitle + "\r\n";
-
                     // Titles are compared exactly, so a window from any process with one of these
                     // titles blocks startup, and a changed form caption stops being detected.
                     if (
@@ -75,8 +68,6 @@ namespace TALRENIA
 
                 StreamReader sr_s = new StreamReader(path + "\\config\\conf_genba.ini", sjisEnc);
 
-                string line_s = string.Empty;
-
                 // Only the last line of the file is kept as the site name; an empty or missing
                 // file leaves it empty.
                 while (sr_s.Peek() >= 0)
@@ -94,8 +85,6 @@ namespace TALRENIA
             {
 
                 StreamReader sr_s = new StreamReader(path + "work\\" + genbaname + "\\conf_home_ntrip_sever_auto.ini", sjisEnc);
-
-                string line_s_a = string.Empty;
 
                 // Each line overwrites the flag, so only the last line decides; only the exact
                 // text "1" enables auto-start.
