@@ -63,17 +63,17 @@ namespace TALRENIA
         /// </summary>
         internal static void Comp(ComboBox CMB_com)
         {
-            string text = "";
+            string captions = "";
             CMB_com.Items.Clear();
             foreach (ManagementBaseObject managementBaseObject in new ManagementClass("Win32_SerialPort").GetInstances())
             {
                 ManagementObject managementObject = (ManagementObject)managementBaseObject;
                 CMB_com.Items.Add(managementObject.GetPropertyValue("Caption"));
-                text += managementObject.GetPropertyValue("Caption");
+                captions += managementObject.GetPropertyValue("Caption");
             }
             foreach (string name in SerialPort.GetPortNames())
             {
-                if (text.IndexOf("(" + name + ")") == -1)
+                if (captions.IndexOf("(" + name + ")") == -1)
                 {
                     CMB_com.Items.Add("Serial Port (" + name + ")");
                 }

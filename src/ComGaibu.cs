@@ -48,33 +48,33 @@ namespace TALRENIA
             try
             {
                 StreamReader sr = new StreamReader(storageFolder + "work\\" + genbamei + "\\conf_com_gaibu_in.ini", enc);
-                int num = 0;
+                int lineNo = 0;
                 while (sr.Peek() >= 0)
                 {
-                    string text = sr.ReadLine();
-                    if (num == 0)
+                    string line = sr.ReadLine();
+                    if (lineNo == 0)
                     {
-                        CHK_serial.Checked = (text == "1" || text == "3");
-                        CHK_tcp.Checked = (text == "2" || text == "3");
+                        CHK_serial.Checked = (line == "1" || line == "3");
+                        CHK_tcp.Checked = (line == "2" || line == "3");
                     }
-                    else if (num == 1 && text != "")
+                    else if (lineNo == 1 && line != "")
                     {
                         // A saved port that is not plugged in now is still shown as the choice.
-                        if (!CMB_com.Items.Contains(text))
+                        if (!CMB_com.Items.Contains(line))
                         {
-                            CMB_com.Items.Add(text);
+                            CMB_com.Items.Add(line);
                         }
-                        CMB_com.SelectedItem = text;
+                        CMB_com.SelectedItem = line;
                     }
-                    else if (num == 2)
+                    else if (lineNo == 2)
                     {
-                        TBX_adress.Text = text;
+                        TBX_adress.Text = line;
                     }
-                    else if (num == 3)
+                    else if (lineNo == 3)
                     {
-                        TBX_port.Text = text;
+                        TBX_port.Text = line;
                     }
-                    num++;
+                    lineNo++;
                 }
                 sr.Close();
                 sr.Dispose();
