@@ -89,36 +89,36 @@ namespace TALRENIA
 			{
 				this.file_Reader = new StreamReader(this.storageFolder + "work\\" + this.genbamei + "\\conf_ntrip_sever.ini", this.enc);
 				this.stResult = string.Empty;
-				int num = 0;
+				int lineNo = 0;
 				// The line index picks the field: 0 URL, 1 port, 2 mount, 3 password, 4 STR text,
 				// 8 input type ("1" means serial), 9 COM caption, 10 input address, 11 input port.
 				// Lines 5 to 7 are skipped, matching the "reserved" lines written by SaveSet.
 				while (this.file_Reader.Peek() >= 0)
 				{
-					string text = this.file_Reader.ReadLine();
-					if (num == 0)
+					string line = this.file_Reader.ReadLine();
+					if (lineNo == 0)
 					{
-						this.TBX_NTRIP_URL.Text = text;
+						this.TBX_NTRIP_URL.Text = line;
 					}
-					else if (num == 1)
+					else if (lineNo == 1)
 					{
-						this.TBX_NTRIP_Port.Text = text;
+						this.TBX_NTRIP_Port.Text = line;
 					}
-					else if (num == 2)
+					else if (lineNo == 2)
 					{
-						this.TBX_NTRIP_Mount.Text = text;
+						this.TBX_NTRIP_Mount.Text = line;
 					}
-					else if (num == 3)
+					else if (lineNo == 3)
 					{
-						this.TBX_NTRIP_Pass.Text = text;
+						this.TBX_NTRIP_Pass.Text = line;
 					}
-					else if (num == 4)
+					else if (lineNo == 4)
 					{
-						this.TBX_NTRIP_String.Text = text;
+						this.TBX_NTRIP_String.Text = line;
 					}
-					else if (num == 8)
+					else if (lineNo == 8)
 					{
-						if (text == "1")
+						if (line == "1")
 						{
 							this.RDB_serial.Checked = true;
 							this.RDB_tcp.Checked = false;
@@ -129,20 +129,20 @@ namespace TALRENIA
 							this.RDB_tcp.Checked = true;
 						}
 					}
-					else if (num == 9)
+					else if (lineNo == 9)
 					{
-						this.CMB_com.Items.Add(text);
-						this.CMB_com.Text = text;
+						this.CMB_com.Items.Add(line);
+						this.CMB_com.Text = line;
 					}
-					else if (num == 10)
+					else if (lineNo == 10)
 					{
-						this.TBX_adress.Text = text;
+						this.TBX_adress.Text = line;
 					}
-					else if (num == 11)
+					else if (lineNo == 11)
 					{
-						this.TBX_port.Text = text;
+						this.TBX_port.Text = line;
 					}
-					num++;
+					lineNo++;
 				}
 				this.file_Reader.Close();
 				this.file_Reader.Dispose();
@@ -173,13 +173,11 @@ namespace TALRENIA
 		/// </summary>
 		private void Nyuuryokukakunin(object o, EventArgs e)
 		{
-			double num;
-			if (!double.TryParse(this.TBX_NTRIP_Port.Text, out num))
+			if (!double.TryParse(this.TBX_NTRIP_Port.Text, out _))
 			{
 				this.TBX_NTRIP_Port.Text = "5000";
 			}
-			double num2;
-			if (!double.TryParse(this.TBX_port.Text, out num2))
+			if (!double.TryParse(this.TBX_port.Text, out _))
 			{
 				this.TBX_port.Text = "5000";
 			}
@@ -238,28 +236,21 @@ namespace TALRENIA
 			this.Msg_box_label1.Text = "ポートを検索しています。";
 			this.Msg_box.Show();
 			this.Msg_box_label1.Update();
-			string text = "";
+			string captions = "";
 			this.CMB_com.Items.Clear();
-			string[] array = new string[300];
-			int num = 0;
 			foreach (ManagementBaseObject managementBaseObject in new ManagementClass("Win32_SerialPort").GetInstances())
 			{
 				ManagementObject managementObject = (ManagementObject)managementBaseObject;
 				this.CMB_com.Items.Add(managementObject.GetPropertyValue("Caption"));
-				text += managementObject.GetPropertyValue("Caption");
-				array[num] = managementObject.GetPropertyValue("Caption").ToString();
-				num++;
+				captions += managementObject.GetPropertyValue("Caption");
 			}
-			string[] portNames = SerialPort.GetPortNames();
-			foreach (string text2 in portNames)
+			foreach (string name in SerialPort.GetPortNames())
 			{
 				// For example, a WMI caption ending in "(COM3)" already covers COM3, so COM3 is
 				// not listed twice.
-				if (text.IndexOf("(" + text2 + ")") == -1)
+				if (captions.IndexOf("(" + name + ")") == -1)
 				{
-					this.CMB_com.Items.Add("Serial Port (" + text2 + ")");
-					array[num] = "Serial Port (" + text2 + ")";
-					num++;
+					this.CMB_com.Items.Add("Serial Port (" + name + ")");
 				}
 			}
 			// DropDownList stops free typing, so later choices always come from the found list.
@@ -282,40 +273,40 @@ namespace TALRENIA
 		/// </summary>
 		private async void SaveSet()
 		{
-			string text = "";
-			text += this.TBX_NTRIP_URL.Text;
-			text += "\r\n";
-			text += this.TBX_NTRIP_Port.Text;
-			text += "\r\n";
-			text += this.TBX_NTRIP_Mount.Text;
-			text += "\r\n";
-			text += this.TBX_NTRIP_Pass.Text;
-			text += "\r\n";
-			text += this.TBX_NTRIP_String.Text;
-			text += "\r\n";
+			string txt = "";
+			txt += this.TBX_NTRIP_URL.Text;
+			txt += "\r\n";
+			txt += this.TBX_NTRIP_Port.Text;
+			txt += "\r\n";
+			txt += this.TBX_NTRIP_Mount.Text;
+			txt += "\r\n";
+			txt += this.TBX_NTRIP_Pass.Text;
+			txt += "\r\n";
+			txt += this.TBX_NTRIP_String.Text;
+			txt += "\r\n";
 			// Three placeholder lines keep the input type on line 8.
-			text += "reserved";
-			text += "\r\n";
-			text += "reserved";
-			text += "\r\n";
-			text += "reserved";
-			text += "\r\n";
+			txt += "reserved";
+			txt += "\r\n";
+			txt += "reserved";
+			txt += "\r\n";
+			txt += "reserved";
+			txt += "\r\n";
 			if (this.RDB_serial.Checked)
 			{
-				text += "1";
-				text += "\r\n";
+				txt += "1";
+				txt += "\r\n";
 			}
 			else
 			{
-				text += "0";
-				text += "\r\n";
+				txt += "0";
+				txt += "\r\n";
 			}
-			text += this.CMB_com.Text;
-			text += "\r\n";
-			text += this.TBX_adress.Text;
-			text += "\r\n";
-			text += this.TBX_port.Text;
-			await this.TxtSave(text, this.storageFolder + "work\\" + this.genbamei + "\\conf_ntrip_sever.ini", false);
+			txt += this.CMB_com.Text;
+			txt += "\r\n";
+			txt += this.TBX_adress.Text;
+			txt += "\r\n";
+			txt += this.TBX_port.Text;
+			await this.TxtSave(txt, this.storageFolder + "work\\" + this.genbamei + "\\conf_ntrip_sever.ini", false);
 		}
 		/// <summary>
 		/// Tries up to 5 times, 200 ms apart. Every failure is swallowed, so a write that fails all
@@ -323,8 +314,7 @@ namespace TALRENIA
 		/// </summary>
 		private async Task TxtSave(string txt, string fname, bool uwagaki)
 		{
-			int num;
-			for (int i = 1; i <= 5; i = num + 1)
+			for (int i = 1; i <= 5; i++)
 			{
 				try
 				{
@@ -337,7 +327,6 @@ namespace TALRENIA
 				{
 				}
 				await Task.Delay(200);
-				num = i;
 			}
 		}
 		private void BTN_adress_Click(object sender, EventArgs e)
