@@ -502,11 +502,11 @@ namespace TALRENIA
 				socket.ReceiveTimeout = 5000;
 				this.sckt_caster = socket;
 				IPAddress address = IPAddress.Parse(stIP);
-				string text = this.TBX_NTRIP_Port.Text;
-				text = text.Replace(" ", "");
-				text = text.Replace("　", "");
-				text = text.Replace("   ", "");
-				int port = int.Parse(text);
+				string stPort = this.TBX_NTRIP_Port.Text;
+				stPort = stPort.Replace(" ", "");
+				stPort = stPort.Replace("　", "");
+				stPort = stPort.Replace("   ", "");
+				int port = int.Parse(stPort);
 				this.sckt_caster.Connect(new IPEndPoint(address, port));
 			}
 			catch
@@ -545,24 +545,24 @@ namespace TALRENIA
 			ntripMount = ntripMount.Replace("   ", "");
 			// The request follows NTRIP v1 SOURCE: the password and mount on the first line, then
 			// an agent header, an STR line built from the mount and STR text, and a blank line.
-			string text2 = "SOURCE " + ntripPass + " " + ntripMount + "\r\n";
-			text2 += "Source-Agent: NTRIP TALRENIA/\r\n";
-			text2 = text2 + "STR: " + ntripMount + ";" + this.TBX_NTRIP_String.Text + "\r\n";
-			text2 += "\r\n";
-			byte[] bytes = this.enc.GetBytes(text2);
+			string request = "SOURCE " + ntripPass + " " + ntripMount + "\r\n";
+			request += "Source-Agent: NTRIP TALRENIA/\r\n";
+			request = request + "STR: " + ntripMount + ";" + this.TBX_NTRIP_String.Text + "\r\n";
+			request += "\r\n";
+			byte[] bytes = this.enc.GetBytes(request);
 			this.sckt_caster.Send(bytes);
-			byte[] array = new byte[256];
+			byte[] reply = new byte[256];
 			// The reply is read 100 ms later into 256 bytes. It must contain "ICY 200 OK"
 			// somewhere in that buffer; no reply within 5 s counts as a refusal.
 			Thread.Sleep(100);
 			try
 			{
-				this.sckt_caster.Receive(array);
+				this.sckt_caster.Receive(reply);
 			}
 			catch
 			{
 			}
-			if (this.enc.GetString(array, 0, array.Length).IndexOf("ICY 200 OK") < 0)
+			if (this.enc.GetString(reply, 0, reply.Length).IndexOf("ICY 200 OK") < 0)
 			{
 				this.sckt_caster.Close();
 				MessageBox.Show("NTRIP Casterに接続できません。\r\nユーザ名・パスワードを確認してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -660,12 +660,12 @@ namespace TALRENIA
 			try
 			{
 				SerialPort serialPort = (SerialPort)sender;
-				byte[] array = new byte[serialPort.BytesToRead];
-				serialPort.Read(array, 0, array.Length);
-				this.send_count += (uint)((long)array.Length);
+				byte[] received = new byte[serialPort.BytesToRead];
+				serialPort.Read(received, 0, received.Length);
+				this.send_count += (uint)received.Length;
 				try
 				{
-					this.sckt_caster.Send(array);
+					this.sckt_caster.Send(received);
 				}
 				catch
 				{
@@ -733,7 +733,7 @@ namespace TALRENIA
 			{
 				if (available > 0)
 				{
-					this.send_count += (uint)((long)available);
+					this.send_count += (uint)available;
 					// The counter goes back to 0 once it passes 10,000,000 bytes.
 					if (this.send_count > 10000000U)
 					{
@@ -741,11 +741,11 @@ namespace TALRENIA
 					}
 					// Reads exactly the bytes reported as available, then forwards them to the
 					// caster.
-					byte[] array = new byte[available];
-					this.sckt_In.Receive(array);
+					byte[] received = new byte[available];
+					this.sckt_In.Receive(received);
 					try
 					{
-						this.sckt_caster.Send(array);
+						this.sckt_caster.Send(received);
 					}
 					catch
 					{
@@ -774,20 +774,20 @@ namespace TALRENIA
 				base.Enabled = true;
 				return;
 			}
-			int num = cmb.SelectedIndex;
-			if (num >= cmb.Items.Count - 1)
+			int index = cmb.SelectedIndex;
+			if (index >= cmb.Items.Count - 1)
 			{
-				num = 0;
+				index = 0;
 			}
-			else if (num == -1)
+			else if (index == -1)
 			{
-				num = 0;
+				index = 0;
 			}
 			else
 			{
-				num++;
+				index++;
 			}
-			cmb.SelectedIndex = num;
+			cmb.SelectedIndex = index;
 			base.Enabled = true;
 		}
 		private void button1_Click(object sender, EventArgs e)
