@@ -38,7 +38,7 @@ namespace TALRENIA
 			this.Timer.Enabled = true;
 			if (this.NTRIP_SEVER_AUTO)
 			{
-				// The form stays disabled while the automatic connection runs. Setuzokut or
+				// The form stays disabled while the automatic connection runs. Setuzokutyuu or
 				// Setuzoku_out enables it again.
 				base.Enabled = false;
 				this.bool_serial_In = false;
@@ -455,7 +455,7 @@ namespace TALRENIA
 			await Task.Delay(2000);
 			this.Msg_box.Hide();
 		}
-		private void Setuzokut()
+		private void Setuzokutyuu()
 		{
 			base.Enabled = true;
 			this.TBX_adress.Enabled = false;
@@ -580,7 +580,7 @@ namespace TALRENIA
 			this.Msg_box_label1.Text = "送信中";
 			this.Msg_box.Show();
 			this.Msg_box_label1.Update();
-			this.Setuzokut();
+			this.Setuzokutyuu();
 		}
 		private async void Com_setsuzoku()
 		{
@@ -629,7 +629,7 @@ namespace TALRENIA
 						this.serialPort1.Open();
 						this.bool_serial_In = true;
 						this.BTN_setsuzoku.BackColor = Color.Yellow;
-						this.Setuzokut();
+						this.Setuzokutyuu();
 						// The handler is attached only after Open succeeds.
 						this.serialPort1.DataReceived += this.SerialPort_DataReceived;
 						break;
@@ -790,7 +790,7 @@ namespace TALRENIA
 			cmb.SelectedIndex = index;
 			base.Enabled = true;
 		}
-		private void button1_Click(object sender, EventArgs e)
+		private void BTN_CMB_com_Click(object sender, EventArgs e)
 		{
 			this.BTN_NEXT(this.CMB_com);
 		}
@@ -1081,7 +1081,7 @@ namespace TALRENIA
 			this.BTN_CMB_com.TabIndex = 221;
 			this.BTN_CMB_com.Text = "▼";
 			this.BTN_CMB_com.UseVisualStyleBackColor = false;
-			this.BTN_CMB_com.Click += new EventHandler(this.button1_Click);
+			this.BTN_CMB_com.Click += new EventHandler(this.BTN_CMB_com_Click);
 			this.label8.AutoSize = true;
 			this.label8.Font = new Font("MS UI Gothic", 14.25f, FontStyle.Regular, GraphicsUnit.Point, 128);
 			this.label8.Location = new Point(497, 834);
