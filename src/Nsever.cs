@@ -6,7 +6,6 @@ using System.Threading;
 using System.Drawing;
 using System.IO.Ports;
 using System.Management;
-using System.Speech.Synthesis;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
@@ -72,7 +71,6 @@ namespace TALRENIA
 			try
 			{
 				this.file_Reader = new StreamReader(this.storageFolder + "\\config\\conf_genba.ini", this.enc);
-				this.stResult = string.Empty;
 				// Only the last line of conf_genba.ini is kept as the site name.
 				while (this.file_Reader.Peek() >= 0)
 				{
@@ -88,7 +86,6 @@ namespace TALRENIA
 			try
 			{
 				this.file_Reader = new StreamReader(this.storageFolder + "work\\" + this.genbamei + "\\conf_ntrip_sever.ini", this.enc);
-				this.stResult = string.Empty;
 				int lineNo = 0;
 				// The line index picks the field: 0 URL, 1 port, 2 mount, 3 password, 4 STR text,
 				// 8 input type ("1" means serial), 9 COM caption, 10 input address, 11 input port.
@@ -147,7 +144,6 @@ namespace TALRENIA
 				this.file_Reader.Close();
 				this.file_Reader.Dispose();
 				this.file_Reader = new StreamReader(this.storageFolder + "work\\" + this.genbamei + "\\conf_home_ntrip_sever_auto.ini", this.enc);
-				this.stResult = string.Empty;
 				// Only the last line decides the auto flag. Any value other than "1" clears it.
 				while (this.file_Reader.Peek() >= 0)
 				{
@@ -1137,7 +1133,6 @@ namespace TALRENIA
 		private bool bool_demo;
 		private Timer Timer_Demo;
 		private StreamReader file_Reader;
-		private string stResult;
 		private Msgbox Msg_box;
 		private Label Msg_box_label1;
 		private Socket sckt_caster;
@@ -1156,7 +1151,6 @@ namespace TALRENIA
 		/// Shift_JIS is used for the settings files and for the NTRIP request and reply.
 		/// </summary>
 		private Encoding enc = Encoding.GetEncoding("shift_jis");
-		private Encoding enc_ascii = Encoding.ASCII;
 		private string genbamei = "";
 		private System.ComponentModel.IContainer components;
 		private Label label27;
