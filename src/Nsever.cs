@@ -6,7 +6,6 @@ using System.Threading;
 using System.Drawing;
 using System.IO.Ports;
 using System.Management;
-using System.Speech.Synthesis;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
@@ -38,7 +37,7 @@ namespace TALRENIA
 			this.Timer.Enabled = true;
 			if (this.NTRIP_SEVER_AUTO)
 			{
-				// The form stays disabled while the automatic connection runs. Setuzokut or
+				// The form stays disabled while the automatic connection runs. Setuzokutyuu or
 				// Setuzoku_out enables it again.
 				base.Enabled = false;
 				this.bool_serial_In = false;
@@ -72,7 +71,6 @@ namespace TALRENIA
 			try
 			{
 				this.file_Reader = new StreamReader(this.storageFolder + "\\config\\conf_genba.ini", this.enc);
-				this.stResult = string.Empty;
 				// Only the last line of conf_genba.ini is kept as the site name.
 				while (this.file_Reader.Peek() >= 0)
 				{
@@ -88,37 +86,36 @@ namespace TALRENIA
 			try
 			{
 				this.file_Reader = new StreamReader(this.storageFolder + "work\\" + this.genbamei + "\\conf_ntrip_sever.ini", this.enc);
-				this.stResult = string.Empty;
-				int num = 0;
+				int lineNo = 0;
 				// The line index picks the field: 0 URL, 1 port, 2 mount, 3 password, 4 STR text,
 				// 8 input type ("1" means serial), 9 COM caption, 10 input address, 11 input port.
 				// Lines 5 to 7 are skipped, matching the "reserved" lines written by SaveSet.
 				while (this.file_Reader.Peek() >= 0)
 				{
-					string text = this.file_Reader.ReadLine();
-					if (num == 0)
+					string line = this.file_Reader.ReadLine();
+					if (lineNo == 0)
 					{
-						this.TBX_NTRIP_URL.Text = text;
+						this.TBX_NTRIP_URL.Text = line;
 					}
-					else if (num == 1)
+					else if (lineNo == 1)
 					{
-						this.TBX_NTRIP_Port.Text = text;
+						this.TBX_NTRIP_Port.Text = line;
 					}
-					else if (num == 2)
+					else if (lineNo == 2)
 					{
-						this.TBX_NTRIP_Mount.Text = text;
+						this.TBX_NTRIP_Mount.Text = line;
 					}
-					else if (num == 3)
+					else if (lineNo == 3)
 					{
-						this.TBX_NTRIP_Pass.Text = text;
+						this.TBX_NTRIP_Pass.Text = line;
 					}
-					else if (num == 4)
+					else if (lineNo == 4)
 					{
-						this.TBX_NTRIP_String.Text = text;
+						this.TBX_NTRIP_String.Text = line;
 					}
-					else if (num == 8)
+					else if (lineNo == 8)
 					{
-						if (text == "1")
+						if (line == "1")
 						{
 							this.RDB_serial.Checked = true;
 							this.RDB_tcp.Checked = false;
@@ -129,25 +126,24 @@ namespace TALRENIA
 							this.RDB_tcp.Checked = true;
 						}
 					}
-					else if (num == 9)
+					else if (lineNo == 9)
 					{
-						this.CMB_com.Items.Add(text);
-						this.CMB_com.Text = text;
+						this.CMB_com.Items.Add(line);
+						this.CMB_com.Text = line;
 					}
-					else if (num == 10)
+					else if (lineNo == 10)
 					{
-						this.TBX_adress.Text = text;
+						this.TBX_adress.Text = line;
 					}
-					else if (num == 11)
+					else if (lineNo == 11)
 					{
-						this.TBX_port.Text = text;
+						this.TBX_port.Text = line;
 					}
-					num++;
+					lineNo++;
 				}
 				this.file_Reader.Close();
 				this.file_Reader.Dispose();
 				this.file_Reader = new StreamReader(this.storageFolder + "work\\" + this.genbamei + "\\conf_home_ntrip_sever_auto.ini", this.enc);
-				this.stResult = string.Empty;
 				// Only the last line decides the auto flag. Any value other than "1" clears it.
 				while (this.file_Reader.Peek() >= 0)
 				{
@@ -173,13 +169,11 @@ namespace TALRENIA
 		/// </summary>
 		private void Nyuuryokukakunin(object o, EventArgs e)
 		{
-			double num;
-			if (!double.TryParse(this.TBX_NTRIP_Port.Text, out num))
+			if (!double.TryParse(this.TBX_NTRIP_Port.Text, out _))
 			{
 				this.TBX_NTRIP_Port.Text = "5000";
 			}
-			double num2;
-			if (!double.TryParse(this.TBX_port.Text, out num2))
+			if (!double.TryParse(this.TBX_port.Text, out _))
 			{
 				this.TBX_port.Text = "5000";
 			}
@@ -238,28 +232,21 @@ namespace TALRENIA
 			this.Msg_box_label1.Text = "ポートを検索しています。";
 			this.Msg_box.Show();
 			this.Msg_box_label1.Update();
-			string text = "";
+			string captions = "";
 			this.CMB_com.Items.Clear();
-			string[] array = new string[300];
-			int num = 0;
 			foreach (ManagementBaseObject managementBaseObject in new ManagementClass("Win32_SerialPort").GetInstances())
 			{
 				ManagementObject managementObject = (ManagementObject)managementBaseObject;
 				this.CMB_com.Items.Add(managementObject.GetPropertyValue("Caption"));
-				text += managementObject.GetPropertyValue("Caption");
-				array[num] = managementObject.GetPropertyValue("Caption").ToString();
-				num++;
+				captions += managementObject.GetPropertyValue("Caption");
 			}
-			string[] portNames = SerialPort.GetPortNames();
-			foreach (string text2 in portNames)
+			foreach (string name in SerialPort.GetPortNames())
 			{
 				// For example, a WMI caption ending in "(COM3)" already covers COM3, so COM3 is
 				// not listed twice.
-				if (text.IndexOf("(" + text2 + ")") == -1)
+				if (captions.IndexOf("(" + name + ")") == -1)
 				{
-					this.CMB_com.Items.Add("Serial Port (" + text2 + ")");
-					array[num] = "Serial Port (" + text2 + ")";
-					num++;
+					this.CMB_com.Items.Add("Serial Port (" + name + ")");
 				}
 			}
 			// DropDownList stops free typing, so later choices always come from the found list.
@@ -282,40 +269,40 @@ namespace TALRENIA
 		/// </summary>
 		private async void SaveSet()
 		{
-			string text = "";
-			text += this.TBX_NTRIP_URL.Text;
-			text += "\r\n";
-			text += this.TBX_NTRIP_Port.Text;
-			text += "\r\n";
-			text += this.TBX_NTRIP_Mount.Text;
-			text += "\r\n";
-			text += this.TBX_NTRIP_Pass.Text;
-			text += "\r\n";
-			text += this.TBX_NTRIP_String.Text;
-			text += "\r\n";
+			string txt = "";
+			txt += this.TBX_NTRIP_URL.Text;
+			txt += "\r\n";
+			txt += this.TBX_NTRIP_Port.Text;
+			txt += "\r\n";
+			txt += this.TBX_NTRIP_Mount.Text;
+			txt += "\r\n";
+			txt += this.TBX_NTRIP_Pass.Text;
+			txt += "\r\n";
+			txt += this.TBX_NTRIP_String.Text;
+			txt += "\r\n";
 			// Three placeholder lines keep the input type on line 8.
-			text += "reserved";
-			text += "\r\n";
-			text += "reserved";
-			text += "\r\n";
-			text += "reserved";
-			text += "\r\n";
+			txt += "reserved";
+			txt += "\r\n";
+			txt += "reserved";
+			txt += "\r\n";
+			txt += "reserved";
+			txt += "\r\n";
 			if (this.RDB_serial.Checked)
 			{
-				text += "1";
-				text += "\r\n";
+				txt += "1";
+				txt += "\r\n";
 			}
 			else
 			{
-				text += "0";
-				text += "\r\n";
+				txt += "0";
+				txt += "\r\n";
 			}
-			text += this.CMB_com.Text;
-			text += "\r\n";
-			text += this.TBX_adress.Text;
-			text += "\r\n";
-			text += this.TBX_port.Text;
-			await this.TxtSave(text, this.storageFolder + "work\\" + this.genbamei + "\\conf_ntrip_sever.ini", false);
+			txt += this.CMB_com.Text;
+			txt += "\r\n";
+			txt += this.TBX_adress.Text;
+			txt += "\r\n";
+			txt += this.TBX_port.Text;
+			await this.TxtSave(txt, this.storageFolder + "work\\" + this.genbamei + "\\conf_ntrip_sever.ini", false);
 		}
 		/// <summary>
 		/// Tries up to 5 times, 200 ms apart. Every failure is swallowed, so a write that fails all
@@ -323,8 +310,7 @@ namespace TALRENIA
 		/// </summary>
 		private async Task TxtSave(string txt, string fname, bool uwagaki)
 		{
-			int num;
-			for (int i = 1; i <= 5; i = num + 1)
+			for (int i = 1; i <= 5; i++)
 			{
 				try
 				{
@@ -337,7 +323,6 @@ namespace TALRENIA
 				{
 				}
 				await Task.Delay(200);
-				num = i;
 			}
 		}
 		private void BTN_adress_Click(object sender, EventArgs e)
@@ -466,7 +451,7 @@ namespace TALRENIA
 			await Task.Delay(2000);
 			this.Msg_box.Hide();
 		}
-		private void Setuzokut()
+		private void Setuzokutyuu()
 		{
 			base.Enabled = true;
 			this.TBX_adress.Enabled = false;
@@ -513,11 +498,11 @@ namespace TALRENIA
 				socket.ReceiveTimeout = 5000;
 				this.sckt_caster = socket;
 				IPAddress address = IPAddress.Parse(stIP);
-				string text = this.TBX_NTRIP_Port.Text;
-				text = text.Replace(" ", "");
-				text = text.Replace("　", "");
-				text = text.Replace("   ", "");
-				int port = int.Parse(text);
+				string stPort = this.TBX_NTRIP_Port.Text;
+				stPort = stPort.Replace(" ", "");
+				stPort = stPort.Replace("　", "");
+				stPort = stPort.Replace("   ", "");
+				int port = int.Parse(stPort);
 				this.sckt_caster.Connect(new IPEndPoint(address, port));
 			}
 			catch
@@ -556,24 +541,24 @@ namespace TALRENIA
 			ntripMount = ntripMount.Replace("   ", "");
 			// The request follows NTRIP v1 SOURCE: the password and mount on the first line, then
 			// an agent header, an STR line built from the mount and STR text, and a blank line.
-			string text2 = "SOURCE " + ntripPass + " " + ntripMount + "\r\n";
-			text2 += "Source-Agent: NTRIP TALRENIA/\r\n";
-			text2 = text2 + "STR: " + ntripMount + ";" + this.TBX_NTRIP_String.Text + "\r\n";
-			text2 += "\r\n";
-			byte[] bytes = this.enc.GetBytes(text2);
+			string request = "SOURCE " + ntripPass + " " + ntripMount + "\r\n";
+			request += "Source-Agent: NTRIP TALRENIA/\r\n";
+			request = request + "STR: " + ntripMount + ";" + this.TBX_NTRIP_String.Text + "\r\n";
+			request += "\r\n";
+			byte[] bytes = this.enc.GetBytes(request);
 			this.sckt_caster.Send(bytes);
-			byte[] array = new byte[256];
+			byte[] reply = new byte[256];
 			// The reply is read 100 ms later into 256 bytes. It must contain "ICY 200 OK"
 			// somewhere in that buffer; no reply within 5 s counts as a refusal.
 			Thread.Sleep(100);
 			try
 			{
-				this.sckt_caster.Receive(array);
+				this.sckt_caster.Receive(reply);
 			}
 			catch
 			{
 			}
-			if (this.enc.GetString(array, 0, array.Length).IndexOf("ICY 200 OK") < 0)
+			if (this.enc.GetString(reply, 0, reply.Length).IndexOf("ICY 200 OK") < 0)
 			{
 				this.sckt_caster.Close();
 				MessageBox.Show("NTRIP Casterに接続できません。\r\nユーザ名・パスワードを確認してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -591,7 +576,7 @@ namespace TALRENIA
 			this.Msg_box_label1.Text = "送信中";
 			this.Msg_box.Show();
 			this.Msg_box_label1.Update();
-			this.Setuzokut();
+			this.Setuzokutyuu();
 		}
 		private async void Com_setsuzoku()
 		{
@@ -640,7 +625,7 @@ namespace TALRENIA
 						this.serialPort1.Open();
 						this.bool_serial_In = true;
 						this.BTN_setsuzoku.BackColor = Color.Yellow;
-						this.Setuzokut();
+						this.Setuzokutyuu();
 						// The handler is attached only after Open succeeds.
 						this.serialPort1.DataReceived += this.SerialPort_DataReceived;
 						break;
@@ -671,12 +656,12 @@ namespace TALRENIA
 			try
 			{
 				SerialPort serialPort = (SerialPort)sender;
-				byte[] array = new byte[serialPort.BytesToRead];
-				serialPort.Read(array, 0, array.Length);
-				this.send_count += (uint)((long)array.Length);
+				byte[] received = new byte[serialPort.BytesToRead];
+				serialPort.Read(received, 0, received.Length);
+				this.send_count += (uint)received.Length;
 				try
 				{
-					this.sckt_caster.Send(array);
+					this.sckt_caster.Send(received);
 				}
 				catch
 				{
@@ -744,7 +729,7 @@ namespace TALRENIA
 			{
 				if (available > 0)
 				{
-					this.send_count += (uint)((long)available);
+					this.send_count += (uint)available;
 					// The counter goes back to 0 once it passes 10,000,000 bytes.
 					if (this.send_count > 10000000U)
 					{
@@ -752,11 +737,11 @@ namespace TALRENIA
 					}
 					// Reads exactly the bytes reported as available, then forwards them to the
 					// caster.
-					byte[] array = new byte[available];
-					this.sckt_In.Receive(array);
+					byte[] received = new byte[available];
+					this.sckt_In.Receive(received);
 					try
 					{
-						this.sckt_caster.Send(array);
+						this.sckt_caster.Send(received);
 					}
 					catch
 					{
@@ -785,23 +770,23 @@ namespace TALRENIA
 				base.Enabled = true;
 				return;
 			}
-			int num = cmb.SelectedIndex;
-			if (num >= cmb.Items.Count - 1)
+			int index = cmb.SelectedIndex;
+			if (index >= cmb.Items.Count - 1)
 			{
-				num = 0;
+				index = 0;
 			}
-			else if (num == -1)
+			else if (index == -1)
 			{
-				num = 0;
+				index = 0;
 			}
 			else
 			{
-				num++;
+				index++;
 			}
-			cmb.SelectedIndex = num;
+			cmb.SelectedIndex = index;
 			base.Enabled = true;
 		}
-		private void button1_Click(object sender, EventArgs e)
+		private void BTN_CMB_com_Click(object sender, EventArgs e)
 		{
 			this.BTN_NEXT(this.CMB_com);
 		}
@@ -1092,7 +1077,7 @@ namespace TALRENIA
 			this.BTN_CMB_com.TabIndex = 221;
 			this.BTN_CMB_com.Text = "▼";
 			this.BTN_CMB_com.UseVisualStyleBackColor = false;
-			this.BTN_CMB_com.Click += new EventHandler(this.button1_Click);
+			this.BTN_CMB_com.Click += new EventHandler(this.BTN_CMB_com_Click);
 			this.label8.AutoSize = true;
 			this.label8.Font = new Font("MS UI Gothic", 14.25f, FontStyle.Regular, GraphicsUnit.Point, 128);
 			this.label8.Location = new Point(497, 834);
@@ -1148,7 +1133,6 @@ namespace TALRENIA
 		private bool bool_demo;
 		private Timer Timer_Demo;
 		private StreamReader file_Reader;
-		private string stResult;
 		private Msgbox Msg_box;
 		private Label Msg_box_label1;
 		private Socket sckt_caster;
@@ -1167,7 +1151,6 @@ namespace TALRENIA
 		/// Shift_JIS is used for the settings files and for the NTRIP request and reply.
 		/// </summary>
 		private Encoding enc = Encoding.GetEncoding("shift_jis");
-		private Encoding enc_ascii = Encoding.ASCII;
 		private string genbamei = "";
 		private System.ComponentModel.IContainer components;
 		private Label label27;
