@@ -16,11 +16,11 @@ namespace TALRENIA
 		/// Sets the comment label from any thread. Off the UI thread the call is queued back
 		/// through BeginInvoke and does not wait for the label to change.
 		/// </summary>
-		private void Response_LAB_LAB_coment(string text)
+		private void Response_LAB_coment(string text)
 		{
 			if (LAB_coment.InvokeRequired)
 			{
-				SetTextCallback method = Response_LAB_LAB_coment;
+				SetTextCallback method = Response_LAB_coment;
 				BeginInvoke(method, text);
 			}
 			else
@@ -36,33 +36,33 @@ namespace TALRENIA
 		/// </summary>
 		protected string Cal_sayuu(double x1, double y1, double x2, double y2, double x3, double y3)
 		{
-			double y = x2 - x1;
-			double x4 = y2 - y1;
-			double num = Math.Atan2(y, x4) / Math.PI * 180.0;
-			if (num < 0.0)
+			double dx2 = x2 - x1;
+			double dy2 = y2 - y1;
+			double lineAngle = Math.Atan2(dx2, dy2) / Math.PI * 180.0;
+			if (lineAngle < 0.0)
 			{
-				num += 360.0;
+				lineAngle += 360.0;
 			}
-			double y4 = x3 - x1;
-			double x5 = y3 - y1;
-			double num2 = Math.Atan2(y4, x5) / Math.PI * 180.0;
-			if (num2 < 0.0)
+			double dx3 = x3 - x1;
+			double dy3 = y3 - y1;
+			double pointAngle = Math.Atan2(dx3, dy3) / Math.PI * 180.0;
+			if (pointAngle < 0.0)
 			{
-				num2 += 360.0;
+				pointAngle += 360.0;
 			}
 			// Wraps the bearing difference into -180..180 so a line near 0° and a point near 359°
 			// still compare as close. For example, 10 - 350 = -340 becomes +20.
-			double num3 = num2 - num;
-			if (num3 < -180.0)
+			double diff = pointAngle - lineAngle;
+			if (diff < -180.0)
 			{
-				num3 += 360.0;
+				diff += 360.0;
 			}
-			if (num3 > 180.0)
+			if (diff > 180.0)
 			{
-				num3 -= 360.0;
+				diff -= 360.0;
 			}
 			// A difference of exactly 0 (a point on the line, or directly behind it) gives "R".
-			if (num3 > 0.0)
+			if (diff > 0.0)
 			{
 				return "L";
 			}
@@ -74,11 +74,9 @@ namespace TALRENIA
 		/// </summary>
 		protected double Cal_kyori(double x1, double y1, double x2, double y2)
 		{
-			double num = x1 - x2;
-			double num2 = Math.Pow(num, 2.0);
-			double num3 = y1 - y2;
-			double num4 = Math.Pow(num3, 2.0);
-			return Math.Sqrt(num2 + num4);
+			double dx = x1 - x2;
+			double dy = y1 - y2;
+			return Math.Sqrt(Math.Pow(dx, 2.0) + Math.Pow(dy, 2.0));
 		}
 
 		/// <summary>
@@ -87,35 +85,35 @@ namespace TALRENIA
 		/// </summary>
 		protected double Cal_houkou(double x1, double y1, double x2, double y2)
 		{
-			double num = 0.0;
+			double houkou = 0.0;
 			if (x1 == x2 && y1 == y2)
 			{
-				return num;
+				return houkou;
 			}
-			double y = x2 - x1;
-			double x3 = y2 - y1;
+			double dx = x2 - x1;
+			double dy = y2 - y1;
 			// When the second-axis difference is 0, Atan receives ±infinity and yields ±90°, so
 			// due-sideways bearings still come out as 90 or 270.
-			num = Math.Atan(y / x3) / Math.PI * 180.0;
-			// Atan only covers -90..90, so the quadrant is restored from the sign of x3. For dx=1,
+			houkou = Math.Atan(dx / dy) / Math.PI * 180.0;
+			// Atan only covers -90..90, so the quadrant is restored from the sign of dy. For dx=1,
 			// dy=1: 45+360=405, reduced to 45. For dx=1, dy=-1: -45+180=135.
-			if (x3 >= 0.0)
+			if (dy >= 0.0)
 			{
-				num += 360.0;
+				houkou += 360.0;
 			}
 			else
 			{
-				num += 180.0;
+				houkou += 180.0;
 			}
-			if (num >= 360.0)
+			if (houkou >= 360.0)
 			{
-				num -= 360.0;
+				houkou -= 360.0;
 			}
-			else if (num < 0.0)
+			else if (houkou < 0.0)
 			{
-				num += 360.0;
+				houkou += 360.0;
 			}
-			return num;
+			return houkou;
 		}
 
 		/// <summary>
@@ -124,22 +122,22 @@ namespace TALRENIA
 		/// </summary>
 		protected double Cal_hanare(double x1, double y1, double x2, double y2, double x3, double y3)
 		{
-			double num = Cal_houkou(x1, y1, x2, y2);
-			double val = Cal_houkou(x1, y1, x3, y3);
+			double lineAngle = Cal_houkou(x1, y1, x2, y2);
+			double pointAngle = Cal_houkou(x1, y1, x3, y3);
 			double yy_kyori = Cal_kyori(x1, y1, x3, y3);
-			double num2 = val - num;
-			if (num2 < 0.0)
+			double angle = pointAngle - lineAngle;
+			if (angle < 0.0)
 			{
-				num2 += 360.0;
+				angle += 360.0;
 			}
 			// Folds the angle between the line and the point into 0..180, so cos(90 - a) equals
 			// sin(a) and stays at or above 0.
-			if (num2 > 180.0)
+			if (angle > 180.0)
 			{
-				num2 = 360.0 - num2;
+				angle = 360.0 - angle;
 			}
 			// For a point 10 m from point 1 at 30° off the line, the result is 10 × sin 30° = 5 m.
-			return Math.Cos((90.0 - num2) * Math.PI / 180.0) * yy_kyori;
+			return Math.Cos((90.0 - angle) * Math.PI / 180.0) * yy_kyori;
 		}
 
 		/// <summary>
@@ -148,19 +146,19 @@ namespace TALRENIA
 		/// </summary>
 		protected double Cal_hanareL(double x1, double y1, double x2, double y2, double x3, double y3)
 		{
-			double num = Cal_houkou(x1, y1, x2, y2);
-			double val = Cal_houkou(x1, y1, x3, y3);
+			double lineAngle = Cal_houkou(x1, y1, x2, y2);
+			double pointAngle = Cal_houkou(x1, y1, x3, y3);
 			double yy_kyori = Cal_kyori(x1, y1, x3, y3);
-			double num2 = val - num;
-			if (num2 < 0.0)
+			double angle = pointAngle - lineAngle;
+			if (angle < 0.0)
 			{
-				num2 += 360.0;
+				angle += 360.0;
 			}
-			if (num2 > 180.0)
+			if (angle > 180.0)
 			{
-				num2 = 360.0 - num2;
+				angle = 360.0 - angle;
 			}
-			return Math.Sin((90.0 - num2) * Math.PI / 180.0) * yy_kyori;
+			return Math.Sin((90.0 - angle) * Math.PI / 180.0) * yy_kyori;
 		}
 
 		/// <summary>
@@ -170,12 +168,12 @@ namespace TALRENIA
 		/// </summary>
 		private string NMEA_utcp(string txt)
 		{
-			int num = int.Parse(txt.Substring(0, 2)) + 9;
-			if (num >= 24)
+			int hour = int.Parse(txt.Substring(0, 2)) + 9;
+			if (hour >= 24)
 			{
-				num -= 24;
+				hour -= 24;
 			}
-			return num + ":" + txt.Substring(2, 2) + ":" + txt.Substring(4, 5);
+			return hour + ":" + txt.Substring(2, 2) + ":" + txt.Substring(4, 5);
 		}
 
 		/// <summary>
@@ -184,8 +182,8 @@ namespace TALRENIA
 		/// </summary>
 		private string NMEA_utcToutc(string txt)
 		{
-			int num = int.Parse(txt.Substring(0, 2));
-			return num + ":" + txt.Substring(2, 2) + ":" + txt.Substring(4, 5);
+			int hour = int.Parse(txt.Substring(0, 2));
+			return hour + ":" + txt.Substring(2, 2) + ":" + txt.Substring(4, 5);
 		}
 
 		/// <summary>
@@ -195,29 +193,29 @@ namespace TALRENIA
 		/// </summary>
 		private double DDTo(string tani, double nyuuryoku)
 		{
-			double num = 0.0;
+			double syuturyoku = 0.0;
 			switch (tani)
 			{
 			case "dDDmmss.ss":
 			{
-				double num3 = Math.Floor(nyuuryoku);
-				double num4 = Math.Floor((nyuuryoku - num3) * 60.0);
-				double num5 = (nyuuryoku - num3 - num4 / 60.0) * 60.0 * 60.0;
-				num = num3 * 10000.0 + num4 * 100.0 + num5;
+				double d = Math.Floor(nyuuryoku);
+				double m = Math.Floor((nyuuryoku - d) * 60.0);
+				double s = (nyuuryoku - d - m / 60.0) * 60.0 * 60.0;
+				syuturyoku = d * 10000.0 + m * 100.0 + s;
 				break;
 			}
 			case "dDDmm.mm":
 			{
-				double num2 = Math.Floor(nyuuryoku);
-				double num6 = (nyuuryoku - num2) * 60.0;
-				num = num2 * 100.0 + num6;
+				double d = Math.Floor(nyuuryoku);
+				double m = (nyuuryoku - d) * 60.0;
+				syuturyoku = d * 100.0 + m;
 				break;
 			}
 			case "ddd.dd":
-				num = nyuuryoku;
+				syuturyoku = nyuuryoku;
 				break;
 			}
-			return num;
+			return syuturyoku;
 		}
 
 		/// <summary>
@@ -226,10 +224,10 @@ namespace TALRENIA
 		/// </summary>
 		private double DDmmssTodd(double nyuuryoku)
 		{
-			double num = Math.Floor(nyuuryoku / 10000.0);
-			double num2 = Math.Floor((nyuuryoku / 10000.0 - num) * 100.0);
-			double num3 = nyuuryoku - num * 10000.0 - num2 * 100.0;
-			return num + num2 / 60.0 + num3 / 60.0 / 60.0;
+			double d = Math.Floor(nyuuryoku / 10000.0);
+			double m = Math.Floor((nyuuryoku / 10000.0 - d) * 100.0);
+			double s = nyuuryoku - d * 10000.0 - m * 100.0;
+			return d + m / 60.0 + s / 60.0 / 60.0;
 		}
 
 		/// <summary>
@@ -237,9 +235,9 @@ namespace TALRENIA
 		/// </summary>
 		private double DDmmmmTodd(double nyuuryoku)
 		{
-			double num = Math.Floor(nyuuryoku / 100.0);
-			double num2 = (nyuuryoku / 100.0 - num) * 100.0;
-			return num + num2 / 60.0;
+			double d = Math.Floor(nyuuryoku / 100.0);
+			double m = (nyuuryoku / 100.0 - d) * 100.0;
+			return d + m / 60.0;
 		}
 
 		/// <summary>

@@ -123,7 +123,7 @@ namespace TALRENIA
                 else if (NMEA_status == "RTKFix" && tenken_syokika == true && tenken1 == true && tenken2 == false && set_tenken == "する")
                 {
                     //点検の判定
-                    Response_LAB_LAB_coment(NMEA_gnsstime + " " + NMEA_status + " 衛星数=" + NMEA_satellite.ToString() + " DOP=" + NMEA_dop.ToString("#0.0"));
+                    Response_LAB_coment(NMEA_gnsstime + " " + NMEA_status + " 衛星数=" + NMEA_satellite.ToString() + " DOP=" + NMEA_dop.ToString("#0.0"));
                     tenken_2_x = NMEAGGA_x;
                     tenken_2_y = NMEAGGA_y;
                     tenken_2_h = NMEAGGA_h;
@@ -275,7 +275,7 @@ namespace TALRENIA
                     Zahyouhyouji_form.realgga_h = (NMEAGGA_h - ANT_isou).ToString("#0.000");
                     Zahyouhyouji_form.realgga_hdop = NMEA_dop.ToString("#0.0");
                     Zahyouhyouji_form.realgga_sat = NMEA_satellite.ToString();
-                    Response_LAB_LAB_coment(NMEA_gnsstime + " " + NMEA_status + " 衛星数=" + NMEA_satellite.ToString() + " DOP=" + NMEA_dop.ToString("#0.0"));
+                    Response_LAB_coment(NMEA_gnsstime + " " + NMEA_status + " 衛星数=" + NMEA_satellite.ToString() + " DOP=" + NMEA_dop.ToString("#0.0"));
                 }
                 plot_jyujimark = true;
 
