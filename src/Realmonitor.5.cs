@@ -347,58 +347,58 @@ namespace TALRENIA
 		/// </summary>
 		private double BLXY(string XY, double lat, double lon, uint zkei)
 		{
-			double num = Genten(zkei, "lat");
-			double num2 = Genten(zkei, "lon");
-			double num3 = num * PI / 180.0;
-			double num4 = num2 * PI / 180.0;
-			double num5 = lat * PI / 180.0;
-			double num6 = lon * PI / 180.0;
-			double num7 = Math.Sqrt(1.0 - Math.Pow(BLXYZ_e, 2.0) * Math.Pow(Math.Sin(num5), 2.0));
-			double num9 = BLXYZ_a / num7;
+			double genten_lat = Genten(zkei, "lat");
+			double genten_lon = Genten(zkei, "lon");
+			double radian_genten_1 = genten_lat * PI / 180.0;
+			double radian_genten_2 = genten_lon * PI / 180.0;
+			double radian_y = lat * PI / 180.0;
+			double radian_x = lon * PI / 180.0;
+			double W1 = Math.Sqrt(1.0 - Math.Pow(BLXYZ_e, 2.0) * Math.Pow(Math.Sin(radian_y), 2.0));
+			double v = BLXYZ_a / W1;
 			// Series coefficients in powers of e up to e^16. They build the meridian arc length in
-			// num30 (from the equator to lat) and in num31 (to the zone origin's latitude).
-			double num12 = 1.0 + 0.75 * Math.Pow(BLXYZ_e, 2.0) + 0.703125 * Math.Pow(BLXYZ_e, 4.0) + 0.68359375 * Math.Pow(BLXYZ_e, 6.0) + 0.67291259765625 * Math.Pow(BLXYZ_e, 8.0) + 0.6661834716796875 * Math.Pow(BLXYZ_e, 10.0) + 0.6615571975708008 * Math.Pow(BLXYZ_e, 12.0) + 0.65818190574646 * Math.Pow(BLXYZ_e, 14.0) + 0.6556108826771379 * Math.Pow(BLXYZ_e, 16.0);
-			double num13 = 0.75 * Math.Pow(BLXYZ_e, 2.0) + 0.9375 * Math.Pow(BLXYZ_e, 4.0) + 1.025390625 * Math.Pow(BLXYZ_e, 6.0) + 1.07666015625 * Math.Pow(BLXYZ_e, 8.0) + 1.1103057861328125 * Math.Pow(BLXYZ_e, 10.0) + 1.117053174221474 * Math.Pow(BLXYZ_e, 12.0) + 1.151818335056305 * Math.Pow(BLXYZ_e, 14.0) + 1.1655304580926895 * Math.Pow(BLXYZ_e, 16.0);
-			double num14 = 0.234375 * Math.Pow(BLXYZ_e, 4.0) + 0.41015625 * Math.Pow(BLXYZ_e, 6.0) + 0.538330078125 * Math.Pow(BLXYZ_e, 8.0) + 0.63446044921875 * Math.Pow(BLXYZ_e, 10.0) + 0.7088112831115723 * Math.Pow(BLXYZ_e, 12.0) + 0.7678788900375366 * Math.Pow(BLXYZ_e, 14.0) + 0.8158713206648827 * Math.Pow(BLXYZ_e, 16.0);
-			double num15 = 0.068359375 * Math.Pow(BLXYZ_e, 6.0) + 0.15380859375 * Math.Pow(BLXYZ_e, 8.0) + 0.23792266845703125 * Math.Pow(BLXYZ_e, 10.0) + 0.31502723693847656 * Math.Pow(BLXYZ_e, 12.0) + 0.3839394450187683 * Math.Pow(BLXYZ_e, 14.0) + 0.44502072036266327 * Math.Pow(BLXYZ_e, 16.0);
-			double num16 = 0.01922607421875 * Math.Pow(BLXYZ_e, 8.0) + 0.0528717041015625 * Math.Pow(BLXYZ_e, 10.0) + 0.09450817108154297 * Math.Pow(BLXYZ_e, 12.0) + 0.13961434364318848 * Math.Pow(BLXYZ_e, 14.0) + 0.1854253001511097 * Math.Pow(BLXYZ_e, 16.0);
-			double num17 = 0.00528717041015625 * Math.Pow(BLXYZ_e, 10.0) + 0.017183303833007812 * Math.Pow(BLXYZ_e, 12.0) + 0.03490358591079712 * Math.Pow(BLXYZ_e, 14.0) + 0.05705393850803375 * Math.Pow(BLXYZ_e, 16.0);
-			double num18 = 0.0014319419860839844 * Math.Pow(BLXYZ_e, 12.0) + 0.005369782447814941 * Math.Pow(BLXYZ_e, 14.0) + 0.012225843966007233 * Math.Pow(BLXYZ_e, 16.0);
-			double num19 = 0.00038355588912963867 * Math.Pow(BLXYZ_e, 14.0) + 0.0016301125288009644 * Math.Pow(BLXYZ_e, 16.0);
-			double num20 = 0.00010188203305006027 * Math.Pow(BLXYZ_e, 16.0);
-			double num21 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * num12;
-			double num22 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (0.0 - num13 / 2.0);
-			double num23 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (num14 / 4.0);
-			double num24 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (0.0 - num15 / 6.0);
-			double num25 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (num16 / 8.0);
-			double num26 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (0.0 - num17 / 10.0);
-			double num27 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (num18 / 12.0);
-			double num28 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (0.0 - num19 / 14.0);
-			double num29 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (num20 / 16.0);
-			double num30 = num21 * num5 + num22 * Math.Sin(2.0 * num5) + num23 * Math.Sin(4.0 * num5) + num24 * Math.Sin(6.0 * num5) + num25 * Math.Sin(8.0 * num5) + num26 * Math.Sin(10.0 * num5) + num27 * Math.Sin(12.0 * num5) + num28 * Math.Sin(14.0 * num5) + num29 * Math.Sin(16.0 * num5);
-			double num31 = num21 * num3 + num22 * Math.Sin(2.0 * num3) + num23 * Math.Sin(4.0 * num3) + num24 * Math.Sin(6.0 * num3) + num25 * Math.Sin(8.0 * num3) + num26 * Math.Sin(10.0 * num3) + num27 * Math.Sin(12.0 * num3) + num28 * Math.Sin(14.0 * num3) + num29 * Math.Sin(16.0 * num3);
+			// daen_mx (from the equator to lat) and in Msb (to the zone origin's latitude).
+			double m1 = 1.0 + 0.75 * Math.Pow(BLXYZ_e, 2.0) + 0.703125 * Math.Pow(BLXYZ_e, 4.0) + 0.68359375 * Math.Pow(BLXYZ_e, 6.0) + 0.67291259765625 * Math.Pow(BLXYZ_e, 8.0) + 0.6661834716796875 * Math.Pow(BLXYZ_e, 10.0) + 0.6615571975708008 * Math.Pow(BLXYZ_e, 12.0) + 0.65818190574646 * Math.Pow(BLXYZ_e, 14.0) + 0.6556108826771379 * Math.Pow(BLXYZ_e, 16.0);
+			double m2 = 0.75 * Math.Pow(BLXYZ_e, 2.0) + 0.9375 * Math.Pow(BLXYZ_e, 4.0) + 1.025390625 * Math.Pow(BLXYZ_e, 6.0) + 1.07666015625 * Math.Pow(BLXYZ_e, 8.0) + 1.1103057861328125 * Math.Pow(BLXYZ_e, 10.0) + 1.117053174221474 * Math.Pow(BLXYZ_e, 12.0) + 1.151818335056305 * Math.Pow(BLXYZ_e, 14.0) + 1.1655304580926895 * Math.Pow(BLXYZ_e, 16.0);
+			double m4 = 0.234375 * Math.Pow(BLXYZ_e, 4.0) + 0.41015625 * Math.Pow(BLXYZ_e, 6.0) + 0.538330078125 * Math.Pow(BLXYZ_e, 8.0) + 0.63446044921875 * Math.Pow(BLXYZ_e, 10.0) + 0.7088112831115723 * Math.Pow(BLXYZ_e, 12.0) + 0.7678788900375366 * Math.Pow(BLXYZ_e, 14.0) + 0.8158713206648827 * Math.Pow(BLXYZ_e, 16.0);
+			double m6 = 0.068359375 * Math.Pow(BLXYZ_e, 6.0) + 0.15380859375 * Math.Pow(BLXYZ_e, 8.0) + 0.23792266845703125 * Math.Pow(BLXYZ_e, 10.0) + 0.31502723693847656 * Math.Pow(BLXYZ_e, 12.0) + 0.3839394450187683 * Math.Pow(BLXYZ_e, 14.0) + 0.44502072036266327 * Math.Pow(BLXYZ_e, 16.0);
+			double m8 = 0.01922607421875 * Math.Pow(BLXYZ_e, 8.0) + 0.0528717041015625 * Math.Pow(BLXYZ_e, 10.0) + 0.09450817108154297 * Math.Pow(BLXYZ_e, 12.0) + 0.13961434364318848 * Math.Pow(BLXYZ_e, 14.0) + 0.1854253001511097 * Math.Pow(BLXYZ_e, 16.0);
+			double m10 = 0.00528717041015625 * Math.Pow(BLXYZ_e, 10.0) + 0.017183303833007812 * Math.Pow(BLXYZ_e, 12.0) + 0.03490358591079712 * Math.Pow(BLXYZ_e, 14.0) + 0.05705393850803375 * Math.Pow(BLXYZ_e, 16.0);
+			double m12 = 0.0014319419860839844 * Math.Pow(BLXYZ_e, 12.0) + 0.005369782447814941 * Math.Pow(BLXYZ_e, 14.0) + 0.012225843966007233 * Math.Pow(BLXYZ_e, 16.0);
+			double m14 = 0.00038355588912963867 * Math.Pow(BLXYZ_e, 14.0) + 0.0016301125288009644 * Math.Pow(BLXYZ_e, 16.0);
+			double m16 = 0.00010188203305006027 * Math.Pow(BLXYZ_e, 16.0);
+			double M = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * m1;
+			double M1 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (0.0 - m2 / 2.0);
+			double M2 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (m4 / 4.0);
+			double M3 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (0.0 - m6 / 6.0);
+			double M4 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (m8 / 8.0);
+			double M5 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (0.0 - m10 / 10.0);
+			double M6 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (m12 / 12.0);
+			double M7 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (0.0 - m14 / 14.0);
+			double M8 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (m16 / 16.0);
+			double daen_mx = M * radian_y + M1 * Math.Sin(2.0 * radian_y) + M2 * Math.Sin(4.0 * radian_y) + M3 * Math.Sin(6.0 * radian_y) + M4 * Math.Sin(8.0 * radian_y) + M5 * Math.Sin(10.0 * radian_y) + M6 * Math.Sin(12.0 * radian_y) + M7 * Math.Sin(14.0 * radian_y) + M8 * Math.Sin(16.0 * radian_y);
+			double Msb = M * radian_genten_1 + M1 * Math.Sin(2.0 * radian_genten_1) + M2 * Math.Sin(4.0 * radian_genten_1) + M3 * Math.Sin(6.0 * radian_genten_1) + M4 * Math.Sin(8.0 * radian_genten_1) + M5 * Math.Sin(10.0 * radian_genten_1) + M6 * Math.Sin(12.0 * radian_genten_1) + M7 * Math.Sin(14.0 * radian_genten_1) + M8 * Math.Sin(16.0 * radian_genten_1);
 			// Longitude difference from the zone's central meridian, in radians. Every term after
 			// it grows with a power of this difference, so accuracy falls off away from the
 			// central meridian.
-			double num32 = num6 - num4;
-			double num33 = Math.Pow(BLXYZ_et, 2.0) * Math.Pow(Math.Cos(num5), 2.0);
-			double x = Math.Tan(num5);
+			double l = radian_x - radian_genten_2;
+			double n2p = Math.Pow(BLXYZ_et, 2.0) * Math.Pow(Math.Cos(radian_y), 2.0);
+			double tp = Math.Tan(radian_y);
 			// Full-width letters are accepted alongside ASCII ones.
 			if (XY == "X" | XY == "x" | XY == "Ｘ" | XY == "ｘ")
 			{
-				double num35 = 0.5 * num9 * Math.Pow(Math.Cos(num5), 2.0) * x * Math.Pow(num32, 2.0);
-				double num36 = 0.041666666666666664 * num9 * Math.Pow(Math.Cos(num5), 4.0) * x * (5.0 - Math.Pow(x, 2.0) + 9.0 * num33 + 4.0 * Math.Pow(num33, 2.0)) * Math.Pow(num32, 4.0);
-				double num37 = 0.001388888888888889 * num9 * Math.Pow(Math.Cos(num5), 6.0) * x * (61.0 - 58.0 * Math.Pow(x, 2.0) + Math.Pow(x, 4.0) + 270.0 * num33 - 330.0 * Math.Pow(x, 2.0) * num33) * Math.Pow(num32, 6.0);
-				double num38 = 2.48015873015873E-05 * num9 * Math.Pow(Math.Cos(num5), 8.0) * x * (1385.0 - 3111.0 * Math.Pow(x, 2.0) + 543.0 * Math.Pow(x, 4.0) - Math.Pow(x, 6.0)) * Math.Pow(num32, 8.0);
-				return Math.Round(10000.0 * (num30 - num31 + num35 + num36 + num37 + num38) * m0) / 10000.0;
+				double v1 = 0.5 * v * Math.Pow(Math.Cos(radian_y), 2.0) * tp * Math.Pow(l, 2.0);
+				double v2 = 0.041666666666666664 * v * Math.Pow(Math.Cos(radian_y), 4.0) * tp * (5.0 - Math.Pow(tp, 2.0) + 9.0 * n2p + 4.0 * Math.Pow(n2p, 2.0)) * Math.Pow(l, 4.0);
+				double v3 = 0.001388888888888889 * v * Math.Pow(Math.Cos(radian_y), 6.0) * tp * (61.0 - 58.0 * Math.Pow(tp, 2.0) + Math.Pow(tp, 4.0) + 270.0 * n2p - 330.0 * Math.Pow(tp, 2.0) * n2p) * Math.Pow(l, 6.0);
+				double v4 = 2.48015873015873E-05 * v * Math.Pow(Math.Cos(radian_y), 8.0) * tp * (1385.0 - 3111.0 * Math.Pow(tp, 2.0) + 543.0 * Math.Pow(tp, 4.0) - Math.Pow(tp, 6.0)) * Math.Pow(l, 8.0);
+				return Math.Round(10000.0 * (daen_mx - Msb + v1 + v2 + v3 + v4) * m0) / 10000.0;
 			}
 			if (XY == "Y" | XY == "y" | XY == "Ｙ" | XY == "ｙ")
 			{
-				double num39 = num9 * Math.Cos(num5) * num32;
-				double num40 = (0.0 - 0.16666666666666666) * num9 * Math.Pow(Math.Cos(num5), 3.0) * (-1.0 + Math.Pow(x, 2.0) - num33) * Math.Pow(num32, 3.0);
-				double num41 = (0.0 - 0.008333333333333333) * num9 * Math.Pow(Math.Cos(num5), 5.0) * (-5.0 + 18.0 * Math.Pow(x, 2.0) - Math.Pow(x, 4.0) - 14.0 * num33 + 58.0 * Math.Pow(x, 2.0) * num33) * Math.Pow(num32, 5.0);
-				double num42 = (0.0 - 0.0001984126984126984) * num9 * Math.Pow(Math.Cos(num5), 7.0) * (-61.0 + 479.0 * Math.Pow(x, 2.0) - 179.0 * Math.Pow(x, 4.0) + Math.Pow(x, 6.0)) * Math.Pow(num32, 7.0);
-				return Math.Round(10000.0 * (num39 + num40 + num41 + num42) * m0) / 10000.0;
+				double u1 = v * Math.Cos(radian_y) * l;
+				double u2 = (0.0 - 0.16666666666666666) * v * Math.Pow(Math.Cos(radian_y), 3.0) * (-1.0 + Math.Pow(tp, 2.0) - n2p) * Math.Pow(l, 3.0);
+				double u3 = (0.0 - 0.008333333333333333) * v * Math.Pow(Math.Cos(radian_y), 5.0) * (-5.0 + 18.0 * Math.Pow(tp, 2.0) - Math.Pow(tp, 4.0) - 14.0 * n2p + 58.0 * Math.Pow(tp, 2.0) * n2p) * Math.Pow(l, 5.0);
+				double u4 = (0.0 - 0.0001984126984126984) * v * Math.Pow(Math.Cos(radian_y), 7.0) * (-61.0 + 479.0 * Math.Pow(tp, 2.0) - 179.0 * Math.Pow(tp, 4.0) + Math.Pow(tp, 6.0)) * Math.Pow(l, 7.0);
+				return Math.Round(10000.0 * (u1 + u2 + u3 + u4) * m0) / 10000.0;
 			}
 			return 0.0;
 		}
@@ -410,69 +410,69 @@ namespace TALRENIA
 		/// </summary>
 		public double XYBL(string latlon, double Y, double X, uint zkei)
 		{
-			double num = Genten(zkei, "lat");
-			double num2 = Genten(zkei, "lon");
-			num = num * PI / 180.0;
-			num2 = num2 * PI / 180.0;
-			// num3 is derived from BLXYZ_dF alone as 1/(2·dF - 1), so a change to that field
+			double genten_lat = Genten(zkei, "lat");
+			double genten_lon = Genten(zkei, "lon");
+			genten_lat = genten_lat * PI / 180.0;
+			genten_lon = genten_lon * PI / 180.0;
+			// n is derived from BLXYZ_dF alone as 1/(2·dF - 1), so a change to that field
 			// changes every coefficient below.
-			double num3 = 1.0 / (2.0 * BLXYZ_dF - 1.0);
-			double[] array = new double[6];
-			array[0] = 1.0 + Math.Pow(num3, 2.0) / 4.0 + Math.Pow(num3, 4.0) / 64.0;
-			array[1] = -1.5 * (num3 - Math.Pow(num3, 3.0) / 8.0 - Math.Pow(num3, 5.0) / 64.0);
-			array[2] = 0.9375 * (Math.Pow(num3, 2.0) - Math.Pow(num3, 4.0) / 4.0);
-			array[3] = (0.0 - 0.7291666666666666) * (Math.Pow(num3, 3.0) - 0.3125 * Math.Pow(num3, 5.0));
-			array[4] = 0.615234375 * Math.Pow(num3, 4.0);
-			array[5] = (0.0 - 0.54140625) * Math.Pow(num3, 5.0);
-			double num4 = m0 * BLXYZ_a / (1.0 + num3) * array[0];
-			double num5 = 0.0;
+			double n = 1.0 / (2.0 * BLXYZ_dF - 1.0);
+			double[] A = new double[6];
+			A[0] = 1.0 + Math.Pow(n, 2.0) / 4.0 + Math.Pow(n, 4.0) / 64.0;
+			A[1] = -1.5 * (n - Math.Pow(n, 3.0) / 8.0 - Math.Pow(n, 5.0) / 64.0);
+			A[2] = 0.9375 * (Math.Pow(n, 2.0) - Math.Pow(n, 4.0) / 4.0);
+			A[3] = (0.0 - 0.7291666666666666) * (Math.Pow(n, 3.0) - 0.3125 * Math.Pow(n, 5.0));
+			A[4] = 0.615234375 * Math.Pow(n, 4.0);
+			A[5] = (0.0 - 0.54140625) * Math.Pow(n, 5.0);
+			double A_global = m0 * BLXYZ_a / (1.0 + n) * A[0];
+			double Soin = 0.0;
 			for (int i = 1; i <= 5; i++)
 			{
-				num5 += array[i] * Math.Sin(2.0 * (double)i * num);
+				Soin += A[i] * Math.Sin(2.0 * i * genten_lat);
 			}
-			num5 = m0 * BLXYZ_a / (1.0 + num3) * (array[0] * num + num5);
-			double num6 = (Y + num5) / num4;
-			double num7 = X / num4;
-			double[] array2 = new double[6];
-			array2[1] = 0.5 * num3 - 2.0 / 3.0 * Math.Pow(num3, 2.0) + 37.0 / 96.0 * Math.Pow(num3, 3.0) - 1.0 / 360.0 * Math.Pow(num3, 4.0) - 81.0 / 512.0 * Math.Pow(num3, 5.0);
-			array2[2] = 1.0 / 48.0 * Math.Pow(num3, 2.0) + 1.0 / 15.0 * Math.Pow(num3, 3.0) - 437.0 / 1440.0 * Math.Pow(num3, 4.0) + 46.0 / 105.0 * Math.Pow(num3, 5.0);
-			array2[3] = 17.0 / 480.0 * Math.Pow(num3, 3.0) - 37.0 / 840.0 * Math.Pow(num3, 4.0) - 209.0 / 4480.0 * Math.Pow(num3, 5.0);
-			array2[4] = 4397.0 / 161280.0 * Math.Pow(num3, 4.0) - 11.0 / 504.0 * Math.Pow(num3, 5.0);
-			array2[5] = 4583.0 / 161280.0 * Math.Pow(num3, 5.0);
+			Soin = m0 * BLXYZ_a / (1.0 + n) * (A[0] * genten_lat + Soin);
+			double yonage = (Y + Soin) / A_global;
+			double nagayose = X / A_global;
+			double[] beta = new double[6];
+			beta[1] = 0.5 * n - 2.0 / 3.0 * Math.Pow(n, 2.0) + 37.0 / 96.0 * Math.Pow(n, 3.0) - 1.0 / 360.0 * Math.Pow(n, 4.0) - 81.0 / 512.0 * Math.Pow(n, 5.0);
+			beta[2] = 1.0 / 48.0 * Math.Pow(n, 2.0) + 1.0 / 15.0 * Math.Pow(n, 3.0) - 437.0 / 1440.0 * Math.Pow(n, 4.0) + 46.0 / 105.0 * Math.Pow(n, 5.0);
+			beta[3] = 17.0 / 480.0 * Math.Pow(n, 3.0) - 37.0 / 840.0 * Math.Pow(n, 4.0) - 209.0 / 4480.0 * Math.Pow(n, 5.0);
+			beta[4] = 4397.0 / 161280.0 * Math.Pow(n, 4.0) - 11.0 / 504.0 * Math.Pow(n, 5.0);
+			beta[5] = 4583.0 / 161280.0 * Math.Pow(n, 5.0);
 			double d = 0.0;
 			double d2 = 0.0;
 			for (int j = 1; j <= 5; j++)
 			{
-				d += array2[j] * Math.Sin(2.0 * (double)j * num6) * Math.Cosh(2.0 * (double)j * num7);
-				d2 += array2[j] * Math.Cos(2.0 * (double)j * num6) * Math.Sinh(2.0 * (double)j * num7);
+				d += beta[j] * Math.Sin(2.0 * j * yonage) * Math.Cosh(2.0 * j * nagayose);
+				d2 += beta[j] * Math.Cos(2.0 * j * yonage) * Math.Sinh(2.0 * j * nagayose);
 			}
-			double num8 = num6 - d;
-			double num9 = num7 - d2;
-			double num11 = Math.Asin(Math.Sin(num8) / Math.Cosh(num9));
-			double[] array3 = new double[7];
-			array3[1] = 2.0 * num3 - 2.0 / 3.0 * Math.Pow(num3, 2.0) - 2.0 * Math.Pow(num3, 3.0) + 116.0 / 45.0 * Math.Pow(num3, 4.0) + 0.5777777777777777 * Math.Pow(num3, 5.0) - 2854.0 / 675.0 * Math.Pow(num3, 6.0);
-			array3[2] = 7.0 / 3.0 * Math.Pow(num3, 2.0) - 1.6 * Math.Pow(num3, 3.0) - 227.0 / 45.0 * Math.Pow(num3, 4.0) + 2704.0 / 315.0 * Math.Pow(num3, 5.0) + 2323.0 / 945.0 * Math.Pow(num3, 6.0);
-			array3[3] = 56.0 / 15.0 * Math.Pow(num3, 3.0) - 136.0 / 35.0 * Math.Pow(num3, 4.0) - 1262.0 / 105.0 * Math.Pow(num3, 5.0) + 73814.0 / 2835.0 * Math.Pow(num3, 6.0);
-			array3[4] = 4279.0 / 630.0 * Math.Pow(num3, 4.0) - 332.0 / 35.0 * Math.Pow(num3, 5.0) - 399572.0 / 14175.0 * Math.Pow(num3, 6.0);
-			array3[5] = 4174.0 / 315.0 * Math.Pow(num3, 5.0) - 144838.0 / 6237.0 * Math.Pow(num3, 6.0);
-			array3[6] = 601676.0 / 22275.0 * Math.Pow(num3, 6.0);
-			double num12 = num2 + Math.Atan(Math.Sinh(num9) / Math.Cos(num8));
-			double num13 = num11;
+			double sigma1 = yonage - d;
+			double zeta1 = nagayose - d2;
+			double kappa1 = Math.Asin(Math.Sin(sigma1) / Math.Cosh(zeta1));
+			double[] gamma = new double[7];
+			gamma[1] = 2.0 * n - 2.0 / 3.0 * Math.Pow(n, 2.0) - 2.0 * Math.Pow(n, 3.0) + 116.0 / 45.0 * Math.Pow(n, 4.0) + 0.5777777777777777 * Math.Pow(n, 5.0) - 2854.0 / 675.0 * Math.Pow(n, 6.0);
+			gamma[2] = 7.0 / 3.0 * Math.Pow(n, 2.0) - 1.6 * Math.Pow(n, 3.0) - 227.0 / 45.0 * Math.Pow(n, 4.0) + 2704.0 / 315.0 * Math.Pow(n, 5.0) + 2323.0 / 945.0 * Math.Pow(n, 6.0);
+			gamma[3] = 56.0 / 15.0 * Math.Pow(n, 3.0) - 136.0 / 35.0 * Math.Pow(n, 4.0) - 1262.0 / 105.0 * Math.Pow(n, 5.0) + 73814.0 / 2835.0 * Math.Pow(n, 6.0);
+			gamma[4] = 4279.0 / 630.0 * Math.Pow(n, 4.0) - 332.0 / 35.0 * Math.Pow(n, 5.0) - 399572.0 / 14175.0 * Math.Pow(n, 6.0);
+			gamma[5] = 4174.0 / 315.0 * Math.Pow(n, 5.0) - 144838.0 / 6237.0 * Math.Pow(n, 6.0);
+			gamma[6] = 601676.0 / 22275.0 * Math.Pow(n, 6.0);
+			double lon_tmp = genten_lon + Math.Atan(Math.Sinh(zeta1) / Math.Cos(sigma1));
+			double tate_tmp = kappa1;
 			for (int k = 1; k <= 6; k++)
 			{
-				num13 += array3[k] * Math.Sin(2.0 * (double)k * num11);
+				tate_tmp += gamma[k] * Math.Sin(2.0 * k * kappa1);
 			}
 			// Both latitude and longitude are always computed. The selector only picks which one
 			// to return, and any other string returns 0.
-			double num14 = num12 * 180.0 / PI;
-			double num15 = num13 * 180.0 / PI;
+			double lon = lon_tmp * 180.0 / PI;
+			double lat = tate_tmp * 180.0 / PI;
 			if (latlon == "lon" | latlon == "LON" | latlon == "Lon")
 			{
-				return num14;
+				return lon;
 			}
 			if (latlon == "lat" | latlon == "LAT" | latlon == "Lat")
 			{
-				return num15;
+				return lat;
 			}
 			return 0.0;
 		}
