@@ -1,12 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Management;
-using System.Speech.Synthesis;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using TALRENIA.Properties;
 
 namespace TALRENIA
 {
@@ -483,21 +480,21 @@ namespace TALRENIA
 		/// </summary>
 		public double BLXYZ(string XYZ, double lat, double lon, double daen)
 		{
-			double num = lat * Math.PI / 180.0;
-			double num2 = lon * Math.PI / 180.0;
-			double num3 = Math.Sqrt(1.0 - Math.Pow(BLXYZ_e, 2.0) * Math.Pow(Math.Sin(num), 2.0));
-			double num4 = BLXYZ_a / num3;
+			double radlat = lat * Math.PI / 180.0;
+			double radlon = lon * Math.PI / 180.0;
+			double W = Math.Sqrt(1.0 - Math.Pow(BLXYZ_e, 2.0) * Math.Pow(Math.Sin(radlat), 2.0));
+			double N = BLXYZ_a / W;
 			if (XYZ == "X" | XYZ == "x")
 			{
-				return (num4 + daen) * Math.Cos(num) * Math.Cos(num2);
+				return (N + daen) * Math.Cos(radlat) * Math.Cos(radlon);
 			}
 			if (XYZ == "Y" | XYZ == "y")
 			{
-				return (num4 + daen) * Math.Cos(num) * Math.Sin(num2);
+				return (N + daen) * Math.Cos(radlat) * Math.Sin(radlon);
 			}
 			if (XYZ == "Z" | XYZ == "z")
 			{
-				return (num4 * (1.0 - Math.Pow(BLXYZ_e, 2.0)) + daen) * Math.Sin(num);
+				return (N * (1.0 - Math.Pow(BLXYZ_e, 2.0)) + daen) * Math.Sin(radlat);
 			}
 			return 0.0;
 		}
@@ -512,29 +509,29 @@ namespace TALRENIA
 			{
 				return (Math.Atan(Y / X) + Math.PI) * 180.0 / Math.PI;
 			}
-			double num = Math.Sqrt(Math.Pow(X, 2.0) + Math.Pow(Y, 2.0));
-			double num2 = Math.Atan(Z / (num * (1.0 - Math.Pow(BLXYZ_e, 2.0))));
-			double num3 = Math.Sqrt(1.0 - Math.Pow(BLXYZ_e, 2.0) * Math.Pow(Math.Sin(num2), 2.0));
-			double num4 = BLXYZ_a / num3;
+			double p = Math.Sqrt(Math.Pow(X, 2.0) + Math.Pow(Y, 2.0));
+			double lat = Math.Atan(Z / (p * (1.0 - Math.Pow(BLXYZ_e, 2.0))));
+			double W = Math.Sqrt(1.0 - Math.Pow(BLXYZ_e, 2.0) * Math.Pow(Math.Sin(lat), 2.0));
+			double N = BLXYZ_a / W;
 			// Fixed-point iteration on latitude, refreshing N each pass. It stops when two passes
 			// differ by less than 1e-12 rad. If that does not happen in 10 passes, 0 is returned.
 			for (int i = 1; i <= 10; i++)
 			{
-				double num5 = Math.Atan(Z / (num - Math.Pow(BLXYZ_e, 2.0) * num4 * Math.Cos(num2)));
-				if (Math.Abs(num2 - num5) < Math.Pow(10.0, -12.0))
+				double newLat = Math.Atan(Z / (p - Math.Pow(BLXYZ_e, 2.0) * N * Math.Cos(lat)));
+				if (Math.Abs(lat - newLat) < Math.Pow(10.0, -12.0))
 				{
-					num2 = num5;
-					num3 = Math.Sqrt(1.0 - Math.Pow(BLXYZ_e, 2.0) * Math.Pow(Math.Sin(num2), 2.0));
-					num4 = BLXYZ_a / num3;
+					lat = newLat;
+					W = Math.Sqrt(1.0 - Math.Pow(BLXYZ_e, 2.0) * Math.Pow(Math.Sin(lat), 2.0));
+					N = BLXYZ_a / W;
 					if (type == "h" | type == "H")
 					{
-						return num / Math.Cos(num5) - num4;
+						return p / Math.Cos(newLat) - N;
 					}
-					return num5 * 180.0 / Math.PI;
+					return newLat * 180.0 / Math.PI;
 				}
-				num2 = num5;
-				num3 = Math.Sqrt(1.0 - Math.Pow(BLXYZ_e, 2.0) * Math.Pow(Math.Sin(num2), 2.0));
-				num4 = BLXYZ_a / num3;
+				lat = newLat;
+				W = Math.Sqrt(1.0 - Math.Pow(BLXYZ_e, 2.0) * Math.Pow(Math.Sin(lat), 2.0));
+				N = BLXYZ_a / W;
 			}
 			return 0.0;
 		}
@@ -552,29 +549,29 @@ namespace TALRENIA
 				FileInfo[] files = directoryInfo.GetFiles("*.asc", SearchOption.AllDirectories);
 				foreach (FileInfo fileInfo in files)
 				{
-					int num = 0;
-					uint num4 = 0u;
-					uint num5 = 0u;
+					int lineNo = 0;
+					uint col = 0u;
+					uint row = 0u;
 					StreamReader streamReader = new StreamReader(fileInfo.FullName, Encoding.GetEncoding("shift_jis"));
-					string text = string.Empty;
+					string line = string.Empty;
 					while (streamReader.Peek() >= 0)
 					{
 						try
 						{
-							text = streamReader.ReadLine();
+							line = streamReader.ReadLine();
 							// The first line is a header. Fields 2 and 3 hold the start latitude
 							// and longitude, 5 the longitude pitch, and 6 and 7 the row and column
 							// counts. The latitude pitch is fixed at one minute regardless of the
 							// header.
-							if (num == 0)
+							if (lineNo == 0)
 							{
-								string[] array = text.Split(' ');
-								geoid_ido_start = double.Parse(array[2]);
-								geoid_keido_start = double.Parse(array[3]);
+								string[] fields = line.Split(' ');
+								geoid_ido_start = double.Parse(fields[2]);
+								geoid_keido_start = double.Parse(fields[3]);
 								geoid_ido_pich = 1.0 / 60.0;
-								geoid_keido_pich = double.Parse(array[5]);
-								geoid_ido_gyou = double.Parse(array[6]);
-								geoid_keido_retsu = double.Parse(array[7]);
+								geoid_keido_pich = double.Parse(fields[5]);
+								geoid_ido_gyou = double.Parse(fields[6]);
+								geoid_keido_retsu = double.Parse(fields[7]);
 								// The grid is reallocated for each file tried, so values from an
 								// earlier rejected file never remain.
 								gmesh = new uint[1801, 1201];
@@ -586,27 +583,26 @@ namespace TALRENIA
 							{
 								// "999.0000" marks a missing value. The column still advances, and
 								// the cell keeps 0.
-								if (num != 0 && text.Substring(j, 8) == "999.0000")
+								if (lineNo != 0 && line.Substring(j, 8) == "999.0000")
 								{
-									num4 += 1u;
+									col += 1u;
 								}
-								else if (num != 0 && text.Substring(j, 8) != "999.0000" && text.Substring(j, 8) != "        ")
+								else if (lineNo != 0 && line.Substring(j, 8) != "999.0000" && line.Substring(j, 8) != "        ")
 								{
 									// Heights are stored as unsigned integers in units of 0.0001
 									// m.
-									uint num6 = (uint)(double.Parse(text.Substring(j, 8)) * 10000.0);
-									gmesh[num5, num4] = num6;
-									num4 += 1u;
+									gmesh[row, col] = (uint)(double.Parse(line.Substring(j, 8)) * 10000.0);
+									col += 1u;
 								}
 								// Each grid row has 1201 values, 0..1200, and then the row index
 								// advances.
-								if (num4 == 1201)
+								if (col == 1201)
 								{
-									num5 += 1u;
-									num4 = 0u;
+									row += 1u;
+									col = 0u;
 								}
 							}
-							num++;
+							lineNo++;
 						}
 						catch
 						{
@@ -614,7 +610,7 @@ namespace TALRENIA
 							return "ジオイドファイルエラー。";
 						}
 					}
-					if (num > 10000)
+					if (lineNo > 10000)
 					{
 						streamReader.Close();
 						return fileInfo.Name;
@@ -637,26 +633,26 @@ namespace TALRENIA
 		{
 			try
 			{
-				double num = 5000.0;
-				double num2 = Math.Floor((ido - geoid_ido_start) / geoid_ido_pich);
-				double num3 = Math.Floor((keido - geoid_keido_start) / geoid_keido_pich);
-				double num4 = (double)(long)gmesh[(int)num2, (int)num3] / 10000.0;
-				double num5 = (double)(long)gmesh[(int)num2, (int)num3 + 1] / 10000.0;
-				double num6 = (double)(long)gmesh[(int)num2 + 1, (int)num3] / 10000.0;
-				double num7 = (double)(long)gmesh[(int)num2 + 1, (int)num3 + 1] / 10000.0;
+				double result = 5000.0;
+				double row = Math.Floor((ido - geoid_ido_start) / geoid_ido_pich);
+				double col = Math.Floor((keido - geoid_keido_start) / geoid_keido_pich);
+				double h00 = gmesh[(int)row, (int)col] / 10000.0;
+				double h01 = gmesh[(int)row, (int)col + 1] / 10000.0;
+				double h10 = gmesh[(int)row + 1, (int)col] / 10000.0;
+				double h11 = gmesh[(int)row + 1, (int)col + 1] / 10000.0;
 				// If all four surrounding cells are 1.0 or less, for example the 0 left by missing
 				// values, 5000 is returned as an out-of-coverage marker instead of a height.
-				if (num4 <= 1.0 && num5 <= 1.0 && num6 <= 1.0 && num7 <= 1.0)
+				if (h00 <= 1.0 && h01 <= 1.0 && h10 <= 1.0 && h11 <= 1.0)
 				{
-					return num;
+					return result;
 				}
 				// Fractions of the cell in each direction, from 0 to 1. The denominator reduces to
 				// the pitch. For example, t=0.25 and u=0.5 weight the corners as 0.375, 0.375,
 				// 0.125 and 0.125.
-				double num8 = Math.Round((ido - geoid_ido_start - num2 * geoid_ido_pich) / ((num2 + 1.0) * geoid_ido_pich - num2 * geoid_ido_pich), 10);
-				double num9 = Math.Round((keido - geoid_keido_start - num3 * geoid_keido_pich) / ((num3 + 1.0) * geoid_keido_pich - num3 * geoid_keido_pich), 10);
-				num = Math.Round((1.0 - num8) * (1.0 - num9) * num4 + (1.0 - num8) * num9 * num5 + num8 * (1.0 - num9) * num6 + num8 * num9 * num7, 4);
-				return num;
+				double t = Math.Round((ido - geoid_ido_start - row * geoid_ido_pich) / ((row + 1.0) * geoid_ido_pich - row * geoid_ido_pich), 10);
+				double u = Math.Round((keido - geoid_keido_start - col * geoid_keido_pich) / ((col + 1.0) * geoid_keido_pich - col * geoid_keido_pich), 10);
+				result = Math.Round((1.0 - t) * (1.0 - u) * h00 + (1.0 - t) * u * h01 + t * (1.0 - u) * h10 + t * u * h11, 4);
+				return result;
 			}
 			catch
 			{
@@ -683,20 +679,20 @@ namespace TALRENIA
 				Enabled = true;
 				return;
 			}
-			int num = cmb.SelectedIndex;
-			if (num >= cmb.Items.Count - 1)
+			int index = cmb.SelectedIndex;
+			if (index >= cmb.Items.Count - 1)
 			{
-				num = 0;
+				index = 0;
 			}
-			else if (num == -1)
+			else if (index == -1)
 			{
-				num = 0;
+				index = 0;
 			}
 			else
 			{
-				num++;
+				index++;
 			}
-			cmb.SelectedIndex = num;
+			cmb.SelectedIndex = index;
 			Enabled = true;
 		}
 
@@ -712,12 +708,12 @@ namespace TALRENIA
 				Enabled = true;
 				return;
 			}
-			int num = cmb.SelectedIndex;
-			if (num >= 1)
+			int index = cmb.SelectedIndex;
+			if (index >= 1)
 			{
-				num--;
+				index--;
 			}
-			cmb.SelectedIndex = num;
+			cmb.SelectedIndex = index;
 			Enabled = true;
 		}
 
@@ -809,7 +805,7 @@ namespace TALRENIA
 		private async void BTN_UP_MouseDown(object sender, EventArgs e)
 		{
 			count_btn = true;
-			if (double.TryParse(TBX_Antenna_H.Text, out var result))
+			if (double.TryParse(TBX_Antenna_H.Text, out _))
 			{
 				TBX_Antenna_H.Text = (double.Parse(TBX_Antenna_H.Text) + 0.001).ToString();
 			}
@@ -841,7 +837,7 @@ namespace TALRENIA
 		private async void BTN_Down_MouseDown(object sender, EventArgs e)
 		{
 			count_btn = true;
-			if (double.TryParse(TBX_Antenna_H.Text, out var result))
+			if (double.TryParse(TBX_Antenna_H.Text, out _))
 			{
 				TBX_Antenna_H.Text = (double.Parse(TBX_Antenna_H.Text) - 0.001).ToString();
 			}
