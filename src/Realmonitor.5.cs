@@ -244,95 +244,95 @@ namespace TALRENIA
 		/// </summary>
 		private double Genten(uint zkei, string syurui)
 		{
-			double num = 0.0;
-			double num2 = 0.0;
+			double genten_lat = 0.0;
+			double genten_lon = 0.0;
 			switch (zkei)
 			{
 			case 1u:
-				num = 33.0;
-				num2 = 129.5;
+				genten_lat = 33.0;
+				genten_lon = 129.5;
 				break;
 			case 2u:
-				num = 33.0;
-				num2 = 131.0;
+				genten_lat = 33.0;
+				genten_lon = 131.0;
 				break;
 			case 3u:
-				num = 36.0;
-				num2 = 132.16666666666666;
+				genten_lat = 36.0;
+				genten_lon = 132.16666666666666;
 				break;
 			case 4u:
-				num = 33.0;
-				num2 = 133.5;
+				genten_lat = 33.0;
+				genten_lon = 133.5;
 				break;
 			case 5u:
-				num = 36.0;
-				num2 = 134.33333333333334;
+				genten_lat = 36.0;
+				genten_lon = 134.33333333333334;
 				break;
 			case 6u:
-				num = 36.0;
-				num2 = 136.0;
+				genten_lat = 36.0;
+				genten_lon = 136.0;
 				break;
 			case 7u:
-				num = 36.0;
-				num2 = 137.16666666666666;
+				genten_lat = 36.0;
+				genten_lon = 137.16666666666666;
 				break;
 			case 8u:
-				num = 36.0;
-				num2 = 138.5;
+				genten_lat = 36.0;
+				genten_lon = 138.5;
 				break;
 			case 9u:
-				num = 36.0;
-				num2 = 139.83333333333334;
+				genten_lat = 36.0;
+				genten_lon = 139.83333333333334;
 				break;
 			case 10u:
-				num = 40.0;
-				num2 = 140.83333333333334;
+				genten_lat = 40.0;
+				genten_lon = 140.83333333333334;
 				break;
 			case 11u:
-				num = 44.0;
-				num2 = 140.25;
+				genten_lat = 44.0;
+				genten_lon = 140.25;
 				break;
 			case 12u:
-				num = 44.0;
-				num2 = 142.25;
+				genten_lat = 44.0;
+				genten_lon = 142.25;
 				break;
 			case 13u:
-				num = 44.0;
-				num2 = 144.25;
+				genten_lat = 44.0;
+				genten_lon = 144.25;
 				break;
 			case 14u:
-				num = 26.0;
-				num2 = 142.0;
+				genten_lat = 26.0;
+				genten_lon = 142.0;
 				break;
 			case 15u:
-				num = 26.0;
-				num2 = 127.5;
+				genten_lat = 26.0;
+				genten_lon = 127.5;
 				break;
 			case 16u:
-				num = 26.0;
-				num2 = 124.0;
+				genten_lat = 26.0;
+				genten_lon = 124.0;
 				break;
 			case 17u:
-				num = 26.0;
-				num2 = 131.0;
+				genten_lat = 26.0;
+				genten_lon = 131.0;
 				break;
 			case 18u:
-				num = 20.0;
-				num2 = 136.0;
+				genten_lat = 20.0;
+				genten_lon = 136.0;
 				break;
 			case 19u:
-				num = 26.0;
-				num2 = 154.0;
+				genten_lat = 26.0;
+				genten_lon = 154.0;
 				break;
 			}
 			double result = 0.0;
 			if (syurui == "lon" | syurui == "LON" | syurui == "Lon")
 			{
-				result = num2;
+				result = genten_lon;
 			}
 			else if (syurui == "lat" | syurui == "LAT" | syurui == "Lat")
 			{
-				result = num;
+				result = genten_lat;
 			}
 			return result;
 		}

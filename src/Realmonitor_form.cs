@@ -459,8 +459,7 @@ namespace TALRENIA
             // VDOP with the checksum, are left out.
             for (int i = 3; i < txtdul.Length - 3; i++)
             {
-                int k = 0;
-                var res = int.TryParse(txtdul[i], out k);
+                var res = int.TryParse(txtdul[i], out _);
                 if (txtdul[i] != "")
                 {
                     if (res == true)
