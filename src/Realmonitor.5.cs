@@ -1,12 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Management;
-using System.Speech.Synthesis;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using TALRENIA.Properties;
 
 namespace TALRENIA
 {
@@ -16,11 +13,11 @@ namespace TALRENIA
 		/// Sets the comment label from any thread. Off the UI thread the call is queued back
 		/// through BeginInvoke and does not wait for the label to change.
 		/// </summary>
-		private void Response_LAB_LAB_coment(string text)
+		private void Response_LAB_coment(string text)
 		{
 			if (LAB_coment.InvokeRequired)
 			{
-				SetTextCallback method = Response_LAB_LAB_coment;
+				SetTextCallback method = Response_LAB_coment;
 				BeginInvoke(method, text);
 			}
 			else
@@ -36,33 +33,33 @@ namespace TALRENIA
 		/// </summary>
 		protected string Cal_sayuu(double x1, double y1, double x2, double y2, double x3, double y3)
 		{
-			double y = x2 - x1;
-			double x4 = y2 - y1;
-			double num = Math.Atan2(y, x4) / Math.PI * 180.0;
-			if (num < 0.0)
+			double dx2 = x2 - x1;
+			double dy2 = y2 - y1;
+			double lineAngle = Math.Atan2(dx2, dy2) / Math.PI * 180.0;
+			if (lineAngle < 0.0)
 			{
-				num += 360.0;
+				lineAngle += 360.0;
 			}
-			double y4 = x3 - x1;
-			double x5 = y3 - y1;
-			double num2 = Math.Atan2(y4, x5) / Math.PI * 180.0;
-			if (num2 < 0.0)
+			double dx3 = x3 - x1;
+			double dy3 = y3 - y1;
+			double pointAngle = Math.Atan2(dx3, dy3) / Math.PI * 180.0;
+			if (pointAngle < 0.0)
 			{
-				num2 += 360.0;
+				pointAngle += 360.0;
 			}
 			// Wraps the bearing difference into -180..180 so a line near 0° and a point near 359°
 			// still compare as close. For example, 10 - 350 = -340 becomes +20.
-			double num3 = num2 - num;
-			if (num3 < -180.0)
+			double diff = pointAngle - lineAngle;
+			if (diff < -180.0)
 			{
-				num3 += 360.0;
+				diff += 360.0;
 			}
-			if (num3 > 180.0)
+			if (diff > 180.0)
 			{
-				num3 -= 360.0;
+				diff -= 360.0;
 			}
 			// A difference of exactly 0 (a point on the line, or directly behind it) gives "R".
-			if (num3 > 0.0)
+			if (diff > 0.0)
 			{
 				return "L";
 			}
@@ -74,11 +71,9 @@ namespace TALRENIA
 		/// </summary>
 		protected double Cal_kyori(double x1, double y1, double x2, double y2)
 		{
-			double num = x1 - x2;
-			double num2 = Math.Pow(num, 2.0);
-			double num3 = y1 - y2;
-			double num4 = Math.Pow(num3, 2.0);
-			return Math.Sqrt(num2 + num4);
+			double dx = x1 - x2;
+			double dy = y1 - y2;
+			return Math.Sqrt(Math.Pow(dx, 2.0) + Math.Pow(dy, 2.0));
 		}
 
 		/// <summary>
@@ -87,35 +82,35 @@ namespace TALRENIA
 		/// </summary>
 		protected double Cal_houkou(double x1, double y1, double x2, double y2)
 		{
-			double num = 0.0;
+			double houkou = 0.0;
 			if (x1 == x2 && y1 == y2)
 			{
-				return num;
+				return houkou;
 			}
-			double y = x2 - x1;
-			double x3 = y2 - y1;
+			double dx = x2 - x1;
+			double dy = y2 - y1;
 			// When the second-axis difference is 0, Atan receives ±infinity and yields ±90°, so
 			// due-sideways bearings still come out as 90 or 270.
-			num = Math.Atan(y / x3) / Math.PI * 180.0;
-			// Atan only covers -90..90, so the quadrant is restored from the sign of x3. For dx=1,
+			houkou = Math.Atan(dx / dy) / Math.PI * 180.0;
+			// Atan only covers -90..90, so the quadrant is restored from the sign of dy. For dx=1,
 			// dy=1: 45+360=405, reduced to 45. For dx=1, dy=-1: -45+180=135.
-			if (x3 >= 0.0)
+			if (dy >= 0.0)
 			{
-				num += 360.0;
+				houkou += 360.0;
 			}
 			else
 			{
-				num += 180.0;
+				houkou += 180.0;
 			}
-			if (num >= 360.0)
+			if (houkou >= 360.0)
 			{
-				num -= 360.0;
+				houkou -= 360.0;
 			}
-			else if (num < 0.0)
+			else if (houkou < 0.0)
 			{
-				num += 360.0;
+				houkou += 360.0;
 			}
-			return num;
+			return houkou;
 		}
 
 		/// <summary>
@@ -124,22 +119,22 @@ namespace TALRENIA
 		/// </summary>
 		protected double Cal_hanare(double x1, double y1, double x2, double y2, double x3, double y3)
 		{
-			double num = Cal_houkou(x1, y1, x2, y2);
-			double val = Cal_houkou(x1, y1, x3, y3);
+			double lineAngle = Cal_houkou(x1, y1, x2, y2);
+			double pointAngle = Cal_houkou(x1, y1, x3, y3);
 			double yy_kyori = Cal_kyori(x1, y1, x3, y3);
-			double num2 = val - num;
-			if (num2 < 0.0)
+			double angle = pointAngle - lineAngle;
+			if (angle < 0.0)
 			{
-				num2 += 360.0;
+				angle += 360.0;
 			}
 			// Folds the angle between the line and the point into 0..180, so cos(90 - a) equals
 			// sin(a) and stays at or above 0.
-			if (num2 > 180.0)
+			if (angle > 180.0)
 			{
-				num2 = 360.0 - num2;
+				angle = 360.0 - angle;
 			}
 			// For a point 10 m from point 1 at 30° off the line, the result is 10 × sin 30° = 5 m.
-			return Math.Cos((90.0 - num2) * Math.PI / 180.0) * yy_kyori;
+			return Math.Cos((90.0 - angle) * Math.PI / 180.0) * yy_kyori;
 		}
 
 		/// <summary>
@@ -148,19 +143,19 @@ namespace TALRENIA
 		/// </summary>
 		protected double Cal_hanareL(double x1, double y1, double x2, double y2, double x3, double y3)
 		{
-			double num = Cal_houkou(x1, y1, x2, y2);
-			double val = Cal_houkou(x1, y1, x3, y3);
+			double lineAngle = Cal_houkou(x1, y1, x2, y2);
+			double pointAngle = Cal_houkou(x1, y1, x3, y3);
 			double yy_kyori = Cal_kyori(x1, y1, x3, y3);
-			double num2 = val - num;
-			if (num2 < 0.0)
+			double angle = pointAngle - lineAngle;
+			if (angle < 0.0)
 			{
-				num2 += 360.0;
+				angle += 360.0;
 			}
-			if (num2 > 180.0)
+			if (angle > 180.0)
 			{
-				num2 = 360.0 - num2;
+				angle = 360.0 - angle;
 			}
-			return Math.Sin((90.0 - num2) * Math.PI / 180.0) * yy_kyori;
+			return Math.Sin((90.0 - angle) * Math.PI / 180.0) * yy_kyori;
 		}
 
 		/// <summary>
@@ -170,12 +165,12 @@ namespace TALRENIA
 		/// </summary>
 		private string NMEA_utcp(string txt)
 		{
-			int num = int.Parse(txt.Substring(0, 2)) + 9;
-			if (num >= 24)
+			int hour = int.Parse(txt.Substring(0, 2)) + 9;
+			if (hour >= 24)
 			{
-				num -= 24;
+				hour -= 24;
 			}
-			return num + ":" + txt.Substring(2, 2) + ":" + txt.Substring(4, 5);
+			return hour + ":" + txt.Substring(2, 2) + ":" + txt.Substring(4, 5);
 		}
 
 		/// <summary>
@@ -184,8 +179,8 @@ namespace TALRENIA
 		/// </summary>
 		private string NMEA_utcToutc(string txt)
 		{
-			int num = int.Parse(txt.Substring(0, 2));
-			return num + ":" + txt.Substring(2, 2) + ":" + txt.Substring(4, 5);
+			int hour = int.Parse(txt.Substring(0, 2));
+			return hour + ":" + txt.Substring(2, 2) + ":" + txt.Substring(4, 5);
 		}
 
 		/// <summary>
@@ -195,29 +190,29 @@ namespace TALRENIA
 		/// </summary>
 		private double DDTo(string tani, double nyuuryoku)
 		{
-			double num = 0.0;
+			double syuturyoku = 0.0;
 			switch (tani)
 			{
 			case "dDDmmss.ss":
 			{
-				double num3 = Math.Floor(nyuuryoku);
-				double num4 = Math.Floor((nyuuryoku - num3) * 60.0);
-				double num5 = (nyuuryoku - num3 - num4 / 60.0) * 60.0 * 60.0;
-				num = num3 * 10000.0 + num4 * 100.0 + num5;
+				double d = Math.Floor(nyuuryoku);
+				double m = Math.Floor((nyuuryoku - d) * 60.0);
+				double s = (nyuuryoku - d - m / 60.0) * 60.0 * 60.0;
+				syuturyoku = d * 10000.0 + m * 100.0 + s;
 				break;
 			}
 			case "dDDmm.mm":
 			{
-				double num2 = Math.Floor(nyuuryoku);
-				double num6 = (nyuuryoku - num2) * 60.0;
-				num = num2 * 100.0 + num6;
+				double d = Math.Floor(nyuuryoku);
+				double m = (nyuuryoku - d) * 60.0;
+				syuturyoku = d * 100.0 + m;
 				break;
 			}
 			case "ddd.dd":
-				num = nyuuryoku;
+				syuturyoku = nyuuryoku;
 				break;
 			}
-			return num;
+			return syuturyoku;
 		}
 
 		/// <summary>
@@ -226,10 +221,10 @@ namespace TALRENIA
 		/// </summary>
 		private double DDmmssTodd(double nyuuryoku)
 		{
-			double num = Math.Floor(nyuuryoku / 10000.0);
-			double num2 = Math.Floor((nyuuryoku / 10000.0 - num) * 100.0);
-			double num3 = nyuuryoku - num * 10000.0 - num2 * 100.0;
-			return num + num2 / 60.0 + num3 / 60.0 / 60.0;
+			double d = Math.Floor(nyuuryoku / 10000.0);
+			double m = Math.Floor((nyuuryoku / 10000.0 - d) * 100.0);
+			double s = nyuuryoku - d * 10000.0 - m * 100.0;
+			return d + m / 60.0 + s / 60.0 / 60.0;
 		}
 
 		/// <summary>
@@ -237,9 +232,9 @@ namespace TALRENIA
 		/// </summary>
 		private double DDmmmmTodd(double nyuuryoku)
 		{
-			double num = Math.Floor(nyuuryoku / 100.0);
-			double num2 = (nyuuryoku / 100.0 - num) * 100.0;
-			return num + num2 / 60.0;
+			double d = Math.Floor(nyuuryoku / 100.0);
+			double m = (nyuuryoku / 100.0 - d) * 100.0;
+			return d + m / 60.0;
 		}
 
 		/// <summary>
@@ -249,95 +244,95 @@ namespace TALRENIA
 		/// </summary>
 		private double Genten(uint zkei, string syurui)
 		{
-			double num = 0.0;
-			double num2 = 0.0;
+			double genten_lat = 0.0;
+			double genten_lon = 0.0;
 			switch (zkei)
 			{
 			case 1u:
-				num = 33.0;
-				num2 = 129.5;
+				genten_lat = 33.0;
+				genten_lon = 129.5;
 				break;
 			case 2u:
-				num = 33.0;
-				num2 = 131.0;
+				genten_lat = 33.0;
+				genten_lon = 131.0;
 				break;
 			case 3u:
-				num = 36.0;
-				num2 = 132.16666666666666;
+				genten_lat = 36.0;
+				genten_lon = 132.16666666666666;
 				break;
 			case 4u:
-				num = 33.0;
-				num2 = 133.5;
+				genten_lat = 33.0;
+				genten_lon = 133.5;
 				break;
 			case 5u:
-				num = 36.0;
-				num2 = 134.33333333333334;
+				genten_lat = 36.0;
+				genten_lon = 134.33333333333334;
 				break;
 			case 6u:
-				num = 36.0;
-				num2 = 136.0;
+				genten_lat = 36.0;
+				genten_lon = 136.0;
 				break;
 			case 7u:
-				num = 36.0;
-				num2 = 137.16666666666666;
+				genten_lat = 36.0;
+				genten_lon = 137.16666666666666;
 				break;
 			case 8u:
-				num = 36.0;
-				num2 = 138.5;
+				genten_lat = 36.0;
+				genten_lon = 138.5;
 				break;
 			case 9u:
-				num = 36.0;
-				num2 = 139.83333333333334;
+				genten_lat = 36.0;
+				genten_lon = 139.83333333333334;
 				break;
 			case 10u:
-				num = 40.0;
-				num2 = 140.83333333333334;
+				genten_lat = 40.0;
+				genten_lon = 140.83333333333334;
 				break;
 			case 11u:
-				num = 44.0;
-				num2 = 140.25;
+				genten_lat = 44.0;
+				genten_lon = 140.25;
 				break;
 			case 12u:
-				num = 44.0;
-				num2 = 142.25;
+				genten_lat = 44.0;
+				genten_lon = 142.25;
 				break;
 			case 13u:
-				num = 44.0;
-				num2 = 144.25;
+				genten_lat = 44.0;
+				genten_lon = 144.25;
 				break;
 			case 14u:
-				num = 26.0;
-				num2 = 142.0;
+				genten_lat = 26.0;
+				genten_lon = 142.0;
 				break;
 			case 15u:
-				num = 26.0;
-				num2 = 127.5;
+				genten_lat = 26.0;
+				genten_lon = 127.5;
 				break;
 			case 16u:
-				num = 26.0;
-				num2 = 124.0;
+				genten_lat = 26.0;
+				genten_lon = 124.0;
 				break;
 			case 17u:
-				num = 26.0;
-				num2 = 131.0;
+				genten_lat = 26.0;
+				genten_lon = 131.0;
 				break;
 			case 18u:
-				num = 20.0;
-				num2 = 136.0;
+				genten_lat = 20.0;
+				genten_lon = 136.0;
 				break;
 			case 19u:
-				num = 26.0;
-				num2 = 154.0;
+				genten_lat = 26.0;
+				genten_lon = 154.0;
 				break;
 			}
 			double result = 0.0;
 			if (syurui == "lon" | syurui == "LON" | syurui == "Lon")
 			{
-				result = num2;
+				result = genten_lon;
 			}
 			else if (syurui == "lat" | syurui == "LAT" | syurui == "Lat")
 			{
-				result = num;
+				result = genten_lat;
 			}
 			return result;
 		}
@@ -349,58 +344,58 @@ namespace TALRENIA
 		/// </summary>
 		private double BLXY(string XY, double lat, double lon, uint zkei)
 		{
-			double num = Genten(zkei, "lat");
-			double num2 = Genten(zkei, "lon");
-			double num3 = num * PI / 180.0;
-			double num4 = num2 * PI / 180.0;
-			double num5 = lat * PI / 180.0;
-			double num6 = lon * PI / 180.0;
-			double num7 = Math.Sqrt(1.0 - Math.Pow(BLXYZ_e, 2.0) * Math.Pow(Math.Sin(num5), 2.0));
-			double num9 = BLXYZ_a / num7;
+			double genten_lat = Genten(zkei, "lat");
+			double genten_lon = Genten(zkei, "lon");
+			double radian_genten_1 = genten_lat * PI / 180.0;
+			double radian_genten_2 = genten_lon * PI / 180.0;
+			double radian_y = lat * PI / 180.0;
+			double radian_x = lon * PI / 180.0;
+			double W1 = Math.Sqrt(1.0 - Math.Pow(BLXYZ_e, 2.0) * Math.Pow(Math.Sin(radian_y), 2.0));
+			double v = BLXYZ_a / W1;
 			// Series coefficients in powers of e up to e^16. They build the meridian arc length in
-			// num30 (from the equator to lat) and in num31 (to the zone origin's latitude).
-			double num12 = 1.0 + 0.75 * Math.Pow(BLXYZ_e, 2.0) + 0.703125 * Math.Pow(BLXYZ_e, 4.0) + 0.68359375 * Math.Pow(BLXYZ_e, 6.0) + 0.67291259765625 * Math.Pow(BLXYZ_e, 8.0) + 0.6661834716796875 * Math.Pow(BLXYZ_e, 10.0) + 0.6615571975708008 * Math.Pow(BLXYZ_e, 12.0) + 0.65818190574646 * Math.Pow(BLXYZ_e, 14.0) + 0.6556108826771379 * Math.Pow(BLXYZ_e, 16.0);
-			double num13 = 0.75 * Math.Pow(BLXYZ_e, 2.0) + 0.9375 * Math.Pow(BLXYZ_e, 4.0) + 1.025390625 * Math.Pow(BLXYZ_e, 6.0) + 1.07666015625 * Math.Pow(BLXYZ_e, 8.0) + 1.1103057861328125 * Math.Pow(BLXYZ_e, 10.0) + 1.117053174221474 * Math.Pow(BLXYZ_e, 12.0) + 1.151818335056305 * Math.Pow(BLXYZ_e, 14.0) + 1.1655304580926895 * Math.Pow(BLXYZ_e, 16.0);
-			double num14 = 0.234375 * Math.Pow(BLXYZ_e, 4.0) + 0.41015625 * Math.Pow(BLXYZ_e, 6.0) + 0.538330078125 * Math.Pow(BLXYZ_e, 8.0) + 0.63446044921875 * Math.Pow(BLXYZ_e, 10.0) + 0.7088112831115723 * Math.Pow(BLXYZ_e, 12.0) + 0.7678788900375366 * Math.Pow(BLXYZ_e, 14.0) + 0.8158713206648827 * Math.Pow(BLXYZ_e, 16.0);
-			double num15 = 0.068359375 * Math.Pow(BLXYZ_e, 6.0) + 0.15380859375 * Math.Pow(BLXYZ_e, 8.0) + 0.23792266845703125 * Math.Pow(BLXYZ_e, 10.0) + 0.31502723693847656 * Math.Pow(BLXYZ_e, 12.0) + 0.3839394450187683 * Math.Pow(BLXYZ_e, 14.0) + 0.44502072036266327 * Math.Pow(BLXYZ_e, 16.0);
-			double num16 = 0.01922607421875 * Math.Pow(BLXYZ_e, 8.0) + 0.0528717041015625 * Math.Pow(BLXYZ_e, 10.0) + 0.09450817108154297 * Math.Pow(BLXYZ_e, 12.0) + 0.13961434364318848 * Math.Pow(BLXYZ_e, 14.0) + 0.1854253001511097 * Math.Pow(BLXYZ_e, 16.0);
-			double num17 = 0.00528717041015625 * Math.Pow(BLXYZ_e, 10.0) + 0.017183303833007812 * Math.Pow(BLXYZ_e, 12.0) + 0.03490358591079712 * Math.Pow(BLXYZ_e, 14.0) + 0.05705393850803375 * Math.Pow(BLXYZ_e, 16.0);
-			double num18 = 0.0014319419860839844 * Math.Pow(BLXYZ_e, 12.0) + 0.005369782447814941 * Math.Pow(BLXYZ_e, 14.0) + 0.012225843966007233 * Math.Pow(BLXYZ_e, 16.0);
-			double num19 = 0.00038355588912963867 * Math.Pow(BLXYZ_e, 14.0) + 0.0016301125288009644 * Math.Pow(BLXYZ_e, 16.0);
-			double num20 = 0.00010188203305006027 * Math.Pow(BLXYZ_e, 16.0);
-			double num21 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * num12;
-			double num22 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (0.0 - num13 / 2.0);
-			double num23 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (num14 / 4.0);
-			double num24 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (0.0 - num15 / 6.0);
-			double num25 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (num16 / 8.0);
-			double num26 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (0.0 - num17 / 10.0);
-			double num27 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (num18 / 12.0);
-			double num28 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (0.0 - num19 / 14.0);
-			double num29 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (num20 / 16.0);
-			double num30 = num21 * num5 + num22 * Math.Sin(2.0 * num5) + num23 * Math.Sin(4.0 * num5) + num24 * Math.Sin(6.0 * num5) + num25 * Math.Sin(8.0 * num5) + num26 * Math.Sin(10.0 * num5) + num27 * Math.Sin(12.0 * num5) + num28 * Math.Sin(14.0 * num5) + num29 * Math.Sin(16.0 * num5);
-			double num31 = num21 * num3 + num22 * Math.Sin(2.0 * num3) + num23 * Math.Sin(4.0 * num3) + num24 * Math.Sin(6.0 * num3) + num25 * Math.Sin(8.0 * num3) + num26 * Math.Sin(10.0 * num3) + num27 * Math.Sin(12.0 * num3) + num28 * Math.Sin(14.0 * num3) + num29 * Math.Sin(16.0 * num3);
+			// daen_mx (from the equator to lat) and in Msb (to the zone origin's latitude).
+			double m1 = 1.0 + 0.75 * Math.Pow(BLXYZ_e, 2.0) + 0.703125 * Math.Pow(BLXYZ_e, 4.0) + 0.68359375 * Math.Pow(BLXYZ_e, 6.0) + 0.67291259765625 * Math.Pow(BLXYZ_e, 8.0) + 0.6661834716796875 * Math.Pow(BLXYZ_e, 10.0) + 0.6615571975708008 * Math.Pow(BLXYZ_e, 12.0) + 0.65818190574646 * Math.Pow(BLXYZ_e, 14.0) + 0.6556108826771379 * Math.Pow(BLXYZ_e, 16.0);
+			double m2 = 0.75 * Math.Pow(BLXYZ_e, 2.0) + 0.9375 * Math.Pow(BLXYZ_e, 4.0) + 1.025390625 * Math.Pow(BLXYZ_e, 6.0) + 1.07666015625 * Math.Pow(BLXYZ_e, 8.0) + 1.1103057861328125 * Math.Pow(BLXYZ_e, 10.0) + 1.117053174221474 * Math.Pow(BLXYZ_e, 12.0) + 1.151818335056305 * Math.Pow(BLXYZ_e, 14.0) + 1.1655304580926895 * Math.Pow(BLXYZ_e, 16.0);
+			double m4 = 0.234375 * Math.Pow(BLXYZ_e, 4.0) + 0.41015625 * Math.Pow(BLXYZ_e, 6.0) + 0.538330078125 * Math.Pow(BLXYZ_e, 8.0) + 0.63446044921875 * Math.Pow(BLXYZ_e, 10.0) + 0.7088112831115723 * Math.Pow(BLXYZ_e, 12.0) + 0.7678788900375366 * Math.Pow(BLXYZ_e, 14.0) + 0.8158713206648827 * Math.Pow(BLXYZ_e, 16.0);
+			double m6 = 0.068359375 * Math.Pow(BLXYZ_e, 6.0) + 0.15380859375 * Math.Pow(BLXYZ_e, 8.0) + 0.23792266845703125 * Math.Pow(BLXYZ_e, 10.0) + 0.31502723693847656 * Math.Pow(BLXYZ_e, 12.0) + 0.3839394450187683 * Math.Pow(BLXYZ_e, 14.0) + 0.44502072036266327 * Math.Pow(BLXYZ_e, 16.0);
+			double m8 = 0.01922607421875 * Math.Pow(BLXYZ_e, 8.0) + 0.0528717041015625 * Math.Pow(BLXYZ_e, 10.0) + 0.09450817108154297 * Math.Pow(BLXYZ_e, 12.0) + 0.13961434364318848 * Math.Pow(BLXYZ_e, 14.0) + 0.1854253001511097 * Math.Pow(BLXYZ_e, 16.0);
+			double m10 = 0.00528717041015625 * Math.Pow(BLXYZ_e, 10.0) + 0.017183303833007812 * Math.Pow(BLXYZ_e, 12.0) + 0.03490358591079712 * Math.Pow(BLXYZ_e, 14.0) + 0.05705393850803375 * Math.Pow(BLXYZ_e, 16.0);
+			double m12 = 0.0014319419860839844 * Math.Pow(BLXYZ_e, 12.0) + 0.005369782447814941 * Math.Pow(BLXYZ_e, 14.0) + 0.012225843966007233 * Math.Pow(BLXYZ_e, 16.0);
+			double m14 = 0.00038355588912963867 * Math.Pow(BLXYZ_e, 14.0) + 0.0016301125288009644 * Math.Pow(BLXYZ_e, 16.0);
+			double m16 = 0.00010188203305006027 * Math.Pow(BLXYZ_e, 16.0);
+			double M = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * m1;
+			double M1 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (0.0 - m2 / 2.0);
+			double M2 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (m4 / 4.0);
+			double M3 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (0.0 - m6 / 6.0);
+			double M4 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (m8 / 8.0);
+			double M5 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (0.0 - m10 / 10.0);
+			double M6 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (m12 / 12.0);
+			double M7 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (0.0 - m14 / 14.0);
+			double M8 = BLXYZ_a * (1.0 - Math.Pow(BLXYZ_e, 2.0)) * (m16 / 16.0);
+			double daen_mx = M * radian_y + M1 * Math.Sin(2.0 * radian_y) + M2 * Math.Sin(4.0 * radian_y) + M3 * Math.Sin(6.0 * radian_y) + M4 * Math.Sin(8.0 * radian_y) + M5 * Math.Sin(10.0 * radian_y) + M6 * Math.Sin(12.0 * radian_y) + M7 * Math.Sin(14.0 * radian_y) + M8 * Math.Sin(16.0 * radian_y);
+			double Msb = M * radian_genten_1 + M1 * Math.Sin(2.0 * radian_genten_1) + M2 * Math.Sin(4.0 * radian_genten_1) + M3 * Math.Sin(6.0 * radian_genten_1) + M4 * Math.Sin(8.0 * radian_genten_1) + M5 * Math.Sin(10.0 * radian_genten_1) + M6 * Math.Sin(12.0 * radian_genten_1) + M7 * Math.Sin(14.0 * radian_genten_1) + M8 * Math.Sin(16.0 * radian_genten_1);
 			// Longitude difference from the zone's central meridian, in radians. Every term after
 			// it grows with a power of this difference, so accuracy falls off away from the
 			// central meridian.
-			double num32 = num6 - num4;
-			double num33 = Math.Pow(BLXYZ_et, 2.0) * Math.Pow(Math.Cos(num5), 2.0);
-			double x = Math.Tan(num5);
+			double l = radian_x - radian_genten_2;
+			double n2p = Math.Pow(BLXYZ_et, 2.0) * Math.Pow(Math.Cos(radian_y), 2.0);
+			double tp = Math.Tan(radian_y);
 			// Full-width letters are accepted alongside ASCII ones.
 			if (XY == "X" | XY == "x" | XY == "Ｘ" | XY == "ｘ")
 			{
-				double num35 = 0.5 * num9 * Math.Pow(Math.Cos(num5), 2.0) * x * Math.Pow(num32, 2.0);
-				double num36 = 0.041666666666666664 * num9 * Math.Pow(Math.Cos(num5), 4.0) * x * (5.0 - Math.Pow(x, 2.0) + 9.0 * num33 + 4.0 * Math.Pow(num33, 2.0)) * Math.Pow(num32, 4.0);
-				double num37 = 0.001388888888888889 * num9 * Math.Pow(Math.Cos(num5), 6.0) * x * (61.0 - 58.0 * Math.Pow(x, 2.0) + Math.Pow(x, 4.0) + 270.0 * num33 - 330.0 * Math.Pow(x, 2.0) * num33) * Math.Pow(num32, 6.0);
-				double num38 = 2.48015873015873E-05 * num9 * Math.Pow(Math.Cos(num5), 8.0) * x * (1385.0 - 3111.0 * Math.Pow(x, 2.0) + 543.0 * Math.Pow(x, 4.0) - Math.Pow(x, 6.0)) * Math.Pow(num32, 8.0);
-				return Math.Round(10000.0 * (num30 - num31 + num35 + num36 + num37 + num38) * m0) / 10000.0;
+				double v1 = 0.5 * v * Math.Pow(Math.Cos(radian_y), 2.0) * tp * Math.Pow(l, 2.0);
+				double v2 = 0.041666666666666664 * v * Math.Pow(Math.Cos(radian_y), 4.0) * tp * (5.0 - Math.Pow(tp, 2.0) + 9.0 * n2p + 4.0 * Math.Pow(n2p, 2.0)) * Math.Pow(l, 4.0);
+				double v3 = 0.001388888888888889 * v * Math.Pow(Math.Cos(radian_y), 6.0) * tp * (61.0 - 58.0 * Math.Pow(tp, 2.0) + Math.Pow(tp, 4.0) + 270.0 * n2p - 330.0 * Math.Pow(tp, 2.0) * n2p) * Math.Pow(l, 6.0);
+				double v4 = 2.48015873015873E-05 * v * Math.Pow(Math.Cos(radian_y), 8.0) * tp * (1385.0 - 3111.0 * Math.Pow(tp, 2.0) + 543.0 * Math.Pow(tp, 4.0) - Math.Pow(tp, 6.0)) * Math.Pow(l, 8.0);
+				return Math.Round(10000.0 * (daen_mx - Msb + v1 + v2 + v3 + v4) * m0) / 10000.0;
 			}
 			if (XY == "Y" | XY == "y" | XY == "Ｙ" | XY == "ｙ")
 			{
-				double num39 = num9 * Math.Cos(num5) * num32;
-				double num40 = (0.0 - 0.16666666666666666) * num9 * Math.Pow(Math.Cos(num5), 3.0) * (-1.0 + Math.Pow(x, 2.0) - num33) * Math.Pow(num32, 3.0);
-				double num41 = (0.0 - 0.008333333333333333) * num9 * Math.Pow(Math.Cos(num5), 5.0) * (-5.0 + 18.0 * Math.Pow(x, 2.0) - Math.Pow(x, 4.0) - 14.0 * num33 + 58.0 * Math.Pow(x, 2.0) * num33) * Math.Pow(num32, 5.0);
-				double num42 = (0.0 - 0.0001984126984126984) * num9 * Math.Pow(Math.Cos(num5), 7.0) * (-61.0 + 479.0 * Math.Pow(x, 2.0) - 179.0 * Math.Pow(x, 4.0) + Math.Pow(x, 6.0)) * Math.Pow(num32, 7.0);
-				return Math.Round(10000.0 * (num39 + num40 + num41 + num42) * m0) / 10000.0;
+				double u1 = v * Math.Cos(radian_y) * l;
+				double u2 = (0.0 - 0.16666666666666666) * v * Math.Pow(Math.Cos(radian_y), 3.0) * (-1.0 + Math.Pow(tp, 2.0) - n2p) * Math.Pow(l, 3.0);
+				double u3 = (0.0 - 0.008333333333333333) * v * Math.Pow(Math.Cos(radian_y), 5.0) * (-5.0 + 18.0 * Math.Pow(tp, 2.0) - Math.Pow(tp, 4.0) - 14.0 * n2p + 58.0 * Math.Pow(tp, 2.0) * n2p) * Math.Pow(l, 5.0);
+				double u4 = (0.0 - 0.0001984126984126984) * v * Math.Pow(Math.Cos(radian_y), 7.0) * (-61.0 + 479.0 * Math.Pow(tp, 2.0) - 179.0 * Math.Pow(tp, 4.0) + Math.Pow(tp, 6.0)) * Math.Pow(l, 7.0);
+				return Math.Round(10000.0 * (u1 + u2 + u3 + u4) * m0) / 10000.0;
 			}
 			return 0.0;
 		}
@@ -412,69 +407,69 @@ namespace TALRENIA
 		/// </summary>
 		public double XYBL(string latlon, double Y, double X, uint zkei)
 		{
-			double num = Genten(zkei, "lat");
-			double num2 = Genten(zkei, "lon");
-			num = num * PI / 180.0;
-			num2 = num2 * PI / 180.0;
-			// num3 is derived from BLXYZ_dF alone as 1/(2·dF - 1), so a change to that field
+			double genten_lat = Genten(zkei, "lat");
+			double genten_lon = Genten(zkei, "lon");
+			genten_lat = genten_lat * PI / 180.0;
+			genten_lon = genten_lon * PI / 180.0;
+			// n is derived from BLXYZ_dF alone as 1/(2·dF - 1), so a change to that field
 			// changes every coefficient below.
-			double num3 = 1.0 / (2.0 * BLXYZ_dF - 1.0);
-			double[] array = new double[6];
-			array[0] = 1.0 + Math.Pow(num3, 2.0) / 4.0 + Math.Pow(num3, 4.0) / 64.0;
-			array[1] = -1.5 * (num3 - Math.Pow(num3, 3.0) / 8.0 - Math.Pow(num3, 5.0) / 64.0);
-			array[2] = 0.9375 * (Math.Pow(num3, 2.0) - Math.Pow(num3, 4.0) / 4.0);
-			array[3] = (0.0 - 0.7291666666666666) * (Math.Pow(num3, 3.0) - 0.3125 * Math.Pow(num3, 5.0));
-			array[4] = 0.615234375 * Math.Pow(num3, 4.0);
-			array[5] = (0.0 - 0.54140625) * Math.Pow(num3, 5.0);
-			double num4 = m0 * BLXYZ_a / (1.0 + num3) * array[0];
-			double num5 = 0.0;
+			double n = 1.0 / (2.0 * BLXYZ_dF - 1.0);
+			double[] A = new double[6];
+			A[0] = 1.0 + Math.Pow(n, 2.0) / 4.0 + Math.Pow(n, 4.0) / 64.0;
+			A[1] = -1.5 * (n - Math.Pow(n, 3.0) / 8.0 - Math.Pow(n, 5.0) / 64.0);
+			A[2] = 0.9375 * (Math.Pow(n, 2.0) - Math.Pow(n, 4.0) / 4.0);
+			A[3] = (0.0 - 0.7291666666666666) * (Math.Pow(n, 3.0) - 0.3125 * Math.Pow(n, 5.0));
+			A[4] = 0.615234375 * Math.Pow(n, 4.0);
+			A[5] = (0.0 - 0.54140625) * Math.Pow(n, 5.0);
+			double A_global = m0 * BLXYZ_a / (1.0 + n) * A[0];
+			double Soin = 0.0;
 			for (int i = 1; i <= 5; i++)
 			{
-				num5 += array[i] * Math.Sin(2.0 * (double)i * num);
+				Soin += A[i] * Math.Sin(2.0 * i * genten_lat);
 			}
-			num5 = m0 * BLXYZ_a / (1.0 + num3) * (array[0] * num + num5);
-			double num6 = (Y + num5) / num4;
-			double num7 = X / num4;
-			double[] array2 = new double[6];
-			array2[1] = 0.5 * num3 - 2.0 / 3.0 * Math.Pow(num3, 2.0) + 37.0 / 96.0 * Math.Pow(num3, 3.0) - 1.0 / 360.0 * Math.Pow(num3, 4.0) - 81.0 / 512.0 * Math.Pow(num3, 5.0);
-			array2[2] = 1.0 / 48.0 * Math.Pow(num3, 2.0) + 1.0 / 15.0 * Math.Pow(num3, 3.0) - 437.0 / 1440.0 * Math.Pow(num3, 4.0) + 46.0 / 105.0 * Math.Pow(num3, 5.0);
-			array2[3] = 17.0 / 480.0 * Math.Pow(num3, 3.0) - 37.0 / 840.0 * Math.Pow(num3, 4.0) - 209.0 / 4480.0 * Math.Pow(num3, 5.0);
-			array2[4] = 4397.0 / 161280.0 * Math.Pow(num3, 4.0) - 11.0 / 504.0 * Math.Pow(num3, 5.0);
-			array2[5] = 4583.0 / 161280.0 * Math.Pow(num3, 5.0);
+			Soin = m0 * BLXYZ_a / (1.0 + n) * (A[0] * genten_lat + Soin);
+			double yonage = (Y + Soin) / A_global;
+			double nagayose = X / A_global;
+			double[] beta = new double[6];
+			beta[1] = 0.5 * n - 2.0 / 3.0 * Math.Pow(n, 2.0) + 37.0 / 96.0 * Math.Pow(n, 3.0) - 1.0 / 360.0 * Math.Pow(n, 4.0) - 81.0 / 512.0 * Math.Pow(n, 5.0);
+			beta[2] = 1.0 / 48.0 * Math.Pow(n, 2.0) + 1.0 / 15.0 * Math.Pow(n, 3.0) - 437.0 / 1440.0 * Math.Pow(n, 4.0) + 46.0 / 105.0 * Math.Pow(n, 5.0);
+			beta[3] = 17.0 / 480.0 * Math.Pow(n, 3.0) - 37.0 / 840.0 * Math.Pow(n, 4.0) - 209.0 / 4480.0 * Math.Pow(n, 5.0);
+			beta[4] = 4397.0 / 161280.0 * Math.Pow(n, 4.0) - 11.0 / 504.0 * Math.Pow(n, 5.0);
+			beta[5] = 4583.0 / 161280.0 * Math.Pow(n, 5.0);
 			double d = 0.0;
 			double d2 = 0.0;
 			for (int j = 1; j <= 5; j++)
 			{
-				d += array2[j] * Math.Sin(2.0 * (double)j * num6) * Math.Cosh(2.0 * (double)j * num7);
-				d2 += array2[j] * Math.Cos(2.0 * (double)j * num6) * Math.Sinh(2.0 * (double)j * num7);
+				d += beta[j] * Math.Sin(2.0 * j * yonage) * Math.Cosh(2.0 * j * nagayose);
+				d2 += beta[j] * Math.Cos(2.0 * j * yonage) * Math.Sinh(2.0 * j * nagayose);
 			}
-			double num8 = num6 - d;
-			double num9 = num7 - d2;
-			double num11 = Math.Asin(Math.Sin(num8) / Math.Cosh(num9));
-			double[] array3 = new double[7];
-			array3[1] = 2.0 * num3 - 2.0 / 3.0 * Math.Pow(num3, 2.0) - 2.0 * Math.Pow(num3, 3.0) + 116.0 / 45.0 * Math.Pow(num3, 4.0) + 0.5777777777777777 * Math.Pow(num3, 5.0) - 2854.0 / 675.0 * Math.Pow(num3, 6.0);
-			array3[2] = 7.0 / 3.0 * Math.Pow(num3, 2.0) - 1.6 * Math.Pow(num3, 3.0) - 227.0 / 45.0 * Math.Pow(num3, 4.0) + 2704.0 / 315.0 * Math.Pow(num3, 5.0) + 2323.0 / 945.0 * Math.Pow(num3, 6.0);
-			array3[3] = 56.0 / 15.0 * Math.Pow(num3, 3.0) - 136.0 / 35.0 * Math.Pow(num3, 4.0) - 1262.0 / 105.0 * Math.Pow(num3, 5.0) + 73814.0 / 2835.0 * Math.Pow(num3, 6.0);
-			array3[4] = 4279.0 / 630.0 * Math.Pow(num3, 4.0) - 332.0 / 35.0 * Math.Pow(num3, 5.0) - 399572.0 / 14175.0 * Math.Pow(num3, 6.0);
-			array3[5] = 4174.0 / 315.0 * Math.Pow(num3, 5.0) - 144838.0 / 6237.0 * Math.Pow(num3, 6.0);
-			array3[6] = 601676.0 / 22275.0 * Math.Pow(num3, 6.0);
-			double num12 = num2 + Math.Atan(Math.Sinh(num9) / Math.Cos(num8));
-			double num13 = num11;
+			double sigma1 = yonage - d;
+			double zeta1 = nagayose - d2;
+			double kappa1 = Math.Asin(Math.Sin(sigma1) / Math.Cosh(zeta1));
+			double[] gamma = new double[7];
+			gamma[1] = 2.0 * n - 2.0 / 3.0 * Math.Pow(n, 2.0) - 2.0 * Math.Pow(n, 3.0) + 116.0 / 45.0 * Math.Pow(n, 4.0) + 0.5777777777777777 * Math.Pow(n, 5.0) - 2854.0 / 675.0 * Math.Pow(n, 6.0);
+			gamma[2] = 7.0 / 3.0 * Math.Pow(n, 2.0) - 1.6 * Math.Pow(n, 3.0) - 227.0 / 45.0 * Math.Pow(n, 4.0) + 2704.0 / 315.0 * Math.Pow(n, 5.0) + 2323.0 / 945.0 * Math.Pow(n, 6.0);
+			gamma[3] = 56.0 / 15.0 * Math.Pow(n, 3.0) - 136.0 / 35.0 * Math.Pow(n, 4.0) - 1262.0 / 105.0 * Math.Pow(n, 5.0) + 73814.0 / 2835.0 * Math.Pow(n, 6.0);
+			gamma[4] = 4279.0 / 630.0 * Math.Pow(n, 4.0) - 332.0 / 35.0 * Math.Pow(n, 5.0) - 399572.0 / 14175.0 * Math.Pow(n, 6.0);
+			gamma[5] = 4174.0 / 315.0 * Math.Pow(n, 5.0) - 144838.0 / 6237.0 * Math.Pow(n, 6.0);
+			gamma[6] = 601676.0 / 22275.0 * Math.Pow(n, 6.0);
+			double lon_tmp = genten_lon + Math.Atan(Math.Sinh(zeta1) / Math.Cos(sigma1));
+			double tate_tmp = kappa1;
 			for (int k = 1; k <= 6; k++)
 			{
-				num13 += array3[k] * Math.Sin(2.0 * (double)k * num11);
+				tate_tmp += gamma[k] * Math.Sin(2.0 * k * kappa1);
 			}
 			// Both latitude and longitude are always computed. The selector only picks which one
 			// to return, and any other string returns 0.
-			double num14 = num12 * 180.0 / PI;
-			double num15 = num13 * 180.0 / PI;
+			double lon = lon_tmp * 180.0 / PI;
+			double lat = tate_tmp * 180.0 / PI;
 			if (latlon == "lon" | latlon == "LON" | latlon == "Lon")
 			{
-				return num14;
+				return lon;
 			}
 			if (latlon == "lat" | latlon == "LAT" | latlon == "Lat")
 			{
-				return num15;
+				return lat;
 			}
 			return 0.0;
 		}
@@ -485,21 +480,21 @@ namespace TALRENIA
 		/// </summary>
 		public double BLXYZ(string XYZ, double lat, double lon, double daen)
 		{
-			double num = lat * Math.PI / 180.0;
-			double num2 = lon * Math.PI / 180.0;
-			double num3 = Math.Sqrt(1.0 - Math.Pow(BLXYZ_e, 2.0) * Math.Pow(Math.Sin(num), 2.0));
-			double num4 = BLXYZ_a / num3;
+			double radlat = lat * Math.PI / 180.0;
+			double radlon = lon * Math.PI / 180.0;
+			double W = Math.Sqrt(1.0 - Math.Pow(BLXYZ_e, 2.0) * Math.Pow(Math.Sin(radlat), 2.0));
+			double N = BLXYZ_a / W;
 			if (XYZ == "X" | XYZ == "x")
 			{
-				return (num4 + daen) * Math.Cos(num) * Math.Cos(num2);
+				return (N + daen) * Math.Cos(radlat) * Math.Cos(radlon);
 			}
 			if (XYZ == "Y" | XYZ == "y")
 			{
-				return (num4 + daen) * Math.Cos(num) * Math.Sin(num2);
+				return (N + daen) * Math.Cos(radlat) * Math.Sin(radlon);
 			}
 			if (XYZ == "Z" | XYZ == "z")
 			{
-				return (num4 * (1.0 - Math.Pow(BLXYZ_e, 2.0)) + daen) * Math.Sin(num);
+				return (N * (1.0 - Math.Pow(BLXYZ_e, 2.0)) + daen) * Math.Sin(radlat);
 			}
 			return 0.0;
 		}
@@ -514,29 +509,29 @@ namespace TALRENIA
 			{
 				return (Math.Atan(Y / X) + Math.PI) * 180.0 / Math.PI;
 			}
-			double num = Math.Sqrt(Math.Pow(X, 2.0) + Math.Pow(Y, 2.0));
-			double num2 = Math.Atan(Z / (num * (1.0 - Math.Pow(BLXYZ_e, 2.0))));
-			double num3 = Math.Sqrt(1.0 - Math.Pow(BLXYZ_e, 2.0) * Math.Pow(Math.Sin(num2), 2.0));
-			double num4 = BLXYZ_a / num3;
+			double p = Math.Sqrt(Math.Pow(X, 2.0) + Math.Pow(Y, 2.0));
+			double lat = Math.Atan(Z / (p * (1.0 - Math.Pow(BLXYZ_e, 2.0))));
+			double W = Math.Sqrt(1.0 - Math.Pow(BLXYZ_e, 2.0) * Math.Pow(Math.Sin(lat), 2.0));
+			double N = BLXYZ_a / W;
 			// Fixed-point iteration on latitude, refreshing N each pass. It stops when two passes
 			// differ by less than 1e-12 rad. If that does not happen in 10 passes, 0 is returned.
 			for (int i = 1; i <= 10; i++)
 			{
-				double num5 = Math.Atan(Z / (num - Math.Pow(BLXYZ_e, 2.0) * num4 * Math.Cos(num2)));
-				if (Math.Abs(num2 - num5) < Math.Pow(10.0, -12.0))
+				double newLat = Math.Atan(Z / (p - Math.Pow(BLXYZ_e, 2.0) * N * Math.Cos(lat)));
+				if (Math.Abs(lat - newLat) < Math.Pow(10.0, -12.0))
 				{
-					num2 = num5;
-					num3 = Math.Sqrt(1.0 - Math.Pow(BLXYZ_e, 2.0) * Math.Pow(Math.Sin(num2), 2.0));
-					num4 = BLXYZ_a / num3;
+					lat = newLat;
+					W = Math.Sqrt(1.0 - Math.Pow(BLXYZ_e, 2.0) * Math.Pow(Math.Sin(lat), 2.0));
+					N = BLXYZ_a / W;
 					if (type == "h" | type == "H")
 					{
-						return num / Math.Cos(num5) - num4;
+						return p / Math.Cos(newLat) - N;
 					}
-					return num5 * 180.0 / Math.PI;
+					return newLat * 180.0 / Math.PI;
 				}
-				num2 = num5;
-				num3 = Math.Sqrt(1.0 - Math.Pow(BLXYZ_e, 2.0) * Math.Pow(Math.Sin(num2), 2.0));
-				num4 = BLXYZ_a / num3;
+				lat = newLat;
+				W = Math.Sqrt(1.0 - Math.Pow(BLXYZ_e, 2.0) * Math.Pow(Math.Sin(lat), 2.0));
+				N = BLXYZ_a / W;
 			}
 			return 0.0;
 		}
@@ -554,29 +549,29 @@ namespace TALRENIA
 				FileInfo[] files = directoryInfo.GetFiles("*.asc", SearchOption.AllDirectories);
 				foreach (FileInfo fileInfo in files)
 				{
-					int num = 0;
-					uint num4 = 0u;
-					uint num5 = 0u;
+					int lineNo = 0;
+					uint col = 0u;
+					uint row = 0u;
 					StreamReader streamReader = new StreamReader(fileInfo.FullName, Encoding.GetEncoding("shift_jis"));
-					string text = string.Empty;
+					string line = string.Empty;
 					while (streamReader.Peek() >= 0)
 					{
 						try
 						{
-							text = streamReader.ReadLine();
+							line = streamReader.ReadLine();
 							// The first line is a header. Fields 2 and 3 hold the start latitude
 							// and longitude, 5 the longitude pitch, and 6 and 7 the row and column
 							// counts. The latitude pitch is fixed at one minute regardless of the
 							// header.
-							if (num == 0)
+							if (lineNo == 0)
 							{
-								string[] array = text.Split(' ');
-								geoid_ido_start = double.Parse(array[2]);
-								geoid_keido_start = double.Parse(array[3]);
+								string[] fields = line.Split(' ');
+								geoid_ido_start = double.Parse(fields[2]);
+								geoid_keido_start = double.Parse(fields[3]);
 								geoid_ido_pich = 1.0 / 60.0;
-								geoid_keido_pich = double.Parse(array[5]);
-								geoid_ido_gyou = double.Parse(array[6]);
-								geoid_keido_retsu = double.Parse(array[7]);
+								geoid_keido_pich = double.Parse(fields[5]);
+								geoid_ido_gyou = double.Parse(fields[6]);
+								geoid_keido_retsu = double.Parse(fields[7]);
 								// The grid is reallocated for each file tried, so values from an
 								// earlier rejected file never remain.
 								gmesh = new uint[1801, 1201];
@@ -588,27 +583,26 @@ namespace TALRENIA
 							{
 								// "999.0000" marks a missing value. The column still advances, and
 								// the cell keeps 0.
-								if (num != 0 && text.Substring(j, 8) == "999.0000")
+								if (lineNo != 0 && line.Substring(j, 8) == "999.0000")
 								{
-									num4 += 1u;
+									col += 1u;
 								}
-								else if (num != 0 && text.Substring(j, 8) != "999.0000" && text.Substring(j, 8) != "        ")
+								else if (lineNo != 0 && line.Substring(j, 8) != "999.0000" && line.Substring(j, 8) != "        ")
 								{
 									// Heights are stored as unsigned integers in units of 0.0001
 									// m.
-									uint num6 = (uint)(double.Parse(text.Substring(j, 8)) * 10000.0);
-									gmesh[num5, num4] = num6;
-									num4 += 1u;
+									gmesh[row, col] = (uint)(double.Parse(line.Substring(j, 8)) * 10000.0);
+									col += 1u;
 								}
 								// Each grid row has 1201 values, 0..1200, and then the row index
 								// advances.
-								if (num4 == 1201)
+								if (col == 1201)
 								{
-									num5 += 1u;
-									num4 = 0u;
+									row += 1u;
+									col = 0u;
 								}
 							}
-							num++;
+							lineNo++;
 						}
 						catch
 						{
@@ -616,7 +610,7 @@ namespace TALRENIA
 							return "ジオイドファイルエラー。";
 						}
 					}
-					if (num > 10000)
+					if (lineNo > 10000)
 					{
 						streamReader.Close();
 						return fileInfo.Name;
@@ -639,26 +633,26 @@ namespace TALRENIA
 		{
 			try
 			{
-				double num = 5000.0;
-				double num2 = Math.Floor((ido - geoid_ido_start) / geoid_ido_pich);
-				double num3 = Math.Floor((keido - geoid_keido_start) / geoid_keido_pich);
-				double num4 = (double)(long)gmesh[(int)num2, (int)num3] / 10000.0;
-				double num5 = (double)(long)gmesh[(int)num2, (int)num3 + 1] / 10000.0;
-				double num6 = (double)(long)gmesh[(int)num2 + 1, (int)num3] / 10000.0;
-				double num7 = (double)(long)gmesh[(int)num2 + 1, (int)num3 + 1] / 10000.0;
+				double result = 5000.0;
+				double row = Math.Floor((ido - geoid_ido_start) / geoid_ido_pich);
+				double col = Math.Floor((keido - geoid_keido_start) / geoid_keido_pich);
+				double h00 = gmesh[(int)row, (int)col] / 10000.0;
+				double h01 = gmesh[(int)row, (int)col + 1] / 10000.0;
+				double h10 = gmesh[(int)row + 1, (int)col] / 10000.0;
+				double h11 = gmesh[(int)row + 1, (int)col + 1] / 10000.0;
 				// If all four surrounding cells are 1.0 or less, for example the 0 left by missing
 				// values, 5000 is returned as an out-of-coverage marker instead of a height.
-				if (num4 <= 1.0 && num5 <= 1.0 && num6 <= 1.0 && num7 <= 1.0)
+				if (h00 <= 1.0 && h01 <= 1.0 && h10 <= 1.0 && h11 <= 1.0)
 				{
-					return num;
+					return result;
 				}
 				// Fractions of the cell in each direction, from 0 to 1. The denominator reduces to
 				// the pitch. For example, t=0.25 and u=0.5 weight the corners as 0.375, 0.375,
 				// 0.125 and 0.125.
-				double num8 = Math.Round((ido - geoid_ido_start - num2 * geoid_ido_pich) / ((num2 + 1.0) * geoid_ido_pich - num2 * geoid_ido_pich), 10);
-				double num9 = Math.Round((keido - geoid_keido_start - num3 * geoid_keido_pich) / ((num3 + 1.0) * geoid_keido_pich - num3 * geoid_keido_pich), 10);
-				num = Math.Round((1.0 - num8) * (1.0 - num9) * num4 + (1.0 - num8) * num9 * num5 + num8 * (1.0 - num9) * num6 + num8 * num9 * num7, 4);
-				return num;
+				double t = Math.Round((ido - geoid_ido_start - row * geoid_ido_pich) / ((row + 1.0) * geoid_ido_pich - row * geoid_ido_pich), 10);
+				double u = Math.Round((keido - geoid_keido_start - col * geoid_keido_pich) / ((col + 1.0) * geoid_keido_pich - col * geoid_keido_pich), 10);
+				result = Math.Round((1.0 - t) * (1.0 - u) * h00 + (1.0 - t) * u * h01 + t * (1.0 - u) * h10 + t * u * h11, 4);
+				return result;
 			}
 			catch
 			{
@@ -685,20 +679,20 @@ namespace TALRENIA
 				Enabled = true;
 				return;
 			}
-			int num = cmb.SelectedIndex;
-			if (num >= cmb.Items.Count - 1)
+			int index = cmb.SelectedIndex;
+			if (index >= cmb.Items.Count - 1)
 			{
-				num = 0;
+				index = 0;
 			}
-			else if (num == -1)
+			else if (index == -1)
 			{
-				num = 0;
+				index = 0;
 			}
 			else
 			{
-				num++;
+				index++;
 			}
-			cmb.SelectedIndex = num;
+			cmb.SelectedIndex = index;
 			Enabled = true;
 		}
 
@@ -714,12 +708,12 @@ namespace TALRENIA
 				Enabled = true;
 				return;
 			}
-			int num = cmb.SelectedIndex;
-			if (num >= 1)
+			int index = cmb.SelectedIndex;
+			if (index >= 1)
 			{
-				num--;
+				index--;
 			}
-			cmb.SelectedIndex = num;
+			cmb.SelectedIndex = index;
 			Enabled = true;
 		}
 
@@ -811,7 +805,7 @@ namespace TALRENIA
 		private async void BTN_UP_MouseDown(object sender, EventArgs e)
 		{
 			count_btn = true;
-			if (double.TryParse(TBX_Antenna_H.Text, out var result))
+			if (double.TryParse(TBX_Antenna_H.Text, out _))
 			{
 				TBX_Antenna_H.Text = (double.Parse(TBX_Antenna_H.Text) + 0.001).ToString();
 			}
@@ -843,7 +837,7 @@ namespace TALRENIA
 		private async void BTN_Down_MouseDown(object sender, EventArgs e)
 		{
 			count_btn = true;
-			if (double.TryParse(TBX_Antenna_H.Text, out var result))
+			if (double.TryParse(TBX_Antenna_H.Text, out _))
 			{
 				TBX_Antenna_H.Text = (double.Parse(TBX_Antenna_H.Text) - 0.001).ToString();
 			}
