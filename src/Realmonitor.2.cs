@@ -3,11 +3,7 @@ namespace TALRENIA
     using System;
     using System.Drawing;
     using System.IO;
-    using System.Management;
-    using System.Media;
-    using System.Net.Sockets;
     using System.Text;
-    using System.Threading;
     using System.Threading.Tasks;
     using System.Windows.Forms;
 

@@ -1,20 +1,10 @@
 using System;
-using System.Data;
 using System.Drawing;
-using System.Linq;
-using System.Management;
-using System.Runtime.InteropServices;
-using System.Speech.Synthesis;
-using System.Text;
-using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using System.Text.RegularExpressions;
 using System.Net;
 using System.Net.Sockets;
-using System.IO.Ports;
 using System.IO;
-using System.Security.Cryptography;
 using System.Drawing.Drawing2D;
 
 namespace TALRENIA

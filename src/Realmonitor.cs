@@ -1,18 +1,11 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.IO.Ports;
-using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Speech.Synthesis;
 using System.Text;
-using System.Threading;
-using System.Threading.Tasks;
 using System.Timers;
-using System.Management;
-using System.Management.Instrumentation;
 using System.Windows.Forms;
 
 

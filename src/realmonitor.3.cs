@@ -6,11 +6,7 @@ using System.IO;
 using System.Text.RegularExpressions;
 using System.Net;
 using System.Net.Sockets;
-using System.Net.NetworkInformation;
-using System.Management;
 using System.Threading.Tasks;
-using System.IO.Ports;
-using System.Speech.Synthesis;
 
 namespace TALRENIA
 {
