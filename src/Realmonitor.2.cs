@@ -285,16 +285,16 @@ namespace TALRENIA
         }
 
         /// <summary>
-        /// The base-to-rover offsets and the check flags are reset so that values from the previous
+        /// The base position and the check flags are reset so that values from the previous
         /// session are not shown.
         /// </summary>
         private void Com_setsuzoku()
         {
             Msg_box_label1.Update();
 
-            FromeBaseToRover_X = 0;
-            FromeBaseToRover_Y = 0;
-            FromeBaseToRover_Z = 0;
+            Base_ecef_X = 0;
+            Base_ecef_Y = 0;
+            Base_ecef_Z = 0;
 
             bool_RecBTN = false;
 
@@ -951,7 +951,7 @@ namespace TALRENIA
                     }
                     // A REFSTATION message spans two lines. The first line starts the buffer, and
                     // the line that follows is appended before the whole text is split on spaces.
-                    // Fields 11 to 13 are then read as the base-to-rover X, Y and Z. The buffer is
+                    // Fields 11 to 13 are then read as the base's geocentric X, Y and Z. The buffer is
                     // emptied before they are read, so a message with a missing or non-numeric
                     // field, whose exception ends the rest of that chunk's parsing, does not keep
                     // later messages out.
@@ -967,9 +967,9 @@ namespace TALRENIA
                         string[] refstr = REFSTATION_str.Split(' ');
                         REFSTATION_str = "";
 
-                        FromeBaseToRover_X = double.Parse(refstr[11]);
-                        FromeBaseToRover_Y = double.Parse(refstr[12]);
-                        FromeBaseToRover_Z = double.Parse(refstr[13]);
+                        Base_ecef_X = double.Parse(refstr[11]);
+                        Base_ecef_Y = double.Parse(refstr[12]);
+                        Base_ecef_Z = double.Parse(refstr[13]);
                     }
                     // The sentence is cleared after it is dispatched, so the characters outside a
                     // sentence that follow do not parse it again.

@@ -284,11 +284,11 @@ namespace TALRENIA
                 Timer_ntripgga.Enabled = true;
             }
 
-            // Waits up to 10 tries of 5 s each, about 50 s, for the base-to-rover vector. The
-            // vector counts as missing while any one component is exactly zero.
+            // Waits up to 10 tries of 5 s each, about 50 s, for the base's geocentric position.
+            // It counts as missing while any one component is exactly zero.
             for (int i = 0; i < 10; i++)
             {
-                if (FromeBaseToRover_X != 0 && FromeBaseToRover_Y != 0 && FromeBaseToRover_Z != 0)
+                if (Base_ecef_X != 0 && Base_ecef_Y != 0 && Base_ecef_Z != 0)
                 {
                     this.Enabled = true;
                     return;

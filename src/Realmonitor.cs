@@ -105,9 +105,9 @@ namespace TALRENIA
         double kotei_Lon;
         double kotei_sealevel;
         double kotei_geoid;
-        double FromeBaseToRover_X;
-        double FromeBaseToRover_Y;
-        double FromeBaseToRover_Z;
+        double Base_ecef_X;
+        double Base_ecef_Y;
+        double Base_ecef_Z;
 
         //変動値計算用
         bool NMEA_GGA_to_VRS_syutoku = false;

@@ -283,16 +283,16 @@ namespace TALRENIA
                 base_antenna_ichi = "";
                 base_antenna_H = "";
 
-                // VRS automatic modes treat FromeBaseToRover_X/Y/Z as the base's geocentric
+                // VRS automatic modes treat Base_ecef_X/Y/Z as the base's geocentric
                 // position and write its latitude, longitude and height into the header.
                 if (CMB_kansoku_houhou.Text == "VRS(自動)" | CMB_kansoku_houhou.Text == "VRS(固定自動)")
                 {
-                    b_x = FromeBaseToRover_X;
-                    b_y = FromeBaseToRover_Y;
-                    b_z = FromeBaseToRover_Z;
-                    double Lat = XYXBLH("lat", FromeBaseToRover_X, FromeBaseToRover_Y, FromeBaseToRover_Z);
-                    double Lon = XYXBLH("lon", FromeBaseToRover_X, FromeBaseToRover_Y, FromeBaseToRover_Z);
-                    double h = XYXBLH("h", FromeBaseToRover_X, FromeBaseToRover_Y, FromeBaseToRover_Z);
+                    b_x = Base_ecef_X;
+                    b_y = Base_ecef_Y;
+                    b_z = Base_ecef_Z;
+                    double Lat = XYXBLH("lat", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
+                    double Lon = XYXBLH("lon", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
+                    double h = XYXBLH("h", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
                     double Geoid = GeoidZ(Lat, Lon);
                     double Sealevel = h - Geoid;
                     A10 = Lat.ToString();
@@ -355,9 +355,9 @@ namespace TALRENIA
                 }else if (CMB_kansoku_houhou.Text == "セルラーRTK")
                 {
 
-                    double Lat = XYXBLH("lat", FromeBaseToRover_X, FromeBaseToRover_Y, FromeBaseToRover_Z);
-                    double Lon = XYXBLH("lon", FromeBaseToRover_X, FromeBaseToRover_Y, FromeBaseToRover_Z);
-                    double h = XYXBLH("h", FromeBaseToRover_X, FromeBaseToRover_Y, FromeBaseToRover_Z);
+                    double Lat = XYXBLH("lat", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
+                    double Lon = XYXBLH("lon", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
+                    double h = XYXBLH("h", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
                     double geoid = GeoidZ(Lat, Lon);
                     double sealevel = h - geoid;
                     string Base_sokuten = set_Base_sokuten;
@@ -419,13 +419,13 @@ namespace TALRENIA
                     }
                     else
                     {
-                        // An all-zero base vector means no base position is available. Every base
+                        // An all-zero base position means none is available. Every base
                         // field and the baseline are then written as zero.
-                        if (FromeBaseToRover_X == 0 && FromeBaseToRover_Y == 0 && FromeBaseToRover_Z == 0)
+                        if (Base_ecef_X == 0 && Base_ecef_Y == 0 && Base_ecef_Z == 0)
                         {
-                            b_x = FromeBaseToRover_X;
-                            b_y = FromeBaseToRover_Y;
-                            b_z = FromeBaseToRover_Z;
+                            b_x = Base_ecef_X;
+                            b_y = Base_ecef_Y;
+                            b_z = Base_ecef_Z;
                             A10 = "0";
                             A11 = "0";
                             A12 = "0";
@@ -447,9 +447,9 @@ namespace TALRENIA
                         {
                             // The base position is known but does not match a listed point, so the
                             // received position itself is used as the base.
-                            b_x = FromeBaseToRover_X;
-                            b_y = FromeBaseToRover_Y;
-                            b_z = FromeBaseToRover_Z;
+                            b_x = Base_ecef_X;
+                            b_y = Base_ecef_Y;
+                            b_z = Base_ecef_Z;
                             A10 = Lat.ToString();
                             A11 = Lon.ToString();
                             A12 = h.ToString();

@@ -207,7 +207,7 @@ namespace TALRENIA.Tests
                 Call(real, "Datahyouji", head + "< 00000000 -3959000.5 3350000.25 3705000.125 0 RTCMV3 \"0000\"\r\n");
 
                 Assert.Equal(new[] { -3959000.5, 3350000.25, 3705000.125 },
-                    new[] { "X", "Y", "Z" }.Select(a => (double)Get(real, "FromeBaseToRover_" + a)));
+                    new[] { "X", "Y", "Z" }.Select(a => (double)Get(real, "Base_ecef_" + a)));
             }
             finally
             {
