@@ -22,8 +22,7 @@ namespace TALRENIA
                 for (int i = 0; i < txt.Length; i++)
                 {
                     string moji = txt.Substring(txt.Length - 1 - i, 1);
-                    int hensu;
-                    if (!int.TryParse(moji, out hensu))
+                    if (!int.TryParse(moji, out _))
                     {
                         hasu = txt.Length - i;
                         break;
@@ -173,13 +172,11 @@ namespace TALRENIA
             try
             {
                 StreamReader sr = new StreamReader(storageFolder + @"work\" + genbamei + @"\conf_com.ini", Encoding.GetEncoding("shift_jis"));
-                string s = string.Empty;
                 while (sr.Peek() >= 0)
                 {
                     try
                     {
-                        s = sr.ReadLine();
-                        comname = s;
+                        comname = sr.ReadLine();
                         sr.Close();
                         sr.Dispose();
 

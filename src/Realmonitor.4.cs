@@ -262,8 +262,8 @@ namespace TALRENIA
                 }
 
                 // The caster expects each GGA sentence terminated by CRLF.
-                string bool_try_gga = NMEA_GGA_to_VRS + "\r\n";
-                buffer = eEncoding.GetBytes(bool_try_gga);
+                string gga_line = NMEA_GGA_to_VRS + "\r\n";
+                buffer = eEncoding.GetBytes(gga_line);
                 sckt.Send(buffer);
             }
 
@@ -378,7 +378,7 @@ namespace TALRENIA
         private void NTRIPtick_gga(Object o, EventArgs e)
         {
             System.Text.Encoding enc = System.Text.Encoding.GetEncoding("shift_jis");
-            try { string bool_try_gga = NMEA_GGA_to_VRS + "\r\n"; Byte[] buffer = enc.GetBytes(bool_try_gga); sckt.Send(buffer); } catch { }
+            try { string gga_line = NMEA_GGA_to_VRS + "\r\n"; Byte[] buffer = enc.GetBytes(gga_line); sckt.Send(buffer); } catch { }
         }
 
         /// <summary>
@@ -386,8 +386,7 @@ namespace TALRENIA
         /// </summary>
         private string ToBase64(string str)
         {
-            Byte[] bytes = new Byte[eEncoding.GetByteCount(str)];
-            bytes = eEncoding.GetBytes(str);
+            Byte[] bytes = eEncoding.GetBytes(str);
             return Convert.ToBase64String(bytes, 0, bytes.Length);
         }
         //方向距離抽出
@@ -419,8 +418,6 @@ namespace TALRENIA
             int flt_i = 0;
             foreach (FileInfo f in RecList)
             {
-                FileInfo fi = new FileInfo(f.FullName);
-                Int64 fileSize = fi.Length;
 
                 //テキストデータチェック
                 StreamReader sr = new StreamReader(f.FullName, eEncoding);
@@ -743,30 +740,30 @@ namespace TALRENIA
         {
             double X_max = (center_X + ((pictureBox1.Height / 2.0) / scale));
             double Y_min = (center_Y - ((pictureBox1.Width / 2.0) / scale));
-            label13.Text = "X=" + (X_max - (((double)e.Y) / scale)).ToString("#0.000");
-            label14.Text = "Y=" + (Y_min + (((double)e.X) / scale)).ToString("#0.000");
+            label13.Text = "X=" + (X_max - (e.Y / scale)).ToString("#0.000");
+            label14.Text = "Y=" + (Y_min + (e.X / scale)).ToString("#0.000");
         }
 
         private void Drw_txt(String text, float x, float y, float size, System.Drawing.Brush brushcor)
         {
             // フォント
             using (Font drawFont = new Font("MS UI Gothic", size, System.Drawing.FontStyle.Bold))
-            { g2.DrawString(text, drawFont, brushcor, (float)x + 5, (float)y - 10); }
+            { g2.DrawString(text, drawFont, brushcor, x + 5, y - 10); }
         }
         private void Drw_txt2(String text, float x, float y, float size, System.Drawing.Brush brushcor)
         {
             // フォント
             using (Font drawFont = new Font("MS UI Gothic", size, System.Drawing.FontStyle.Italic))
-            { g2.DrawString(text, drawFont, brushcor, (float)x + 5, (float)y - 10); }
+            { g2.DrawString(text, drawFont, brushcor, x + 5, y - 10); }
         }
         private void Drw_line(float x1, float y1, float x2, float y2, Pen cor)
         {
-            g2.DrawLine(cor, (float)x1, (float)y1, (float)x2, (float)y2);
+            g2.DrawLine(cor, x1, y1, x2, y2);
             cor.Dispose();
         }
         private void Drw_line2(float x1, float y1, float x1_l, float y1_l, Pen cor)
         {
-            g2.DrawLine(cor, (float)x1, (float)y1, (float)x1 + x1_l, (float)y1 + y1_l);
+            g2.DrawLine(cor, x1, y1, x1 + x1_l, y1 + y1_l);
             cor.Dispose();
         }
 
@@ -775,7 +772,7 @@ namespace TALRENIA
         /// </summary>
         private void Drw_arc(float x, float y, float r, Pen cor)
         {
-            g2.DrawArc(cor, (float)x - (float)r, (float)y - (float)r, (float)r * 2, (float)r * 2, 0, 360);
+            g2.DrawArc(cor, x - r, y - r, r * 2, r * 2, 0, 360);
             cor.Dispose();
         }
 
@@ -797,7 +794,7 @@ namespace TALRENIA
         private void Antenna()
         {
             // Text that does not parse is cleared, which gives a zero correction.
-            double antena_numeric = 0; if (!double.TryParse(TBX_Antenna_H.Text, out antena_numeric)) { TBX_Antenna_H.Text = ""; ANT_isou = 0; }
+            if (!double.TryParse(TBX_Antenna_H.Text, out _)) { TBX_Antenna_H.Text = ""; ANT_isou = 0; }
             if (TBX_Antenna_H.Text == "") { ANT_isou = 0; return; }
 
             // Only this antenna model has offsets. Any other model forces 位相中心 and uses the

@@ -717,8 +717,6 @@ namespace TALRENIA
             DirectoryInfo TopLevel = new DirectoryInfo(storageFolder + @"work\" + genbamei + @"\Map");
             foreach (FileInfo File in TopLevel.GetFiles("*.point", SearchOption.TopDirectoryOnly))
             {
-                FileInfo fileInfo1 = new FileInfo(File.FullName);
-                long size1 = fileInfo1.Length;
                 file_Reader = new StreamReader(File.FullName, eEncoding);
                 stResult = string.Empty;
                 string stReadLine_temp2;
@@ -886,18 +884,16 @@ namespace TALRENIA
         /// </summary>
         private void Nyuuryokukakunin(object o, EventArgs e)
         {
-            double X_double;
             // Antenna height must be numeric. Otherwise it is reset to 0 and the position is reset
             // to phase centre, so the two stay consistent.
-            if (!(double.TryParse(TBX_Antenna_H.Text, out X_double)))
+            if (!(double.TryParse(TBX_Antenna_H.Text, out _)))
             {
                 TBX_Antenna_H.Text = "0";
                 CMB_antenna_ichi.Text = "位相中心";
             }
 
-            double X_double2;
             // The point number must be numeric; anything else is cleared.
-            if (!(double.TryParse(CMB_NO.Text, out X_double2)))
+            if (!(double.TryParse(CMB_NO.Text, out _)))
             {
                 CMB_NO.Text = "";
             }

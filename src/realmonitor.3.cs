@@ -19,7 +19,7 @@ namespace TALRENIA
             // Upper time limit for the recording loop, in the same units as keikajikan (100 per
             // 100 ms tick). It is twice the nominal session length: 10 epochs at an interval of 1
             // gives 10 × 1 × 2000 = 20000, which is 200 ticks.
-            uint machijiklan = (set_epochCount ) * (set_epoch ) * 2000;//待ち時間(秒×２)
+            uint machijikan = set_epochCount * set_epoch * 2000;//待ち時間(秒×２)
             string c1_No = CMB_NO.Text;
             string c3_sessyon = CMB_sessyon.Text;
             // The observation file name is the No padded to five digits plus the session name. For
@@ -44,7 +44,7 @@ namespace TALRENIA
 
             // The wait ends either when every epoch has been collected or when the time limit runs
             // out, whichever comes first.
-            while (rec_kaisuu <= set_epochCount && machijiklan > (keikajikan))
+            while (rec_kaisuu <= set_epochCount && machijikan > keikajikan)
             {
                 LAB_yuudou4.Text = rec_kaisuu + " / " + set_epochCount;
 
@@ -251,7 +251,7 @@ namespace TALRENIA
                 fix = "";
 
                 string A4, hinshitu;
-                hinshitu = kiroku_hinshitsu.ToString();                
+                hinshitu = kiroku_hinshitsu;                
                 A4 = "";
                 // fix is always "" here, so A4 is the quality label followed by the check marker
                 // when set_tenken is "する". The trailing CRLF ends the header line.
@@ -601,7 +601,6 @@ namespace TALRENIA
                 hanpu += ",";
                 hanpu += A23;
                 hanpu += ",";
-                hanpu = hanpu + "";
                 hanpu = hanpu + A4;
 
                 string string0;
@@ -611,7 +610,7 @@ namespace TALRENIA
                 string0 = hanpu + "'REALTIME_DATA_START" + "\r\n";
 
                 //ここに実データを挿入して、最後にendを追加して保存。
-                for (int i = 1; i <= (long)set_epochCount; i++)
+                for (int i = 1; i <= set_epochCount; i++)
                 {
                     string a2, a3, a4, a5;
                     double b1, b2;
