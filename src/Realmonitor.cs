@@ -1,18 +1,11 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.IO.Ports;
-using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Speech.Synthesis;
 using System.Text;
-using System.Threading;
-using System.Threading.Tasks;
 using System.Timers;
-using System.Management;
-using System.Management.Instrumentation;
 using System.Windows.Forms;
 
 
@@ -112,9 +105,9 @@ namespace TALRENIA
         double kotei_Lon;
         double kotei_sealevel;
         double kotei_geoid;
-        double FromeBaseToRover_X;
-        double FromeBaseToRover_Y;
-        double FromeBaseToRover_Z;
+        double Base_ecef_X;
+        double Base_ecef_Y;
+        double Base_ecef_Z;
 
         //変動値計算用
         bool NMEA_GGA_to_VRS_syutoku = false;
@@ -724,8 +717,6 @@ namespace TALRENIA
             DirectoryInfo TopLevel = new DirectoryInfo(storageFolder + @"work\" + genbamei + @"\Map");
             foreach (FileInfo File in TopLevel.GetFiles("*.point", SearchOption.TopDirectoryOnly))
             {
-                FileInfo fileInfo1 = new FileInfo(File.FullName);
-                long size1 = fileInfo1.Length;
                 file_Reader = new StreamReader(File.FullName, eEncoding);
                 stResult = string.Empty;
                 string stReadLine_temp2;
@@ -893,18 +884,16 @@ namespace TALRENIA
         /// </summary>
         private void Nyuuryokukakunin(object o, EventArgs e)
         {
-            double X_double;
             // Antenna height must be numeric. Otherwise it is reset to 0 and the position is reset
             // to phase centre, so the two stay consistent.
-            if (!(double.TryParse(TBX_Antenna_H.Text, out X_double)))
+            if (!(double.TryParse(TBX_Antenna_H.Text, out _)))
             {
                 TBX_Antenna_H.Text = "0";
                 CMB_antenna_ichi.Text = "位相中心";
             }
 
-            double X_double2;
             // The point number must be numeric; anything else is cleared.
-            if (!(double.TryParse(CMB_NO.Text, out X_double2)))
+            if (!(double.TryParse(CMB_NO.Text, out _)))
             {
                 CMB_NO.Text = "";
             }

@@ -6,11 +6,7 @@ using System.IO;
 using System.Text.RegularExpressions;
 using System.Net;
 using System.Net.Sockets;
-using System.Net.NetworkInformation;
-using System.Management;
 using System.Threading.Tasks;
-using System.IO.Ports;
-using System.Speech.Synthesis;
 
 namespace TALRENIA
 {
@@ -23,7 +19,7 @@ namespace TALRENIA
             // Upper time limit for the recording loop, in the same units as keikajikan (100 per
             // 100 ms tick). It is twice the nominal session length: 10 epochs at an interval of 1
             // gives 10 × 1 × 2000 = 20000, which is 200 ticks.
-            uint machijiklan = (set_epochCount ) * (set_epoch ) * 2000;//待ち時間(秒×２)
+            uint machijikan = set_epochCount * set_epoch * 2000;//待ち時間(秒×２)
             string c1_No = CMB_NO.Text;
             string c3_sessyon = CMB_sessyon.Text;
             // The observation file name is the No padded to five digits plus the session name. For
@@ -48,7 +44,7 @@ namespace TALRENIA
 
             // The wait ends either when every epoch has been collected or when the time limit runs
             // out, whichever comes first.
-            while (rec_kaisuu <= set_epochCount && machijiklan > (keikajikan))
+            while (rec_kaisuu <= set_epochCount && machijikan > keikajikan)
             {
                 LAB_yuudou4.Text = rec_kaisuu + " / " + set_epochCount;
 
@@ -255,7 +251,7 @@ namespace TALRENIA
                 fix = "";
 
                 string A4, hinshitu;
-                hinshitu = kiroku_hinshitsu.ToString();                
+                hinshitu = kiroku_hinshitsu;                
                 A4 = "";
                 // fix is always "" here, so A4 is the quality label followed by the check marker
                 // when set_tenken is "する". The trailing CRLF ends the header line.
@@ -287,16 +283,16 @@ namespace TALRENIA
                 base_antenna_ichi = "";
                 base_antenna_H = "";
 
-                // VRS automatic modes treat FromeBaseToRover_X/Y/Z as the base's geocentric
+                // VRS automatic modes treat Base_ecef_X/Y/Z as the base's geocentric
                 // position and write its latitude, longitude and height into the header.
                 if (CMB_kansoku_houhou.Text == "VRS(自動)" | CMB_kansoku_houhou.Text == "VRS(固定自動)")
                 {
-                    b_x = FromeBaseToRover_X;
-                    b_y = FromeBaseToRover_Y;
-                    b_z = FromeBaseToRover_Z;
-                    double Lat = XYXBLH("lat", FromeBaseToRover_X, FromeBaseToRover_Y, FromeBaseToRover_Z);
-                    double Lon = XYXBLH("lon", FromeBaseToRover_X, FromeBaseToRover_Y, FromeBaseToRover_Z);
-                    double h = XYXBLH("h", FromeBaseToRover_X, FromeBaseToRover_Y, FromeBaseToRover_Z);
+                    b_x = Base_ecef_X;
+                    b_y = Base_ecef_Y;
+                    b_z = Base_ecef_Z;
+                    double Lat = XYXBLH("lat", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
+                    double Lon = XYXBLH("lon", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
+                    double h = XYXBLH("h", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
                     double Geoid = GeoidZ(Lat, Lon);
                     double Sealevel = h - Geoid;
                     A10 = Lat.ToString();
@@ -359,9 +355,9 @@ namespace TALRENIA
                 }else if (CMB_kansoku_houhou.Text == "セルラーRTK")
                 {
 
-                    double Lat = XYXBLH("lat", FromeBaseToRover_X, FromeBaseToRover_Y, FromeBaseToRover_Z);
-                    double Lon = XYXBLH("lon", FromeBaseToRover_X, FromeBaseToRover_Y, FromeBaseToRover_Z);
-                    double h = XYXBLH("h", FromeBaseToRover_X, FromeBaseToRover_Y, FromeBaseToRover_Z);
+                    double Lat = XYXBLH("lat", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
+                    double Lon = XYXBLH("lon", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
+                    double h = XYXBLH("h", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
                     double geoid = GeoidZ(Lat, Lon);
                     double sealevel = h - geoid;
                     string Base_sokuten = set_Base_sokuten;
@@ -423,13 +419,13 @@ namespace TALRENIA
                     }
                     else
                     {
-                        // An all-zero base vector means no base position is available. Every base
+                        // An all-zero base position means none is available. Every base
                         // field and the baseline are then written as zero.
-                        if (FromeBaseToRover_X == 0 && FromeBaseToRover_Y == 0 && FromeBaseToRover_Z == 0)
+                        if (Base_ecef_X == 0 && Base_ecef_Y == 0 && Base_ecef_Z == 0)
                         {
-                            b_x = FromeBaseToRover_X;
-                            b_y = FromeBaseToRover_Y;
-                            b_z = FromeBaseToRover_Z;
+                            b_x = Base_ecef_X;
+                            b_y = Base_ecef_Y;
+                            b_z = Base_ecef_Z;
                             A10 = "0";
                             A11 = "0";
                             A12 = "0";
@@ -451,9 +447,9 @@ namespace TALRENIA
                         {
                             // The base position is known but does not match a listed point, so the
                             // received position itself is used as the base.
-                            b_x = FromeBaseToRover_X;
-                            b_y = FromeBaseToRover_Y;
-                            b_z = FromeBaseToRover_Z;
+                            b_x = Base_ecef_X;
+                            b_y = Base_ecef_Y;
+                            b_z = Base_ecef_Z;
                             A10 = Lat.ToString();
                             A11 = Lon.ToString();
                             A12 = h.ToString();
@@ -605,7 +601,6 @@ namespace TALRENIA
                 hanpu += ",";
                 hanpu += A23;
                 hanpu += ",";
-                hanpu = hanpu + "";
                 hanpu = hanpu + A4;
 
                 string string0;
@@ -615,7 +610,7 @@ namespace TALRENIA
                 string0 = hanpu + "'REALTIME_DATA_START" + "\r\n";
 
                 //ここに実データを挿入して、最後にendを追加して保存。
-                for (int i = 1; i <= (long)set_epochCount; i++)
+                for (int i = 1; i <= set_epochCount; i++)
                 {
                     string a2, a3, a4, a5;
                     double b1, b2;
