@@ -53,7 +53,3 @@ namespace System.Management
         }
     }
 }
-
-namespace System.Management.Instrumentation
-{
-}
