@@ -503,7 +503,7 @@ namespace TALRENIA
 		/// Earth-centred coordinates back to "lon", latitude, or "h" height. Any type other than
 		/// lon or h returns latitude in degrees.
 		/// </summary>
-		private double XYXBLH(string type, double X, double Y, double Z)
+		private double XYZBLH(string type, double X, double Y, double Z)
 		{
 			if (type == "lon" | type == "Lon")
 			{

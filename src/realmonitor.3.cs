@@ -290,9 +290,9 @@ namespace TALRENIA
                     b_x = Base_ecef_X;
                     b_y = Base_ecef_Y;
                     b_z = Base_ecef_Z;
-                    double Lat = XYXBLH("lat", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
-                    double Lon = XYXBLH("lon", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
-                    double h = XYXBLH("h", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
+                    double Lat = XYZBLH("lat", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
+                    double Lon = XYZBLH("lon", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
+                    double h = XYZBLH("h", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
                     double Geoid = GeoidZ(Lat, Lon);
                     double Sealevel = h - Geoid;
                     A10 = Lat.ToString();
@@ -355,9 +355,9 @@ namespace TALRENIA
                 }else if (CMB_kansoku_houhou.Text == "セルラーRTK")
                 {
 
-                    double Lat = XYXBLH("lat", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
-                    double Lon = XYXBLH("lon", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
-                    double h = XYXBLH("h", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
+                    double Lat = XYZBLH("lat", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
+                    double Lon = XYZBLH("lon", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
+                    double h = XYZBLH("h", Base_ecef_X, Base_ecef_Y, Base_ecef_Z);
                     double geoid = GeoidZ(Lat, Lon);
                     double sealevel = h - geoid;
                     string Base_sokuten = set_Base_sokuten;
