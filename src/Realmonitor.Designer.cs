@@ -3,7 +3,7 @@ namespace TALRENIA
     partial class Realmonitor
     {
         // The control fields are declared in Realmonitor.cs (after //画面部品) and Dispose is in
-        // Realmonitor.5.cs.
+        // Realmonitor.CalculationAndButtons.cs.
 
         #region Windows フォーム デザイナーで生成されたコード
 
