@@ -244,95 +244,95 @@ namespace TALRENIA
 		/// </summary>
 		private double Genten(uint zkei, string syurui)
 		{
-			double genten_lat = 0.0;
-			double genten_lon = 0.0;
+			double num = 0.0;
+			double num2 = 0.0;
 			switch (zkei)
 			{
 			case 1u:
-				genten_lat = 33.0;
-				genten_lon = 129.5;
+				num = 33.0;
+				num2 = 129.5;
 				break;
 			case 2u:
-				genten_lat = 33.0;
-				genten_lon = 131.0;
+				num = 33.0;
+				num2 = 131.0;
 				break;
 			case 3u:
-				genten_lat = 36.0;
-				genten_lon = 132.16666666666666;
+				num = 36.0;
+				num2 = 132.16666666666666;
 				break;
 			case 4u:
-				genten_lat = 33.0;
-				genten_lon = 133.5;
+				num = 33.0;
+				num2 = 133.5;
 				break;
 			case 5u:
-				genten_lat = 36.0;
-				genten_lon = 134.33333333333334;
+				num = 36.0;
+				num2 = 134.33333333333334;
 				break;
 			case 6u:
-				genten_lat = 36.0;
-				genten_lon = 136.0;
+				num = 36.0;
+				num2 = 136.0;
 				break;
 			case 7u:
-				genten_lat = 36.0;
-				genten_lon = 137.16666666666666;
+				num = 36.0;
+				num2 = 137.16666666666666;
 				break;
 			case 8u:
-				genten_lat = 36.0;
-				genten_lon = 138.5;
+				num = 36.0;
+				num2 = 138.5;
 				break;
 			case 9u:
-				genten_lat = 36.0;
-				genten_lon = 139.83333333333334;
+				num = 36.0;
+				num2 = 139.83333333333334;
 				break;
 			case 10u:
-				genten_lat = 40.0;
-				genten_lon = 140.83333333333334;
+				num = 40.0;
+				num2 = 140.83333333333334;
 				break;
 			case 11u:
-				genten_lat = 44.0;
-				genten_lon = 140.25;
+				num = 44.0;
+				num2 = 140.25;
 				break;
 			case 12u:
-				genten_lat = 44.0;
-				genten_lon = 142.25;
+				num = 44.0;
+				num2 = 142.25;
 				break;
 			case 13u:
-				genten_lat = 44.0;
-				genten_lon = 144.25;
+				num = 44.0;
+				num2 = 144.25;
 				break;
 			case 14u:
-				genten_lat = 26.0;
-				genten_lon = 142.0;
+				num = 26.0;
+				num2 = 142.0;
 				break;
 			case 15u:
-				genten_lat = 26.0;
-				genten_lon = 127.5;
+				num = 26.0;
+				num2 = 127.5;
 				break;
 			case 16u:
-				genten_lat = 26.0;
-				genten_lon = 124.0;
+				num = 26.0;
+				num2 = 124.0;
 				break;
 			case 17u:
-				genten_lat = 26.0;
-				genten_lon = 131.0;
+				num = 26.0;
+				num2 = 131.0;
 				break;
 			case 18u:
-				genten_lat = 20.0;
-				genten_lon = 136.0;
+				num = 20.0;
+				num2 = 136.0;
 				break;
 			case 19u:
-				genten_lat = 26.0;
-				genten_lon = 154.0;
+				num = 26.0;
+				num2 = 154.0;
 				break;
 			}
 			double result = 0.0;
 			if (syurui == "lon" | syurui == "LON" | syurui == "Lon")
 			{
-				result = genten_lon;
+				result = num2;
 			}
 			else if (syurui == "lat" | syurui == "LAT" | syurui == "Lat")
 			{
-				result = genten_lat;
+				result = num;
 			}
 			return result;
 		}
